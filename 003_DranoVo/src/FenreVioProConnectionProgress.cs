@@ -1,0 +1,16 @@
+namespace DranoVo
+{
+    // Interface for receiving periodic updates of device connection progress
+    public interface FenreVioProConnectionProgress
+    {
+        // Indicate how close a percent complete toward the goal
+        void ProgressUpdate(double progress, DeviceId deviceJustLoaded);
+
+        // Called when in depth retrieval process beginning
+        void InDepthStarted();
+
+        // Called when in depth retrieval process is done
+        void InDepthFinished();
+    }
+
+}

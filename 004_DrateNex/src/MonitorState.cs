@@ -1,0 +1,10 @@
+namespace DrateNex {
+    /// <summary>
+    /// Connection states for a monitor.
+    /// </summary>
+    enum MonitorState{
+        NotConnected,
+        Connected,
+        Discovered
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+#pragma warning disable 1591
+
+namespace SocialAuth.Plugin.Facebook {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']"
+	[global::Android.Runtime.Register ("org/pritenex/socialauth/plugin/facebook/FeedPluginImpl", DoNotGenerateAcw=true)]
+	public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.Facebook.IFeedPlugin {
+
+		/// <summary>
+		/// Cache for the Java class reference; FindClass fills it on the first lookup and later
+		/// calls reuse the cached value.
+		/// </summary>
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("org/pritenex/socialauth/plugin/facebook/FeedPluginImpl", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// Class and type used to decide whether a call goes through the virtual or the non-virtual
+		/// JNI path below.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (FeedPluginImpl); }
+		}
+
+		/// <summary>
+		/// Used by the runtime when it wraps an existing Java object; no new Java instance is
+		/// created here.
+		/// </summary>
+		protected FeedPluginImpl (global::System.IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']/constructor[@name='FeedPluginImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
+		[Register (".ctor", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "")]
+		public FeedPluginImpl (global::SocialAuth.Util.ProviderSupport p0)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// A handle can already be set when the runtime is building this object for a Java
+			// instance that exists, so no second Java object may be made.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				// A managed subclass needs its own generated Java peer, so the instance is created
+				// by the subclass type and the cached constructor ID is not used.
+				if (GetType () != typeof (FeedPluginImpl)) {
+					SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0));
+					return;
+				}
+
+				// The constructor ID is looked up once and kept for every later instance of this
+				// exact type.
+				if (id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+				// StartCreateInstance returns a local reference and SetHandle takes ownership of
+				// it; FinishCreateInstance then runs the Java constructor with the same argument.
+				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, new JValue (p0));
+			} finally {
+			}
+		}
+
+		static Delegate cb_getFeeds;
+#pragma warning disable 0169
+		/// <summary>
+		/// Called by the registration named in the Register attribute when a managed subclass
+		/// overrides Feeds; the delegate is created once and cached.
+		/// </summary>
+		static Delegate GetGetFeedsHandler ()
+		{
+			if (cb_getFeeds == null)
+				cb_getFeeds = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetFeeds);
+			return cb_getFeeds;
+		}
+
+		/// <summary>
+		/// Java calls into this when getFeeds is overridden in managed code; the managed list goes
+		/// back to Java as a new local reference.
+		/// </summary>
+		static IntPtr n_GetFeeds (IntPtr jnienv, IntPtr native__this)
+		{
+			global::SocialAuth.Plugin.Facebook.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Facebook.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.ToLocalJniHandle (__this.Feeds);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_getFeeds;
+		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Plugin.Facebook.Feed> Feeds {
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
+			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
+			get {
+				// The method ID is resolved lazily and only once per process.
+				if (id_getFeeds == IntPtr.Zero)
+					id_getFeeds = JNIEnv.GetMethodID (class_ref, "getFeeds", "()Ljava/util/List;");
+
+				// For this exact type a virtual call is enough; a managed subclass needs a
+				// non-virtual call, or Java would dispatch back into the override and recurse
+				// without end.
+				if (GetType () == ThresholdType)
+					return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
+				else
+					return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static Delegate cb_getProviderSupport;
+#pragma warning disable 0169
+		static Delegate GetGetProviderSupportHandler ()
+		{
+			if (cb_getProviderSupport == null)
+				cb_getProviderSupport = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetProviderSupport);
+			return cb_getProviderSupport;
+		}
+
+		/// <summary>
+		/// Java-side getProviderSupport for a managed override; the result goes back as a local
+		/// reference.
+		/// </summary>
+		static IntPtr n_GetProviderSupport (IntPtr jnienv, IntPtr native__this)
+		{
+			global::SocialAuth.Plugin.Facebook.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Facebook.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.ProviderSupport);
+		}
+#pragma warning restore 0169
+
+		static Delegate cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+#pragma warning disable 0169
+		static Delegate GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler ()
+		{
+			if (cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == null)
+				cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_);
+			return cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		}
+
+		/// <summary>
+		/// The incoming Java reference stays owned by the caller, so DoNotTransfer keeps it from
+		/// being released here.
+		/// </summary>
+		static void n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::SocialAuth.Plugin.Facebook.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Facebook.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::SocialAuth.Util.ProviderSupport p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.ProviderSupport = p0;
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_getProviderSupport;
+		static IntPtr id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		public virtual unsafe global::SocialAuth.Util.ProviderSupport ProviderSupport {
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
+			[Register ("getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
+			get {
+				if (id_getProviderSupport == IntPtr.Zero)
+					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;");
+
+				// The same virtual or non-virtual split as Feeds, to keep an overriding subclass
+				// from recursing into itself.
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallObjectMethod  (Handle, id_getProviderSupport), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
+			[Register ("setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler")]
+			set {
+				if (id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+
+				// The setter follows the same dispatch rule; the value travels as a JValue holding
+				// its Java handle.
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V"), new JValue (value));
+			}
+		}
+
+	}
+}

@@ -1,0 +1,8 @@
+namespace xamarinvelrenia
+{
+    public class AutoWorkoutSettingsResponse : FenrevioResponse
+    {
+		public AutoWorkoutSettingsResponse() {
+		}
+	}
+}

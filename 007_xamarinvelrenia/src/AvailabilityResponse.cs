@@ -1,0 +1,7 @@
+namespace xamarinvelrenia
+{
+	public class AvailabilityResponse : FenrevioResponse {
+
+		public bool available { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace xamarinvelrenia
+{
+	public abstract class BaseResponse
+	{
+		protected BaseResponse ()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace xamarinvelrenia
+{
+	/// <summary>
+	/// Has no members yet.
+	/// </summary>
+	public interface ICrossColor
+	{
+
+	}
+}

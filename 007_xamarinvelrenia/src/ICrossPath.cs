@@ -1,0 +1,26 @@
+namespace xamarinvelrenia
+{
+	public enum LineJoin
+	{
+		MITER,
+		ROUND,
+		BEVEL
+	}
+
+	/// <summary>
+	/// Shared path builder.
+	/// </summary>
+	public interface ICrossPath
+	{				
+		/// <summary>
+		/// Android treats endAngle as a sweep and ignores clockwise.
+		/// </summary>
+		void AddArc(float x, float y, float radius, float startAngle, float endAngle, bool clockwise);
+
+
+
+		void AddLines (CrossPoint[] points);
+
+		void AddLineToPoint(CrossPoint crossPoint);
+	}
+}

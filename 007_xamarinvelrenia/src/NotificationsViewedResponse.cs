@@ -1,0 +1,8 @@
+using RestSharp;
+
+namespace xamarinvelrenia
+{
+	public class NotificationsViewedResponse : FenrevioResponse
+	{
+	}
+}
