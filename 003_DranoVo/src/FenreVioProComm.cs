@@ -5,7 +5,7 @@ namespace DranoVo
      * 
      * Since this interface is being passed around it should never reference BLE specific library as that be a packaging nightmare 
      */
-    public interface FenreVioProComm
+    public interface IFitProComm
     {
         /**
          * Returns the async capability
@@ -35,4 +35,7 @@ namespace DranoVo
          */
         string GetUniqueConsoleString();
     }
+
+    // The same interface under the name that part 001 implements.
+    public interface FenreVioProComm : IFitProComm { }
 }

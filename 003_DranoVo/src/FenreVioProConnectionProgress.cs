@@ -1,7 +1,7 @@
 namespace DranoVo
 {
     // Interface for receiving periodic updates of device connection progress
-    public interface FenreVioProConnectionProgress
+    public interface IFitProConnectionProgress
     {
         // Indicate how close a percent complete toward the goal
         void ProgressUpdate(double progress, DeviceId deviceJustLoaded);
@@ -13,4 +13,7 @@ namespace DranoVo
         void InDepthFinished();
     }
 
+
+    // The same interface under the name that part 001 implements.
+    public interface FenreVioProConnectionProgress : IFitProConnectionProgress { }
 }
