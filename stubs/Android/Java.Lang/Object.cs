@@ -1,0 +1,25 @@
+// Stand-in for Java.Lang.Object (Mono.Android): the base of every Java peer. There is no Java VM here:
+// a handle is only a number, and GetObject finds no Java object behind one.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class Object : IJavaObject
+    {
+        public Object() { }
+        public Object(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+
+        public IntPtr Handle { get; protected set; }
+        protected virtual Type ThresholdType => GetType();
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+        public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) => null;
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { }
+    }
+}
