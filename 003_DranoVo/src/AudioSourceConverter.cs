@@ -91,5 +91,11 @@ namespace DranoVo {
         public override int CompareValues (object a, object b) {
             return ((AudioSource)a).CurrentSource.GetValue ().CompareTo (((AudioSource)b).CurrentSource.GetValue ());
         }
+
+        public override object CastDeserializedData (object obj) {
+            // The JSON reader hands back a JObject, which is read back into the value type.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? json.ToObject<AudioSource> () : obj;
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace DranoVo
                 {
                     // Cloned so each periodic command has its own read list. Otherwise every pass
                     // would fill the same shared command.
-                    WriteReadDataCmd command = ((WriteReadDataCmd)GetCommand(CommandId.WRITE_READ_DATA)).CloneCommand();
+                    WriteReadDataCmd command = (WriteReadDataCmd)((WriteReadDataCmd)GetCommand(CommandId.WRITE_READ_DATA)).CloneCommand();
                     command.AddReadBitField(readItems);
                     FitProCmd periodicCmd = new FitProCmd(command, this, timeOffset);
                     timeOffset += fasterTimeOffset;
@@ -192,7 +192,11 @@ namespace DranoVo
             tcpListener.ConnectionReceivedFromClient += (object sender, Sockets.Plugin.Abstractions.TcpSocketListenerConnectEventArgs args) => {
                 MessageReceivedFromClient(args);
                         };
-            tcpListener.StartListeningAsync(54321, null);
+            // The port comes from the FITPRO_DEBUG_PORT environment setting, 54321 when unset.
+            int port;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("FITPRO_DEBUG_PORT"), out port))
+                port = 54321;
+            tcpListener.StartListeningAsync(port, null);
         }
 
         private async void MessageReceivedFromClient(Sockets.Plugin.Abstractions.TcpSocketListenerConnectEventArgs args)
@@ -560,7 +564,7 @@ namespace DranoVo
             wrt.AddWriteData(id, obj);
             // Name strings never get periodic reads piggybacked, so string data is not mixed with
             // other reads in one reply.
-            if (id != BitFieldId.FIRST_NAME && id != BitFieldId.LAST_NAME && id != BitFieldId.FENREVIO_USER_NAME) //we cant add to read bc it will mess up the string, maybe if we split it...
+            if (id != BitFieldId.FIRST_NAME && id != BitFieldId.LAST_NAME && id != BitFieldId.IFIT_USER_NAME) //we cant add to read bc it will mess up the string, maybe if we split it...
             {
                 foreach (BitFieldId psID in periodicReadBitfieldList)   //DONT ADD TO READ THE STRINGS!!! asynch can mess up all the data.. we get the strings seperately first and last..
                 {

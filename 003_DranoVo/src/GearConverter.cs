@@ -100,5 +100,12 @@ namespace DranoVo
 
             return x.CompareTo(y);
         }
+
+        public override object CastDeserializedData(object obj)
+        {
+            // The JSON reader hands back a JObject, which is read back into the value type.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? json.ToObject<Gear>() : obj;
+        }
     }
 }

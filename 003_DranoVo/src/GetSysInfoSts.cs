@@ -16,6 +16,10 @@ public class GetSysInfoSts : Status, IStatus
             InvalidKey,
             Unlocked,
             VersionUpdated,
+            // The console reports it has no lock; added after the others so their wire values stay.
+            NotLocked,
+            // The same state as InvalidKey, under the name the unlock path uses.
+            WrongKey = InvalidKey,
         }
 
         /*

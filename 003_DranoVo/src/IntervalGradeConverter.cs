@@ -104,6 +104,13 @@ namespace DranoVo
             double y = rb.Recovery + rb.Work;
             return x.CompareTo(y);
         }
+
+        public override object CastDeserializedData(object obj)
+        {
+            // The JSON reader hands back a JObject, which is read back into the value type.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? json.ToObject<Interval>() : obj;
+        }
     }
 
 }

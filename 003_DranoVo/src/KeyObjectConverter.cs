@@ -86,5 +86,12 @@ namespace DranoVo
             KeyObject rb = (KeyObject)b;
             return ra.RawKeyCode.CompareTo(rb.RawKeyCode);
         }
+
+        public override object CastDeserializedData(object obj)
+        {
+            // The JSON reader hands back a JObject, which is read back into the value type.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? json.ToObject<KeyObject>() : obj;
+        }
     }
 }

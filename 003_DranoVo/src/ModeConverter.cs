@@ -106,6 +106,14 @@ namespace DranoVo
             ModeId rb = (ModeId)b;
             return ra.GetValue().CompareTo(rb.GetValue());
         }
+
+        public override object CastDeserializedData(object obj)
+        {
+            // The JSON reader hands back a JObject holding the mode's Value; the shared instance
+            // for that id is returned.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? ModeId.GetEnumFromId((int)json["Value"]) : obj;
+        }
     }
 
 }

@@ -135,5 +135,12 @@ namespace DranoVo
             Pulse rb = (Pulse)b;
             return ra.UserPulse.CompareTo(rb.UserPulse);
         }
+
+        public override object CastDeserializedData(object obj)
+        {
+            // The JSON reader hands back a JObject, which is read back into the value type.
+            Newtonsoft.Json.Linq.JObject json = obj as Newtonsoft.Json.Linq.JObject;
+            return json != null ? json.ToObject<Pulse>() : obj;
+        }
     }
 }
