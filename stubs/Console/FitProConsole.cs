@@ -1,0 +1,392 @@
+// Stand-in for a FitPro fitness console (the device): takes request frames, returns reply frames.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+namespace SimulatedConsole
+{
+    /// <summary>
+    /// A treadmill-like console speaking the FitPro frame format:
+    /// request [dev][len][cmd][payload..][cs], reply [dev][len][cmd][status][payload..][cs], where len
+    /// counts every byte and cs is the sum of the bytes before it, mod 256. It answers the main
+    /// device (0x02) and its own type id, keeps each data field as raw little-endian bytes, stores
+    /// what is written and reads it back, and runs a workout clock that moves time, distance and
+    /// calories on from the speed while the workout mode is RUNNING. Its software version is below
+    /// the security lock, and it holds no unlock key.
+    /// </summary>
+    public class FitProConsole
+    {
+        public const int MaxFrameLength = 64;
+
+        // Status ids
+        private const byte DevNotSupported = 0, CmdNotSupported = 1, Done = 2, Failed = 4;
+
+        // Field numbers (section = n / 8, bit = n % 8)
+        public const int Kph = 0, Grade = 1, Resistance = 2, Distance = 6, FanSpeed = 8, Volume = 9,
+            RunningTime = 11, WorkoutMode = 12, Calories = 13, ActualKph = 16, ActualIncline = 17,
+            ActualResistance = 18, Gears = 26, MaxGrade = 27, MinGrade = 28, MaxKph = 30, MinKph = 31,
+            IdleTimeout = 34, PauseTimeout = 35, SystemUnits = 36, MaxResistanceLevel = 42,
+            WarmupTimeout = 46, CoolDownTimeout = 71;
+
+        // Workout modes
+        public const int ModeIdle = 1, ModeRunning = 2, ModePause = 3, ModeResume = 13;
+
+        /// <summary>Byte size of each field this console holds.</summary>
+        private static readonly SortedDictionary<int, int> FieldSizes = new SortedDictionary<int, int>
+        {
+            { Kph, 2 }, { Grade, 2 }, { Resistance, 2 }, { Distance, 4 }, { FanSpeed, 1 }, { Volume, 1 },
+            { RunningTime, 4 }, { WorkoutMode, 1 }, { Calories, 4 }, { ActualKph, 2 }, { ActualIncline, 2 },
+            { ActualResistance, 2 }, { Gears, 8 }, { MaxGrade, 2 }, { MinGrade, 2 }, { MaxKph, 2 },
+            { MinKph, 2 }, { IdleTimeout, 2 }, { PauseTimeout, 2 }, { SystemUnits, 1 },
+            { MaxResistanceLevel, 1 }, { WarmupTimeout, 2 }, { CoolDownTimeout, 2 },
+        };
+
+        private const byte MainDevice = 0x02;
+        private readonly byte deviceType;
+        private readonly object gate = new object();
+        private readonly Dictionary<int, byte[]> fields = new Dictionary<int, byte[]>();
+        // Fractions not yet counted in the time, distance and calorie fields.
+        private double secondsPart, metersPart, caloriesPart;
+        private Timer clock;
+
+        public byte SoftwareVersion { get; private set; }
+        public byte MasterLibraryVersion { get; private set; }
+
+        /// <param name="deviceType">Device type id reported for the main device, 0x04 is a treadmill.</param>
+        public FitProConsole(byte deviceType = 0x04)
+        {
+            this.deviceType = deviceType;
+            SoftwareVersion = 50;
+            MasterLibraryVersion = 80;
+            foreach (var pair in FieldSizes)
+            {
+                fields[pair.Key] = new byte[pair.Value];
+            }
+            SetInt(WorkoutMode, ModeIdle);
+            SetInt(MinKph, 80);       // 0.80 kph, in hundredths
+            SetInt(MaxKph, 2000);     // 20.00 kph
+            SetInt(MinGrade, -300);   // -3.00 %, signed hundredths
+            SetInt(MaxGrade, 1500);   // 15.00 %
+            SetInt(MaxResistanceLevel, 24);
+            SetInt(IdleTimeout, 300);
+            SetInt(PauseTimeout, 300);
+            SetInt(WarmupTimeout, 300);
+            SetInt(CoolDownTimeout, 300);
+            SetInt(SystemUnits, 1);
+            // front gear, front option, front teeth, front max, rear gear, rear option, rear teeth, rear max
+            fields[Gears] = new byte[] { 1, 1, 50, 2, 3, 5, 21, 5 };
+        }
+
+        // ---- state, in the units the console keeps ----
+
+        public double Speed { get { return GetInt(Kph) / 100.0; } set { lock (gate) { SetInt(Kph, (int)Math.Round(value * 100)); Follow(); } } }
+
+        public double Incline { get { return (short)GetInt(Grade) / 100.0; } set { lock (gate) { SetInt(Grade, (int)Math.Round(value * 100)); Follow(); } } }
+
+        /// <summary>Resistance as a fraction of the full range, kept in 1/10000.</summary>
+        public double ResistanceLevel { get { return GetInt(Resistance) / 10000.0; } set { lock (gate) { SetInt(Resistance, (int)Math.Round(value * 10000)); Follow(); } } }
+
+        public int Mode { get { return GetInt(WorkoutMode); } set { lock (gate) { SetInt(WorkoutMode, value); Follow(); } } }
+
+        public long ElapsedSeconds { get { return (uint)GetInt(RunningTime); } }
+
+        public long DistanceMeters { get { return (uint)GetInt(Distance); } }
+
+        public double CaloriesBurned { get { return (uint)GetInt(Calories) * 1024.0 / 100000000.0; } }
+
+        /// <summary>Raw bytes of a field, or null if the console has no such field.</summary>
+        public byte[] ReadField(int field)
+        {
+            lock (gate)
+            {
+                byte[] raw;
+                return fields.TryGetValue(field, out raw) ? (byte[])raw.Clone() : null;
+            }
+        }
+
+        // ---- workout clock ----
+
+        /// <summary>
+        /// Moves the workout on by the given time if it is RUNNING: time, then distance from the
+        /// speed, and calories at about 75 kcal per km.
+        /// </summary>
+        public void Advance(double elapsedSeconds)
+        {
+            lock (gate)
+            {
+                if (GetInt(WorkoutMode) != ModeRunning || elapsedSeconds <= 0)
+                {
+                    return;
+                }
+                double meters = Speed * 1000.0 / 3600.0 * elapsedSeconds;
+                secondsPart = AddTo(RunningTime, secondsPart + elapsedSeconds);
+                metersPart = AddTo(Distance, metersPart + meters);
+                caloriesPart = AddTo(Calories, caloriesPart + meters * 0.075 * 100000000.0 / 1024.0);
+            }
+        }
+
+        /// <summary>Runs the workout clock in real time, one step a second, until StopClock.</summary>
+        public void StartClock()
+        {
+            lock (gate)
+            {
+                if (clock == null)
+                {
+                    clock = new Timer(_ => Advance(1.0), null, 1000, 1000);
+                }
+            }
+        }
+
+        public void StopClock()
+        {
+            lock (gate)
+            {
+                if (clock != null)
+                {
+                    clock.Dispose();
+                    clock = null;
+                }
+            }
+        }
+
+        // ---- frames ----
+
+        /// <summary>
+        /// Answers one request frame. A frame whose length byte is over 64, under 4 or longer than
+        /// the bytes given, or whose checksum is wrong, is answered FAILED.
+        /// </summary>
+        public byte[] Handle(byte[] request)
+        {
+            lock (gate)
+            {
+                if (request == null || request.Length < 4)
+                {
+                    return Reply(deviceType, 0, Failed, null);
+                }
+                byte dev = request[0];
+                int len = request[1];
+                byte cmd = request[2];
+                if (len > MaxFrameLength || len < 4 || len > request.Length || Sum(request, len - 1) != request[len - 1])
+                {
+                    return Reply(dev, cmd, Failed, null);
+                }
+                if (dev != MainDevice && dev != deviceType)
+                {
+                    return Reply(dev, cmd, DevNotSupported, null);
+                }
+                // Replies to the main device name the device type.
+                byte replyDev = deviceType;
+                var payload = new MemoryStream();
+                var w = new BinaryWriter(payload);
+                byte status = Done;
+                switch (cmd)
+                {
+                    case 0x80: // GET_SUPPORTED_DEVICES: no sub-devices
+                        w.Write((byte)0);
+                        break;
+                    case 0x81: // GET_INFO
+                        w.Write(SoftwareVersion);
+                        w.Write((byte)1);             // hardware version
+                        w.Write((uint)12345678);      // serial number
+                        w.Write((ushort)1);           // manufacturer
+                        int sections = LastField() / 8 + 1;
+                        w.Write((byte)sections);
+                        for (int s = 0; s < sections; s++)
+                        {
+                            byte mask = 0;
+                            for (int b = 0; b < 8; b++)
+                            {
+                                if (FieldSizes.ContainsKey(s * 8 + b)) mask |= (byte)(1 << b);
+                            }
+                            w.Write(mask);
+                        }
+                        break;
+                    case 0x82: // GET_SYSTEM_INFO
+                        WriteSystemInfo(w, request, len);
+                        break;
+                    case 0x84: // GET_VERSION_INFO
+                        w.Write(MasterLibraryVersion);
+                        w.Write((ushort)1);           // build
+                        w.Write(new byte[17]);        // no BLE library text
+                        w.Write((byte)1);             // config tool version
+                        w.Write((ushort)0);           // BLE SDK version
+                        break;
+                    case 0x88: // GET_SUPPORTED_COMMANDS, beyond the four every device answers
+                        w.Write(new byte[] { 0x82, 0x84, 0x90 });
+                        break;
+                    case 0x90: // VERIFY_SECURITY: this console holds no key, so none verifies
+                        status = Failed;
+                        w.Write((byte)0);
+                        break;
+                    case 0x02: // WRITE_READ_DATA
+                        if (!WriteRead(request, len, w))
+                        {
+                            status = Failed;
+                            payload.SetLength(0);
+                        }
+                        break;
+                    default:
+                        status = CmdNotSupported;
+                        break;
+                }
+                w.Flush();
+                return Reply(replyDev, cmd, status, payload.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// System info: config size, config (0 slave), model, part number, cpu use, tasks, interval,
+        /// cpu frequency, polling frequency, metric, club, config lib version, language, then the
+        /// MCU name and console name as length-prefixed text. The unlock form of the request (the
+        /// 37 extra bytes) adds console version, key and unlock state; this console is not locked.
+        /// </summary>
+        private void WriteSystemInfo(BinaryWriter w, byte[] request, int len)
+        {
+            bool wantsMcuName = len > 3 && request[3] == 1;
+            w.Write((ushort)0);
+            w.Write((byte)0);
+            w.Write((uint)0x1234);
+            w.Write((uint)400001);
+            w.Write((ushort)100);
+            w.Write((byte)4);
+            w.Write((ushort)10);
+            w.Write((uint)48000000);
+            w.Write((ushort)100);
+            w.Write((byte)1);
+            w.Write((byte)0);
+            w.Write((byte)1);
+            w.Write((byte)2);
+            byte[] mcu = wantsMcuName ? Encoding.ASCII.GetBytes("SIM-MCU") : new byte[0];
+            w.Write((byte)mcu.Length);
+            w.Write(mcu);
+            w.Write((byte)0);
+            if (len == 6 + 37)
+            {
+                w.Write(MasterLibraryVersion);
+                w.Write((byte)0);   // no key
+                w.Write((byte)3);   // unlock state: not locked
+            }
+        }
+
+        /// <summary>
+        /// [count][mask x count][written data in field order][count][mask x count]: stores the
+        /// written fields, then answers the read fields in field order. A field it does not hold
+        /// fails the request, as its size is unknown.
+        /// </summary>
+        private bool WriteRead(byte[] request, int len, BinaryWriter w)
+        {
+            int end = len - 1;
+            int pos = 3;
+            List<int> writes;
+            if (!Masks(request, end, ref pos, out writes)) return false;
+            var written = new Dictionary<int, byte[]>();
+            foreach (int field in writes)
+            {
+                int size;
+                if (!FieldSizes.TryGetValue(field, out size) || pos + size > end) return false;
+                var raw = new byte[size];
+                Array.Copy(request, pos, raw, 0, size);
+                pos += size;
+                written[field] = raw;
+            }
+            List<int> reads;
+            if (!Masks(request, end, ref pos, out reads)) return false;
+            foreach (int field in reads)
+            {
+                if (!FieldSizes.ContainsKey(field)) return false;
+            }
+            foreach (var pair in written)
+            {
+                fields[pair.Key] = pair.Value;
+            }
+            if (written.Count > 0) Follow();
+            foreach (int field in reads)
+            {
+                w.Write(fields[field]);
+            }
+            return true;
+        }
+
+        private static bool Masks(byte[] request, int end, ref int pos, out List<int> result)
+        {
+            result = new List<int>();
+            if (pos >= end) return false;
+            int count = request[pos++];
+            if (pos + count > end) return false;
+            for (int s = 0; s < count; s++)
+            {
+                byte mask = request[pos++];
+                for (int b = 0; b < 8; b++)
+                {
+                    if ((mask & (1 << b)) != 0) result.Add(s * 8 + b);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// What the motor and lift report follows the set values; RESUME restarts the workout.
+        /// </summary>
+        private void Follow()
+        {
+            if (GetInt(WorkoutMode) == ModeResume) SetInt(WorkoutMode, ModeRunning);
+            fields[ActualKph] = (byte[])fields[Kph].Clone();
+            fields[ActualIncline] = (byte[])fields[Grade].Clone();
+            fields[ActualResistance] = (byte[])fields[Resistance].Clone();
+        }
+
+        private static byte[] Reply(byte dev, byte cmd, byte status, byte[] payload)
+        {
+            int n = payload == null ? 0 : payload.Length;
+            var frame = new byte[5 + n];
+            frame[0] = dev;
+            frame[1] = (byte)frame.Length;
+            frame[2] = cmd;
+            frame[3] = status;
+            if (n > 0) Array.Copy(payload, 0, frame, 4, n);
+            frame[frame.Length - 1] = Sum(frame, frame.Length - 1);
+            return frame;
+        }
+
+        private static byte Sum(byte[] frame, int count)
+        {
+            byte sum = 0;
+            for (int i = 0; i < count; i++) sum += frame[i];
+            return sum;
+        }
+
+        private static int LastField()
+        {
+            int last = 0;
+            foreach (int field in FieldSizes.Keys) last = field;
+            return last;
+        }
+
+        /// <summary>Adds the whole part of amount to a counter field and returns the rest.</summary>
+        private double AddTo(int field, double amount)
+        {
+            long whole = (long)Math.Floor(amount);
+            SetInt(field, (int)((uint)GetInt(field) + whole));
+            return amount - whole;
+        }
+
+        private int GetInt(int field)
+        {
+            lock (gate)
+            {
+                byte[] raw = fields[field];
+                int value = 0;
+                for (int i = Math.Min(raw.Length, 4) - 1; i >= 0; i--) value = (value << 8) | raw[i];
+                return value;
+            }
+        }
+
+        private void SetInt(int field, int value)
+        {
+            byte[] raw = fields[field];
+            for (int i = 0; i < raw.Length && i < 4; i++) raw[i] = (byte)(value >> (8 * i));
+        }
+    }
+}
