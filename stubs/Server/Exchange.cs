@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -12,27 +11,38 @@ using Newtonsoft.Json.Linq;
 namespace ReplacementServer
 {
 	/// <summary>
-	/// Wraps an HttpListenerContext: the path split into decoded segments, the query and form fields (repeated
+	/// One request as read from the connection: the path split into decoded segments, the query and form fields (repeated
 	/// keys kept), the body as text or JSON, and the helpers that write the reply.
 	/// </summary>
 	public class Exchange
 	{
-		readonly HttpListenerContext _context;
+		readonly NameValueCollection _headers;
+		readonly byte[] _bodyBytes;
+		readonly Action<int, string, byte[]> _write;
 		string _body;
-		byte[] _bodyBytes;
 		JToken _json;
 		bool _jsonRead;
 		NameValueCollection _form;
 
-		public Exchange(HttpListenerContext context)
+		/// <param name="method">Request method.</param>
+		/// <param name="target">Request target: path and query (or an absolute URL).</param>
+		/// <param name="headers">Request headers.</param>
+		/// <param name="body">Request body (empty when none).</param>
+		/// <param name="write">Sends the reply: status, content type (or null), body.</param>
+		public Exchange(string method, string target, NameValueCollection headers, byte[] body, Action<int, string, byte[]> write)
 		{
-			_context = context;
-			Method = context.Request.HttpMethod.ToUpperInvariant();
-			string rawPath = context.Request.Url.AbsolutePath;
+			_headers = headers;
+			_bodyBytes = body ?? new byte[0];
+			_write = write;
+			Method = method.ToUpperInvariant();
+			if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || target.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+				target = new Uri(target).PathAndQuery;
+			int q = target.IndexOf('?');
+			string rawPath = q < 0 ? target : target.Substring(0, q);
 			Segments = rawPath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
 			Path = "/" + string.Join("/", Segments);
-			Query = ParsePairs(context.Request.Url.Query.TrimStart('?'));
-			string host = context.Request.Headers["Host"] ?? context.Request.Url.Authority;
+			Query = ParsePairs(q < 0 ? "" : target.Substring(q + 1));
+			string host = headers["Host"] ?? "127.0.0.1";
 			HostHeader = host;
 			HostName = host.Split(':')[0].ToLowerInvariant();
 		}
@@ -53,24 +63,12 @@ namespace ReplacementServer
 
 		public string Header(string name)
 		{
-			return _context.Request.Headers[name];
+			return _headers[name];
 		}
 
 		public byte[] BodyBytes
 		{
-			get
-			{
-				if (_bodyBytes == null)
-				{
-					using (var ms = new MemoryStream())
-					{
-						if (_context.Request.HasEntityBody)
-							_context.Request.InputStream.CopyTo(ms);
-						_bodyBytes = ms.ToArray();
-					}
-				}
-				return _bodyBytes;
-			}
+			get { return _bodyBytes; }
 		}
 
 		public string Body
@@ -148,14 +146,7 @@ namespace ReplacementServer
 				return;
 			Replied = true;
 			Status = status;
-			var response = _context.Response;
-			response.StatusCode = status;
-			if (contentType != null)
-				response.ContentType = contentType;
-			response.ContentLength64 = data.Length;
-			if (data.Length > 0)
-				response.OutputStream.Write(data, 0, data.Length);
-			response.OutputStream.Close();
+			_write(status, contentType, data);
 		}
 
 		/// <summary>Splits "a=1&amp;b=2&amp;a=3" into a collection that keeps every value of a repeated key.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the outside web services the app calls (its web API, the Google Maps web APIs, the firmware list
-// and files, the device catalog, the card-token SOAP service): a local HttpListener on 127.0.0.1.
+// and files, the device catalog, the card-token SOAP service): a local HTTP server on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -10,7 +10,8 @@ using Newtonsoft.Json.Linq;
 namespace ReplacementServer
 {
 	/// <summary>
-	/// The replacement server. new Server(port).Start() listens on http://127.0.0.1:PORT/; port 0 (or none, and no
+	/// The replacement server. new Server(port).Start() listens on http://127.0.0.1:PORT/ (the loopback address
+	/// only, whatever Host header a request carries); port 0 (or none, and no
 	/// REPLACEMENT_SERVER_PORT in the environment) picks a free port. Requests are routed by the Host header when
 	/// it names one of the outside hosts in the seed's "hosts" table (so a device mapping those hosts to this
 	/// server reaches the right service), otherwise by path across all services.
@@ -21,7 +22,7 @@ namespace ReplacementServer
 
 		readonly Dictionary<string, IService> _services = new Dictionary<string, IService>();
 		readonly List<IService> _order = new List<IService>();
-		HttpListener _listener;
+		TcpListener _listener;
 		Thread _thread;
 		int _port;
 
@@ -58,11 +59,9 @@ namespace ReplacementServer
 
 		public Server Start()
 		{
-			if (_port == 0)
-				_port = FreePort();
-			_listener = new HttpListener();
-			_listener.Prefixes.Add(BaseUrl);
+			_listener = new TcpListener(IPAddress.Loopback, _port);
 			_listener.Start();
+			_port = ((IPEndPoint)_listener.LocalEndpoint).Port;
 			_thread = new Thread(Loop) { IsBackground = true, Name = "ReplacementServer" };
 			_thread.Start();
 			return this;
@@ -73,18 +72,7 @@ namespace ReplacementServer
 			var listener = _listener;
 			_listener = null;
 			if (listener != null)
-			{
-				try { listener.Stop(); listener.Close(); } catch (ObjectDisposedException) { }
-			}
-		}
-
-		static int FreePort()
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			return port;
+				listener.Stop();
 		}
 
 		void Loop()
@@ -92,38 +80,31 @@ namespace ReplacementServer
 			while (true)
 			{
 				var listener = _listener;
-				if (listener == null || !listener.IsListening)
+				if (listener == null)
 					return;
-				HttpListenerContext context;
+				TcpClient client;
 				try
 				{
-					context = listener.GetContext();
+					client = listener.AcceptTcpClient();
 				}
 				catch (Exception)
 				{
 					return;
 				}
-				ThreadPool.QueueUserWorkItem(_ => Serve(context));
+				ThreadPool.QueueUserWorkItem(_ => new HttpConnection(client, Serve).Run());
 			}
 		}
 
-		void Serve(HttpListenerContext context)
+		void Serve(Exchange exchange)
 		{
-			Exchange exchange = null;
 			try
 			{
-				exchange = new Exchange(context);
 				Route(exchange);
 			}
 			catch (Exception e)
 			{
 				Console.Error.WriteLine("ReplacementServer: " + e);
-				if (exchange != null)
-					exchange.Error(500, "server_error", e.Message);
-			}
-			finally
-			{
-				try { context.Response.Close(); } catch (Exception) { }
+				exchange.Error(500, "server_error", e.Message);
 			}
 		}
 
