@@ -695,6 +695,9 @@ namespace ReplacementServer
 			if (ex.Method != "GET")
 				return;
 			string calendar = ex.Query["calendar"];
+			// The agenda is every calendar together.
+			if (calendar == "agenda")
+				calendar = null;
 			string dateAfter = ex.Query["date_after"];
 			string dateBefore = ex.Query["date_before"];
 			var list = _store.Events
