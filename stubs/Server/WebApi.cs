@@ -161,7 +161,8 @@ namespace ReplacementServer
 				case "external":
 					string provider = ex.Param("provider");
 					string token = ex.Param("token");
-					if (!string.IsNullOrEmpty(provider) && !string.IsNullOrEmpty(token))
+					// Only sign-in providers link accounts; other field names are never matched.
+					if ((provider == "facebook" || provider == "google") && !string.IsNullOrEmpty(token))
 						user = _store.Users.FirstOrDefault(u => (string)u[provider] == token);
 					break;
 				default:
