@@ -37,6 +37,11 @@ namespace ReplacementServer
 				lock (_store) Token(ex);
 				return true;
 			}
+			if (s.Length == 2 && s[0] == "oauth" && s[1] == "password" && ex.Method == "GET")
+			{
+				lock (_store) LegacyToken(ex);
+				return true;
+			}
 			if (s.Length == 3 && s[0] == "images" && s[1] == "workouts")
 			{
 				ex.WriteBytes(200, "image/png", TinyPng.Make(4, 4, s[2]));
@@ -175,6 +180,31 @@ namespace ReplacementServer
 				return;
 			}
 			ex.Json200(_store.IssueTokens(user));
+		}
+
+		/// <summary>The older sign-in: GET oauth/password with the credentials in the query; the reply carries
+		/// the token and the user id.</summary>
+		void LegacyToken(Exchange ex)
+		{
+			if (!KnownClient(ex.Param("client_id"), ex.Param("client_secret")))
+			{
+				ex.Error(401, "invalid_client", "unknown client");
+				return;
+			}
+			var user = _store.UserByName(ex.Param("username"));
+			if (ex.Param("grant_type") != "password" || user == null || (string)user["password"] != ex.Param("password"))
+			{
+				ex.Error(400, "invalid_grant", "the credentials do not match an account");
+				return;
+			}
+			var tokens = _store.IssueTokens(user);
+			ex.Json200(new JObject
+			{
+				["_id"] = Store.NewId(),
+				["access_token"] = tokens["access_token"],
+				["user_id"] = user["id"],
+				["expires_in"] = tokens["expires_in"]
+			});
 		}
 
 		// ---- accounts and profile -------------------------------------------------------------------------
