@@ -15,6 +15,7 @@ namespace Java.Lang
         protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
         public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) => null;
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }

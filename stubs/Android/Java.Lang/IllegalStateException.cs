@@ -1,0 +1,14 @@
+// Stand-in for Java.Lang.IllegalStateException (Mono.Android): java.lang.IllegalStateException.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class IllegalStateException : RuntimeException
+    {
+        public IllegalStateException() { }
+        public IllegalStateException(string message) : base(message) { }
+        public IllegalStateException(string message, Throwable cause) : base(message, cause) { }
+        public IllegalStateException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Java.Lang.IllegalThreadStateException (Mono.Android): thrown when a thread is started twice.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class IllegalThreadStateException : IllegalArgumentException
+    {
+        public IllegalThreadStateException() { }
+        public IllegalThreadStateException(string message) : base(message) { }
+        public IllegalThreadStateException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}

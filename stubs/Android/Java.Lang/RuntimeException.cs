@@ -1,0 +1,14 @@
+// Stand-in for Java.Lang.RuntimeException (Mono.Android): java.lang.RuntimeException.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class RuntimeException : Exception
+    {
+        public RuntimeException() { }
+        public RuntimeException(string message) : base(message) { }
+        public RuntimeException(string message, Throwable cause) : base(message, cause) { }
+        public RuntimeException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}

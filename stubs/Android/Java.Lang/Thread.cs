@@ -1,0 +1,45 @@
+// Stand-in for Java.Lang.Thread (Mono.Android): java.lang.Thread, run on a .NET thread.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class Thread : Object, IRunnable
+    {
+        // Stand-in for java.lang.Thread.UncaughtExceptionHandler.
+        [Register("java/lang/Thread$UncaughtExceptionHandler", "", "Java.Lang.Thread/IUncaughtExceptionHandlerInvoker")]
+        public interface IUncaughtExceptionHandler : IJavaObject
+        {
+            void UncaughtException(Thread thread, Throwable ex);
+        }
+
+        readonly IRunnable runnable;
+        readonly Action runHandler;
+        System.Threading.Thread thread;
+
+        public Thread() { }
+        public Thread(IRunnable runnable) { this.runnable = runnable; }
+        public Thread(Action runHandler) { this.runHandler = runHandler; }
+        protected Thread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual void Run()
+        {
+            if (runnable != null)
+                runnable.Run();
+            else
+                runHandler?.Invoke();
+        }
+
+        public virtual void Start()
+        {
+            lock (this) {
+                if (thread != null)
+                    throw new IllegalThreadStateException();
+                thread = new System.Threading.Thread(Run) { IsBackground = true };
+            }
+            thread.Start();
+        }
+
+        public static void Sleep(long millis) { System.Threading.Thread.Sleep(TimeSpan.FromMilliseconds(millis)); }
+    }
+}

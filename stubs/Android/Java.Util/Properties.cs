@@ -1,0 +1,13 @@
+// Stand-in for Java.Util.Properties (Mono.Android): java.util.Properties.
+using System;
+using Android.Runtime;
+
+namespace Java.Util
+{
+    [Register("java/util/Properties", DoNotGenerateAcw = true)]
+    public class Properties : Java.Lang.Object
+    {
+        public Properties() { }
+        protected Properties(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
