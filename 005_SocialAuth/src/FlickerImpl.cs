@@ -3,7 +3,7 @@ using System;using Android.Runtime;using Android.OS;using Android.Content;using 
 /// </summary>
 /// <java-name>org/brickred/socialauth/provider/FlickerImpl</java-name>
 [global::Android.Runtime.Register ("org/brickred/socialauth/provider/FlickerImpl", DoNotGenerateAcw=true)]
-public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
+public class FlickerImpl : global::SocialAuth.AbstractProvider {
 	/// <summary>
 	/// Cached global reference to the Java class, filled on first use by FindClass and reused
 	/// afterward.
@@ -178,7 +178,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	static IntPtr n_GetContactList (IntPtr jnienv, IntPtr native__this)
 	{
 		global::SocialAuth.Provider.FlickerImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.FlickerImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-		return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+		return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 	}
 #pragma warning disable 0169
 	static Delegate GetGetContactListHandler ()
@@ -193,7 +193,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	/// <summary>
 	/// Contacts are read from the Java provider on every get; the list is not cached here.
 	/// </summary>
-	public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+	public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FlickerImpl']/method[@name='getContactList' and count(parameter)=0]"
 		[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 		get {
@@ -201,9 +201,9 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 				id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 
 			if (GetType () == ThresholdType)
-				return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 
@@ -341,7 +341,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	/// <summary>
 	/// Profile of the signed-in user, fetched through the Java provider each time.
 	/// </summary>
-	public override global::SocialAuth.Provider.Profile UserProfile {
+	public override global::SocialAuth.Profile UserProfile {
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FlickerImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 		[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 		get {
@@ -349,9 +349,9 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 				id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 
 			if (GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 
@@ -530,7 +530,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 	{
 		global::SocialAuth.Provider.FlickerImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.FlickerImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-		global::SocialAuth.Provider.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+		global::SocialAuth.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.SetPermission (p0);
 	}
 #pragma warning disable 0169
@@ -544,7 +544,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 
 	static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
 	[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
-	public override unsafe void SetPermission (global::SocialAuth.Provider.Permission p0)
+	public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 	{
 		if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
 			id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
@@ -682,7 +682,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	{
 		global::SocialAuth.Provider.FlickerImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.FlickerImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		global::System.Collections.Generic.IDictionary<string, string> p0 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-		global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+		global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 		return JNIEnv.ToLocalJniHandle (__ret);
 	}
 #pragma warning disable 0169
@@ -699,7 +699,7 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 	/// Checks the reply parameters after the redirect and returns the user profile built from them.
 	/// </summary>
 	[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-	public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+	public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 	{
 		if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 			id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -709,11 +709,11 @@ public class FlickerImpl : global::SocialAuth.Provider.AbstractProvider {
 		try {
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			global::SocialAuth.Provider.Profile __ret;
+			global::SocialAuth.Profile __ret;
 			if (GetType () == ThresholdType)
-				__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+				__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 			else
-				__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+				__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		} finally {
 			JNIEnv.DeleteLocalRef (native_p0);

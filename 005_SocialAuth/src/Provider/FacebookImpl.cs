@@ -16,7 +16,7 @@ namespace SocialAuth.Provider {
 	/// org/pritenex/socialauth/provider/FacebookImpl
 	/// </java-name>
 	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/FacebookImpl", DoNotGenerateAcw=true)]
-	public class FacebookImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class FacebookImpl : global::SocialAuth.AbstractProvider {
 
 
 		/// <summary>
@@ -193,11 +193,11 @@ namespace SocialAuth.Provider {
 			global::SocialAuth.Provider.FacebookImpl __this = Java.Lang.Object.GetObject<global::SocialAuth.Provider.FacebookImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is copied or wrapped into a Java list and returned as a local
 			// reference that Java then owns.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
@@ -207,9 +207,9 @@ namespace SocialAuth.Provider {
 				// The Java list comes back as a local reference that the returned JavaList wrapper
 				// takes over. Changes made through the wrapper act on the Java list itself.
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -325,7 +325,7 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_getUserProfile;
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 			[Register ("getUserProfile", "()Lorg/pritenex/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
@@ -333,9 +333,9 @@ namespace SocialAuth.Provider {
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;");
 
 				if (GetType () == ThresholdType)
-					return Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -491,14 +491,14 @@ namespace SocialAuth.Provider {
 			global::SocialAuth.Provider.FacebookImpl __this = Java.Lang.Object.GetObject<global::SocialAuth.Provider.FacebookImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Permission comes from Java and is wrapped without taking ownership of its
 			// reference.
-			global::SocialAuth.Provider.Permission p0 = Java.Lang.Object.GetObject<global::SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::SocialAuth.Permission p0 = Java.Lang.Object.GetObject<global::SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPermission (p0);
 		}
 
 		static IntPtr id_setPermission_Lorg_pritenex_socialauth_Permission_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.Permission']]"
 		[Register ("setPermission", "(Lorg/pritenex/socialauth/Permission;)V", "GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler")]
-		public override unsafe void SetPermission (global::SocialAuth.Provider.Permission p0)
+		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
 			if (id_setPermission_Lorg_pritenex_socialauth_Permission_ == IntPtr.Zero)
 				id_setPermission_Lorg_pritenex_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V");
@@ -623,7 +623,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;");
@@ -633,13 +633,13 @@ namespace SocialAuth.Provider {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				global::SocialAuth.Provider.Profile __ret;
+				global::SocialAuth.Profile __ret;
 				// The Profile result takes ownership of the returned local reference. A null
 				// reference from Java gives a null Profile.
 				if (GetType () == ThresholdType)
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);

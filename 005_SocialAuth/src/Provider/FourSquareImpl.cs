@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace SocialAuth.Provider
 {
 	[Register ("org/brickred/socialauth/provider/FourSquareImpl", DoNotGenerateAcw=true)]
-	public class FourSquareImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class FourSquareImpl : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Cached JNI class reference, filled on first use by FindClass through the ref argument;
 		/// it is "new" because the base class keeps its own handle for its own Java class.
@@ -168,20 +168,20 @@ namespace SocialAuth.Provider
 			FourSquareImpl __this = global::Java.Lang.Object.GetObject<FourSquareImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is copied or wrapped into a java.util.List local reference for the
 			// Java caller.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -294,15 +294,15 @@ namespace SocialAuth.Provider
 #pragma warning restore 0169
 
 		static IntPtr id_getUserProfile;
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -591,14 +591,14 @@ namespace SocialAuth.Provider
 			// The Java map stays owned by the caller; the dictionary view reads through to it and
 			// holds no copy.
 			global::System.Collections.Generic.IDictionary<string,string> p0 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -608,13 +608,13 @@ namespace SocialAuth.Provider
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				global::SocialAuth.Provider.Profile __ret;
+				global::SocialAuth.Profile __ret;
 				// The Profile that comes back is wrapped with the local reference taken over, so
 				// the caller gets a managed object and no raw handle.
 				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);

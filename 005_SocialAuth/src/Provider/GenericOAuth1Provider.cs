@@ -6,7 +6,7 @@ using SocialAuth.OauthStrategy;
 namespace SocialAuth.Provider
 {
 	[global::Android.Runtime.RegisterAttribute ("org/brickred/socialauth/provider/GenericOAuth1Provider", DoNotGenerateAcw = true)]
-	public class GenericOAuth1Provider : global::SocialAuth.Provider.AbstractProvider {
+	public class GenericOAuth1Provider : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Filled in lazily by JNIEnv.FindClass through the ref parameter. It hides the base
 		/// class's field, so this type resolves its own Java class and not the parent's.
@@ -163,7 +163,7 @@ namespace SocialAuth.Provider
 			GenericOAuth1Provider __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GenericOAuth1Provider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is copied or wrapped into a java.util.List local reference. A null
 			// list becomes a null handle.
-			return JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
@@ -174,9 +174,9 @@ namespace SocialAuth.Provider
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -286,15 +286,15 @@ namespace SocialAuth.Provider
 #pragma warning restore 0169
 
 		static IntPtr id_getUserProfile;
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			[global::Android.Runtime.RegisterAttribute ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -563,14 +563,14 @@ namespace SocialAuth.Provider
 		{
 			global::SocialAuth.Provider.GenericOAuth1Provider __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GenericOAuth1Provider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			IDictionary<string, string> p0 = JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		[global::Android.Runtime.RegisterAttribute ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -581,9 +581,9 @@ namespace SocialAuth.Provider
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

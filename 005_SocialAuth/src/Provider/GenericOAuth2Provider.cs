@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace SocialAuth.Provider {
 	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/GenericOAuth2Provider", DoNotGenerateAcw = true)]
-	public class GenericOAuth2Provider : global::SocialAuth.Provider.AbstractProvider, global::Java.IO.ISerializable, global::SocialAuth.Provider.IAuthProvider {
+	public class GenericOAuth2Provider : global::SocialAuth.AbstractProvider, global::Java.IO.ISerializable, global::SocialAuth.IAuthProvider {
 		/// <summary>
 		/// Caches the global class reference that FindClass fills in on first use; every method ID
 		/// below is resolved against this class.

@@ -7,7 +7,7 @@ using System.IO;
 namespace SocialAuth.Provider {
 
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/GitHubImpl", DoNotGenerateAcw=true)]
-	public partial class GitHubImpl : global::SocialAuth.Provider.AbstractProvider {
+	public partial class GitHubImpl : global::SocialAuth.AbstractProvider {
 
 		/// <summary>
 		/// The JNI class reference is stored here by FindClass on first use and reused afterwards,

@@ -5,7 +5,7 @@ namespace SocialAuth.Provider
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GoogleImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/GoogleImpl", DoNotGenerateAcw=true)]
-	public class GoogleImpl : global::SocialAuth.Provider.AbstractProvider
+	public class GoogleImpl : global::SocialAuth.AbstractProvider
 	{
 		/// <summary>
 		/// Holds the Java class reference once it is first looked up. It is declared `new` so this

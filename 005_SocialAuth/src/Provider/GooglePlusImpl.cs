@@ -179,12 +179,12 @@ namespace SocialAuth.Provider
 		{
 			// The managed list is turned into a Java list handle for the Java caller. Each element
 			// must be a Java-backed Contact.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GooglePlusImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GooglePlusImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
@@ -192,9 +192,9 @@ namespace SocialAuth.Provider
 				// The returned list wraps the Java list and takes ownership of its local
 				// reference. Elements are read through JNI on access rather than copied up front.
 				if (GetType () == ThresholdType)
-					return Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -10,7 +10,7 @@ namespace SocialAuth.Provider {
 	/// GetType().
 	/// </summary>
 	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/HotmailImpl", DoNotGenerateAcw=true)]
-	public class HotmailImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class HotmailImpl : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Holds the JNI class reference. It is zero until class_ref first resolves it, and
 		/// FindClass fills it through the ref argument so later reads reuse it.

@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace SocialAuth.Provider
 {
 	[global::Android.Runtime.RegisterAttribute ("org/brickred/socialauth/provider/InstagramImpl", DoNotGenerateAcw=true)]
-	public class InstagramImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class InstagramImpl : global::SocialAuth.AbstractProvider {
 
 		/// <summary>
 		/// The Java constant is kept in a C# const, so callers compile the value into their own
@@ -177,21 +177,21 @@ namespace SocialAuth.Provider
 			global::SocialAuth.Provider.InstagramImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.InstagramImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is copied into a Java list for the caller. A null list becomes a
 			// null reference.
-			return JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='InstagramImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -5,7 +5,7 @@ namespace SocialAuth.Provider
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='LinkedInImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/LinkedInImpl", DoNotGenerateAcw=true)]
-	public class LinkedInImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class LinkedInImpl : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// The handle starts at zero and JNIEnv.FindClass fills it on the first access through the
 		/// ref argument, so later reads reuse the cached class instead of looking it up again.
@@ -164,12 +164,12 @@ namespace SocialAuth.Provider
 			global::SocialAuth.Provider.LinkedInImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.LinkedInImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is copied into a Java list through a fresh local reference for the
 			// caller.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='LinkedInImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
@@ -179,9 +179,9 @@ namespace SocialAuth.Provider
 				// The returned local reference is handed to FromJniHandle with TransferLocalRef,
 				// so the wrapper owns and later frees it.
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace SocialAuth.Provider
 #pragma warning restore 0169
 
 		static IntPtr id_getUserProfile;
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='LinkedInImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
@@ -309,9 +309,9 @@ namespace SocialAuth.Provider
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -483,7 +483,7 @@ namespace SocialAuth.Provider
 		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.LinkedInImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.LinkedInImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::SocialAuth.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPermission (p0);
 		}
 #pragma warning restore 0169
@@ -491,7 +491,7 @@ namespace SocialAuth.Provider
 		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='LinkedInImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
 		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
-		public override unsafe void SetPermission (global::SocialAuth.Provider.Permission p0)
+		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
 			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
 				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
@@ -617,14 +617,14 @@ namespace SocialAuth.Provider
 		{
 			global::SocialAuth.Provider.LinkedInImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.LinkedInImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> p0 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='LinkedInImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map']]"
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -634,13 +634,13 @@ namespace SocialAuth.Provider
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				global::SocialAuth.Provider.Profile __ret;
+				global::SocialAuth.Profile __ret;
 				// The returned Profile's local reference is taken over by GetObject, and the map
 				// argument is released in the finally.
 				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);

@@ -9,7 +9,7 @@ namespace SocialAuth.Provider {
 	///  Implementation of Mendeley API
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("org/brickred/socialauth/provider/MendeleyImpl", DoNotGenerateAcw = true)]
-	public class MendeleyImpl : SocialAuth.Provider.AbstractProvider {
+	public class MendeleyImpl : SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Holds the global class reference that JNIEnv.FindClass fills on first use. It is shared
 		/// by every instance and hides the base class's field of the same name.
@@ -171,7 +171,7 @@ namespace SocialAuth.Provider {
 		{
 			// The managed list is copied into a Java list handle so the Java caller receives a
 			// java.util.List.
-			return JavaList<SocialAuth.Provider.Contact>.ToLocalJniHandle (Java.Lang.Object.GetObject<MendeleyImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
+			return JavaList<SocialAuth.Contact>.ToLocalJniHandle (Java.Lang.Object.GetObject<MendeleyImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
 		}
 #pragma warning restore 0169
 
@@ -180,16 +180,16 @@ namespace SocialAuth.Provider {
 		/// Each read calls into Java and wraps a new list. Changes to the returned list are not
 		/// shown to be written back to the provider.
 		/// </summary>
-		public override global::System.Collections.Generic.IList<SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='MendeleyImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return JavaList<SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return JavaList<SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -301,16 +301,16 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_getUserProfile;
-		public override SocialAuth.Provider.Profile UserProfile {
+		public override SocialAuth.Profile UserProfile {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='MendeleyImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
-					return Java.Lang.Object.GetObject<SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return Java.Lang.Object.GetObject<SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -479,7 +479,7 @@ namespace SocialAuth.Provider {
 		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			MendeleyImpl __this = Java.Lang.Object.GetObject<MendeleyImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			SocialAuth.Provider.Permission p0 = Java.Lang.Object.GetObject<SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+			SocialAuth.Permission p0 = Java.Lang.Object.GetObject<SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPermission (p0);
 		}
 #pragma warning restore 0169
@@ -487,7 +487,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='MendeleyImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
 		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
-		public override unsafe void SetPermission (SocialAuth.Provider.Permission p0)
+		public override unsafe void SetPermission (SocialAuth.Permission p0)
 		{
 			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
 				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
@@ -616,7 +616,7 @@ namespace SocialAuth.Provider {
 		{
 			MendeleyImpl __this = Java.Lang.Object.GetObject<MendeleyImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> p0 = JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
@@ -628,7 +628,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='MendeleyImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map']]"
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -638,11 +638,11 @@ namespace SocialAuth.Provider {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				SocialAuth.Provider.Profile __ret;
+				SocialAuth.Profile __ret;
 				if (GetType () == ThresholdType)
-					__ret = Java.Lang.Object.GetObject<SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);

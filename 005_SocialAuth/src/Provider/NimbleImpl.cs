@@ -6,7 +6,7 @@ namespace SocialAuth.Provider
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='NimbleImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/NimbleImpl", DoNotGenerateAcw=true)]
-	public class NimbleImpl : global::SocialAuth.Provider.AbstractProvider {
+	public class NimbleImpl : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Hides the base class handle so that this type caches its own Java class reference.
 		/// FindClass fills this field on first use and reuses it afterwards.
@@ -181,21 +181,21 @@ namespace SocialAuth.Provider
 		{
 			global::SocialAuth.Provider.NimbleImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.NimbleImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted into a new Java list reference for the Java caller.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='NimbleImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

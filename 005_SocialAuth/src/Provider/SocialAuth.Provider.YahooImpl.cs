@@ -8,7 +8,7 @@ using SocialAuth.Util; using SocialAuth.OauthStrategy;
 namespace SocialAuth.Provider {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YahooImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/YahooImpl", DoNotGenerateAcw=true)]
-	public partial class YahooImpl : global::SocialAuth.Provider.AbstractProvider, IAuthProvider {
+	public partial class YahooImpl : global::SocialAuth.AbstractProvider, IAuthProvider {
 		/// <summary>
 		/// Cached global reference to the Java class. JNIEnv.FindClass fills it on first use, and
 		/// later reads reuse it, so it must stay static and shared by all instances.
@@ -179,7 +179,7 @@ namespace SocialAuth.Provider {
 		/// </summary>
 		static IntPtr n_GetContactList (IntPtr jnienv, IntPtr native__this)
 		{
-			return JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YahooImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
+			return JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YahooImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ContactList);
 		}
 #pragma warning restore 0169
 
@@ -188,16 +188,16 @@ namespace SocialAuth.Provider {
 		/// The returned IList wraps the Java list taken from a local reference. TransferLocalRef
 		/// hands that reference over, so it is not deleted here.
 		/// </summary>
-		public override IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YahooImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -322,16 +322,16 @@ namespace SocialAuth.Provider {
 		/// <summary>
 		/// The profile wrapper takes the returned local reference. A null Java result gives null.
 		/// </summary>
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YahooImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -501,7 +501,7 @@ namespace SocialAuth.Provider {
 		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.YahooImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YahooImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::SocialAuth.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPermission (p0);
 		}
 #pragma warning restore 0169
@@ -509,7 +509,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YahooImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
 		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
-		public override unsafe void SetPermission (global::SocialAuth.Provider.Permission p0)
+		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
 			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
 				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
@@ -642,7 +642,7 @@ namespace SocialAuth.Provider {
 		{
 			global::SocialAuth.Provider.YahooImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YahooImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			IDictionary<string, string> p0 = JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
@@ -650,7 +650,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YahooImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -660,11 +660,11 @@ namespace SocialAuth.Provider {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				global::SocialAuth.Provider.Profile __ret;
+				global::SocialAuth.Profile __ret;
 				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 			JNIEnv.DeleteLocalRef (native_p0);

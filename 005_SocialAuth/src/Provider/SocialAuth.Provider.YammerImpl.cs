@@ -6,7 +6,7 @@ namespace SocialAuth.Provider {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YammerImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/YammerImpl", DoNotGenerateAcw=true)]
-	public class YammerImpl : global::SocialAuth.Provider.AbstractProvider, global::Java.IO.ISerializable {
+	public class YammerImpl : global::SocialAuth.AbstractProvider, global::Java.IO.ISerializable {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {
@@ -172,21 +172,21 @@ namespace SocialAuth.Provider {
 			global::SocialAuth.Provider.YammerImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YammerImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The list is converted into a new local Java list reference that becomes the return
 			// value Java receives.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getContactList;
-		public override global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YammerImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
 					id_getContactList = JNIEnv.GetMethodID (class_ref, "getContactList", "()Ljava/util/List;");
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -303,16 +303,16 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_getUserProfile;
-		public override global::SocialAuth.Provider.Profile UserProfile {
+		public override global::SocialAuth.Profile UserProfile {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YammerImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
 					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace SocialAuth.Provider {
 		{
 			global::SocialAuth.Provider.YammerImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.YammerImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The permission wrapper is looked up without taking ownership of Java's reference.
-			global::SocialAuth.Provider.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::SocialAuth.Permission p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Permission> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetPermission (p0);
 		}
 #pragma warning restore 0169
@@ -478,7 +478,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YammerImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
 		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
-		public override unsafe void SetPermission (global::SocialAuth.Provider.Permission p0)
+		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
 			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
 				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
@@ -607,7 +607,7 @@ namespace SocialAuth.Provider {
 			// The reply parameters arrive as a Java map that Java keeps owning.
 			global::System.Collections.Generic.IDictionary<string, string> p0 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The managed VerifyResponse handles the reply map and returns the profile for Java.
-			global::SocialAuth.Provider.Profile __ret = __this.VerifyResponse (p0);
+			global::SocialAuth.Profile __ret = __this.VerifyResponse (p0);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
@@ -615,7 +615,7 @@ namespace SocialAuth.Provider {
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='YammerImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map<java.lang.String,java.lang.String>']]"
 		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
-		public override unsafe global::SocialAuth.Provider.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
+		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
@@ -624,14 +624,14 @@ namespace SocialAuth.Provider {
 			IntPtr native_p0 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			global::SocialAuth.Provider.Profile __ret;
+			global::SocialAuth.Profile __ret;
 			try {
 				// The profile built from the reply comes back as a local reference that the
 				// wrapper takes over.
 				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -6,7 +6,7 @@ namespace SocialAuth.Provider {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='TwitterImpl']"
 	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/TwitterImpl", DoNotGenerateAcw=true)]
-	public class TwitterImpl : SocialAuth.Provider.AbstractProvider {
+	public class TwitterImpl : SocialAuth.AbstractProvider {
 
 		/// <summary>
 		/// This holds the cached global reference to the Java class. FindClass fills it on first
@@ -166,11 +166,11 @@ namespace SocialAuth.Provider {
 			global::SocialAuth.Provider.TwitterImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.TwitterImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted into a Java List handle for the Java caller, which
 			// then owns the local reference.
-			return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.ToLocalJniHandle (__this.ContactList);
+			return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.ToLocalJniHandle (__this.ContactList);
 		}
 
 		static IntPtr id_getContactList;
-		public override unsafe global::System.Collections.Generic.IList<global::SocialAuth.Provider.Contact> ContactList {
+		public override unsafe global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
@@ -178,9 +178,9 @@ namespace SocialAuth.Provider {
 				// The Java List result is wrapped as a JavaList of Contact, and the wrapper takes
 				// ownership of the returned local reference.
 				if (((object) this).GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getContactList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::SocialAuth.Provider.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::SocialAuth.Contact>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContactList", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

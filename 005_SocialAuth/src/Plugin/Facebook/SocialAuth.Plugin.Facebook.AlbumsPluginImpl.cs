@@ -8,7 +8,7 @@ namespace SocialAuth.Plugin.Facebook {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='AlbumsPluginImpl']"
 	[global::Android.Runtime.Register ("org/pritenex/socialauth/plugin/facebook/AlbumsPluginImpl", DoNotGenerateAcw=true)]
-	public class AlbumsPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.Facebook.IAlbumsPlugin {
+	public class AlbumsPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IAlbumsPlugin {
 
 		/// <summary>
 		/// Cache for the Java class reference; FindClass fills it on the first lookup and later
@@ -94,12 +94,12 @@ namespace SocialAuth.Plugin.Facebook {
 		static IntPtr n_GetAlbums (IntPtr jnienv, IntPtr native__this)
 		{
 			global::SocialAuth.Plugin.Facebook.AlbumsPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Facebook.AlbumsPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::SocialAuth.Plugin.Facebook.Album>.ToLocalJniHandle (__this.Albums);
+			return JavaList<global::SocialAuth.Album>.ToLocalJniHandle (__this.Albums);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getAlbums;
-		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Plugin.Facebook.Album> Albums {
+		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Album> Albums {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='AlbumsPluginImpl']/method[@name='getAlbums' and count(parameter)=0]"
 			[Register ("getAlbums", "()Ljava/util/List;", "GetGetAlbumsHandler")]
 			get {
@@ -111,9 +111,9 @@ namespace SocialAuth.Plugin.Facebook {
 				// non-virtual call, or Java would dispatch back into the override and recurse
 				// without end.
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Plugin.Facebook.Album>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getAlbums), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Album>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getAlbums), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Plugin.Facebook.Album>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAlbums", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Album>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAlbums", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

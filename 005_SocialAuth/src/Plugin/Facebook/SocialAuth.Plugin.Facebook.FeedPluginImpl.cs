@@ -8,7 +8,7 @@ namespace SocialAuth.Plugin.Facebook {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']"
 	[global::Android.Runtime.Register ("org/pritenex/socialauth/plugin/facebook/FeedPluginImpl", DoNotGenerateAcw=true)]
-	public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.Facebook.IFeedPlugin {
+	public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IFeedPlugin {
 
 		/// <summary>
 		/// Cache for the Java class reference; FindClass fills it on the first lookup and later
@@ -94,12 +94,12 @@ namespace SocialAuth.Plugin.Facebook {
 		static IntPtr n_GetFeeds (IntPtr jnienv, IntPtr native__this)
 		{
 			global::SocialAuth.Plugin.Facebook.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Facebook.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.ToLocalJniHandle (__this.Feeds);
+			return JavaList<global::SocialAuth.Feed>.ToLocalJniHandle (__this.Feeds);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getFeeds;
-		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Plugin.Facebook.Feed> Feeds {
+		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Feed> Feeds {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.facebook']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
 			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
 			get {
@@ -111,9 +111,9 @@ namespace SocialAuth.Plugin.Facebook {
 				// non-virtual call, or Java would dispatch back into the override and recurse
 				// without end.
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Plugin.Facebook.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

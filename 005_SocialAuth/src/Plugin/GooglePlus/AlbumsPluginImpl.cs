@@ -7,7 +7,7 @@ namespace SocialAuth.Plugin.GooglePlus
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='AlbumsPluginImpl']"
     [global::Android.Runtime.Register("org/brickred/socialauth/plugin/googleplus/AlbumsPluginImpl", DoNotGenerateAcw=true)]
-    public class AlbumsPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.GooglePlus.IAlbumsPlugin
+    public class AlbumsPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IAlbumsPlugin
     {
 		/// <summary>
 		/// Global reference to the Java AlbumsPluginImpl class, created once by FindClass and kept
@@ -96,12 +96,12 @@ namespace SocialAuth.Plugin.GooglePlus
 		{
 			global::SocialAuth.Plugin.GooglePlus.AlbumsPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.GooglePlus.AlbumsPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The album list is returned to Java as a fresh local reference.
-			return JavaList<global::SocialAuth.Plugin.GooglePlus.Album>.ToLocalJniHandle (__this.Albums);
+			return JavaList<global::SocialAuth.Album>.ToLocalJniHandle (__this.Albums);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getAlbums;
-		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Plugin.GooglePlus.Album> Albums {
+		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Album> Albums {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='AlbumsPluginImpl']/method[@name='getAlbums' and count(parameter)=0]"
 			[Register ("getAlbums", "()Ljava/util/List;", "GetGetAlbumsHandler")]
 			get {
@@ -111,9 +111,9 @@ namespace SocialAuth.Plugin.GooglePlus
 				// Subclasses call nonvirtually so that a managed override calling its base reaches
 				// the Java code instead of itself.
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Plugin.GooglePlus.Album>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getAlbums), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Album>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getAlbums), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Plugin.GooglePlus.Album>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAlbums", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Album>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAlbums", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

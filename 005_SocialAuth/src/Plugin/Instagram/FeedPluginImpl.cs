@@ -7,7 +7,7 @@ namespace SocialAuth.Plugin.Instagram
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.instagram']/class[@name='FeedPluginImpl']"
     [global::Android.Runtime.Register("org/brickred/socialauth/plugin/instagram/FeedPluginImpl", DoNotGenerateAcw=true)]
-    public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.Instagram.IFeedPlugin
+    public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IFeedPlugin
     {
 		/// <summary>
 		/// Cached global reference to the Java Instagram FeedPluginImpl class, resolved on the
@@ -97,12 +97,12 @@ namespace SocialAuth.Plugin.Instagram
 		{
 			global::SocialAuth.Plugin.Instagram.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Instagram.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted to a new Java local reference for the caller.
-			return JavaList<global::SocialAuth.Plugin.Instagram.Feed>.ToLocalJniHandle (__this.Feeds);
+			return JavaList<global::SocialAuth.Feed>.ToLocalJniHandle (__this.Feeds);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getFeeds;
-		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Plugin.Instagram.Feed> Feeds {
+		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Feed> Feeds {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.instagram']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
 			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
 			get {
@@ -113,9 +113,9 @@ namespace SocialAuth.Plugin.Instagram
 				// Calling virtually from a subclass would dispatch back into the managed override
 				// and recurse, so subclasses use the nonvirtual call.
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Plugin.Instagram.Feed>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Plugin.Instagram.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

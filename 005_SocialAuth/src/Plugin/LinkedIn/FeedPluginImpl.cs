@@ -7,7 +7,7 @@ namespace SocialAuth.Plugin.LinkedIn
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='FeedPluginImpl']"
     [global::Android.Runtime.Register("org/brickred/socialauth/plugin/linkedin/FeedPluginImpl", DoNotGenerateAcw=true)]
-    public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.LinkedIn.IFeedPlugin
+    public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IFeedPlugin
     {
 		/// <summary>
 		/// Cached global reference to the Java class, filled on first use of class_ref so the class
@@ -104,12 +104,12 @@ namespace SocialAuth.Plugin.LinkedIn
 			global::SocialAuth.Plugin.LinkedIn.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.LinkedIn.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The list goes back to Java as a new local reference, which the JVM releases when the
 			// native call returns.
-			return JavaList<global::SocialAuth.Plugin.LinkedIn.Feed>.ToLocalJniHandle (__this.Feeds);
+			return JavaList<global::SocialAuth.Feed>.ToLocalJniHandle (__this.Feeds);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getFeeds;
-		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Plugin.LinkedIn.Feed> Feeds {
+		public virtual unsafe global::System.Collections.Generic.IList<global::SocialAuth.Feed> Feeds {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
 			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
 			get {
@@ -120,9 +120,9 @@ namespace SocialAuth.Plugin.LinkedIn
 				// method nonvirtually, so the call does not loop back into its own managed
 				// override.
 				if (GetType () == ThresholdType)
-					return JavaList<global::SocialAuth.Plugin.LinkedIn.Feed>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getFeeds), JniHandleOwnership.TransferLocalRef);
 				else
-					return JavaList<global::SocialAuth.Plugin.LinkedIn.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::SocialAuth.Feed>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeeds", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -1,0 +1,30 @@
+using System;
+using Android.Runtime;
+
+namespace SocialAuth {
+
+	/// <summary>
+	/// Binding of the Java class org.brickred.socialauth.Album: one photo album of the user. Only the library hands
+	/// these out; the managed side wraps them.
+	/// </summary>
+	[global::Android.Runtime.Register ("org/brickred/socialauth/Album", DoNotGenerateAcw=true)]
+	public class Album : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("org/brickred/socialauth/Album", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (Album); }
+		}
+
+		protected Album (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
