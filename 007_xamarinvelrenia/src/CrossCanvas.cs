@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using Android.Graphics;
-using Android.Nfc;
 using Android.Widget;
 using System.Drawing;
+using Bitmap = Android.Graphics.Bitmap; // net48 System.Drawing has a Bitmap too; the Android one is meant
 using Android.Views;
 using Android.Content;
 

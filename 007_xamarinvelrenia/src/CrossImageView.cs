@@ -5,7 +5,6 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Views;
 using System.Drawing;
-using Android.Provider;
 using Android.Content.Res;
 using Android.OS;
 

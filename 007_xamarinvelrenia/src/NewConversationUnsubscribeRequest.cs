@@ -1,6 +1,4 @@
 using System;
-using xamarinvelrenia.XamarinVelreNia.Utils;
-using xamarinvelrenia.XamarinVelreNia.Responses;
 
 namespace xamarinvelrenia
 {

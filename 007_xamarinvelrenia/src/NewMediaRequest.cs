@@ -2,7 +2,6 @@ namespace xamarinvelrenia
 {
     using System;
     using System.Collections.Generic;
-    using Android.Net;
 
     public class NewMediaRequest : NewGetRequest
     {

@@ -1,7 +1,4 @@
 using System;
-using xamarinvelrenia.XamarinVelreNia.Utils;
-using xamarinvelrenia.XamarinVelreNia.Responses;
-using GoogleAnalytics;
 
 
 namespace xamarinvelrenia

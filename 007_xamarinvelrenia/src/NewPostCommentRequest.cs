@@ -1,8 +1,5 @@
 using System;
 using Android.Runtime;
-using xamarinvelrenia.XamarinVelreNia.Utils;
-using xamarinvelrenia.XamarinVelreNia.Responses;
-using GoogleAnalytics;
 
 namespace xamarinvelrenia
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using xamarinvelrenia.XamarinVelreNia.Utils;
-using xamarinvelrenia.XamarinVelreNia.Responses;
 
 namespace xamarinvelrenia
 {

@@ -19,6 +19,9 @@ namespace Java.Lang
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
+        /// <summary>A .NET string passed where a Java object is expected becomes a Java.Lang.String.</summary>
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         protected virtual void Dispose(bool disposing) { }
     }

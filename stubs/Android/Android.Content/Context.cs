@@ -1,0 +1,46 @@
+// Stand-in for Android.Content.Context (Mono.Android): the app's environment. Its data folder is the personal
+// folder (as Xamarin maps it), preferences live in shared_prefs/ inside it, assets in Assets/ beside the program.
+using System;
+using System.Collections.Generic;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.OS;
+
+namespace Android.Content
+{
+    public abstract class Context : Java.Lang.Object
+    {
+        public const string InputMethodService = "input_method";
+
+        static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
+
+        protected Context() { }
+        protected Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public virtual string PackageName => Environment.GetEnvironmentVariable("ANDROID_PACKAGE_NAME") ?? "app";
+        public virtual PackageManager PackageManager => new PackageManager(this);
+        public virtual Resources Resources => Resources.System;
+        public virtual AssetManager Assets => AssetManager.Instance;
+        public virtual Looper MainLooper => Looper.MainLooper;
+        public virtual Context ApplicationContext => Android.App.Application.Context;
+
+        /// <summary>The app's private data folder.</summary>
+        internal static string DataDirectory => Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
+            SharedPreferencesFile.Open(System.IO.Path.Combine(DataDirectory, "shared_prefs", name + ".xml"));
+
+        public virtual Java.Lang.Object GetSystemService(string name)
+        {
+            lock (services)
+            {
+                if (!services.TryGetValue(name, out var service))
+                {
+                    if (name == InputMethodService) service = new Android.Views.InputMethods.InputMethodManager();
+                    if (service != null) services[name] = service;
+                }
+                return service;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Android.Content.FileCreationMode (Mono.Android): how a private file or preference store is opened.
+using System;
+
+namespace Android.Content
+{
+    [Flags]
+    public enum FileCreationMode
+    {
+        Private = 0,
+        WorldReadable = 1,
+        WorldWriteable = 2,
+        Append = 32768,
+        MultiProcess = 4,
+    }
+}

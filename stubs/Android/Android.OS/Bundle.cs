@@ -1,0 +1,7 @@
+// Stand-in for Android.OS.Bundle (Mono.Android): saved state handed to lifecycle calls.
+namespace Android.OS
+{
+    public sealed class Bundle : Java.Lang.Object
+    {
+    }
+}

@@ -1,0 +1,77 @@
+// Stand-in for Android.Widget.TextView (Mono.Android): a view that keeps its text (plain or styled), hint, colour,
+// size (in pixels; a plain size is taken as sp), alignment and line settings, and reports text changes.
+using System;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        Java.Lang.ICharSequence text = new Java.Lang.String("");
+        float textSizePx;
+        int maxLines = int.MaxValue;
+
+        public TextView(Context context) : base(context) { Init(); }
+        public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { Init(); }
+        public TextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { Init(); }
+        protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Init(); }
+
+        void Init() { textSizePx = TypedValue.ApplyDimension(ComplexUnitType.Sp, 14f, Resources.DisplayMetrics); Paint.TextSize = textSizePx; }
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+
+        public string Text { get => text.ToString(); set => TextFormatted = new Java.Lang.String(value ?? ""); }
+
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get => text;
+            set
+            {
+                var old = text;
+                text = value ?? new Java.Lang.String("");
+                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length(), text.Length()));
+            }
+        }
+
+        public string Hint { get; set; }
+        public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Left;
+        public Typeface Typeface { get; set; }
+        public ITransformationMethod TransformationMethod { get; set; }
+        public TextPaint Paint { get; } = new TextPaint();
+        public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
+        public bool IsSingleLine { get; private set; }
+
+        /// <summary>In pixels. Setting it takes a value in scaled pixels (sp), as the platform does.</summary>
+        public float TextSize { get => textSizePx; set => SetTextSize(ComplexUnitType.Sp, value); }
+
+        public virtual void SetTextSize(ComplexUnitType unit, float size)
+        {
+            textSizePx = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
+            Paint.TextSize = textSizePx;
+        }
+
+        public void SetTextColor(Color color) => CurrentTextColor = color.ToArgb();
+
+        public void SetSingleLine(bool singleLine) { IsSingleLine = singleLine; if (singleLine) maxLines = 1; }
+        public virtual void SetLines(int lines) => maxLines = lines;
+        public virtual int MaxLines => maxLines;
+        public virtual void SetMaxLines(int maxlines) => maxLines = maxlines;
+
+        /// <summary>The number of laid-out lines; 0 before the view has a width.</summary>
+        public int LineCount
+        {
+            get
+            {
+                int width = Width - PaddingLeft - PaddingRight;
+                if (width <= 0) return 0;
+                return Math.Min(new StaticLayout(Text, Paint, width, Android.Text.Layout.Alignment.AlignNormal, 1f, 0f, true).LineCount, maxLines);
+            }
+        }
+    }
+}

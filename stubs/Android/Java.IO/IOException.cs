@@ -1,0 +1,9 @@
+// Stand-in for Java.IO.IOException (Mono.Android).
+namespace Java.IO
+{
+    public class IOException : Java.Lang.Exception
+    {
+        public IOException() { }
+        public IOException(string message) : base(message) { }
+    }
+}

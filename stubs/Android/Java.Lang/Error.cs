@@ -1,0 +1,9 @@
+// Stand-in for Java.Lang.Error (Mono.Android).
+namespace Java.Lang
+{
+    public class Error : Throwable
+    {
+        public Error() { }
+        public Error(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Java.Lang.Exception (Mono.Android).
+namespace Java.Lang
+{
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+    }
+}

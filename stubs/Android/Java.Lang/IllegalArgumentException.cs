@@ -1,0 +1,9 @@
+// Stand-in for Java.Lang.IllegalArgumentException (Mono.Android).
+namespace Java.Lang
+{
+    public class IllegalArgumentException : RuntimeException
+    {
+        public IllegalArgumentException() { }
+        public IllegalArgumentException(string message) : base(message) { }
+    }
+}

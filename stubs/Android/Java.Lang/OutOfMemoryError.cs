@@ -1,0 +1,9 @@
+// Stand-in for Java.Lang.OutOfMemoryError (Mono.Android).
+namespace Java.Lang
+{
+    public class OutOfMemoryError : Error
+    {
+        public OutOfMemoryError() { }
+        public OutOfMemoryError(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Java.Lang.RuntimeException (Mono.Android).
+namespace Java.Lang
+{
+    public class RuntimeException : Exception
+    {
+        public RuntimeException() { }
+        public RuntimeException(string message) : base(message) { }
+    }
+}
