@@ -8,7 +8,6 @@ using Android.Widget;
 using Android.OS;
 using Android.Util;
 
-using Xamarin.GoogleAnalyticsV3.Helpers;
 using Xamarin.GoogleAnalyticsV3;
 using Xamarin.GoogleAnalyticsV3.Tracking;
 

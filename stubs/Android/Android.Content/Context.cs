@@ -5,9 +5,11 @@ using System.Collections.Generic;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.OS;
+using Android.Runtime;
 
 namespace Android.Content
 {
+    [Register("android/content/Context", DoNotGenerateAcw = true)]
     public abstract class Context : Java.Lang.Object
     {
         public const string InputMethodService = "input_method";
@@ -15,7 +17,7 @@ namespace Android.Content
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
 
         protected Context() { }
-        protected Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public virtual string PackageName => Environment.GetEnvironmentVariable("ANDROID_PACKAGE_NAME") ?? "app";
         public virtual PackageManager PackageManager => new PackageManager(this);

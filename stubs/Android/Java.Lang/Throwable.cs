@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang.Throwable (Mono.Android): the base of Java exceptions, a managed exception here.
+// Stand-in for Java.Lang.Throwable (Mono.Android): a Java exception, thrown and caught as a .NET exception.
 using System;
 using Android.Runtime;
 
@@ -8,9 +8,19 @@ namespace Java.Lang
     {
         public Throwable() { }
         public Throwable(string message) : base(message) { }
-        public Throwable(string message, System.Exception inner) : base(message, inner) { }
+        public Throwable(string message, Throwable cause) : base(message, cause) { }
+        public Throwable(Throwable cause) : base(cause?.Message, cause) { }
+        public Throwable(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
 
-        public IntPtr Handle => IntPtr.Zero;
-        public void Dispose() { }
+        public IntPtr Handle { get; private set; }
+        protected virtual Type ThresholdType => GetType();
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        public void PrintStackTrace() { Console.Error.WriteLine(ToString()); }
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { }
     }
 }
