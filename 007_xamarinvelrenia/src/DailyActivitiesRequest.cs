@@ -28,11 +28,11 @@ namespace xamarinvelrenia
 			
 			// The server expects milliseconds. For example, a Unix time of 1,000 seconds is sent
 			// as 1,000,000.
-			long startTime = DateTimeUtils.DateTimeToUnixTime(start) * 1000;
+			long startTime = DateTimeUtils.DateTimeToUnixTime(start) * 1000L;
 			AddParameter("startTime", startTime);
 
 			
-			long endTime = DateTimeUtils.DateTimeToUnixTime(end) * 1000;
+			long endTime = DateTimeUtils.DateTimeToUnixTime(end) * 1000L;
 			AddParameter("endTime", endTime);
 
 			AddParameter("unique", true);

@@ -72,7 +72,8 @@ namespace xamarinvelrenia
 			}
 
 			// The body must be JSON; RequestFormat has to be set before AddBody so the body is
-			// serialised that way.
+			// serialised that way. Creating a log is a POST; a GET carries no body.
+			Method = Method.POST;
 			RequestFormat = DataFormat.Json;
 
 			// The ints are widened to long here, and the access token also goes inside the body,

@@ -19,7 +19,7 @@ namespace xamarinvelrenia
             // Authorization is read inside the base constructor, before the subclass constructor
             // has run, so it must not rely on fields the subclass sets.
             AddHeader("Authorization", Authorization);
-            AddHeader("Host", BaseRestRequest.DefaultFenrevioUrl);
+            AddHeader("Host", new Uri(BaseRestRequest.DefaultFenrevioUrl).Authority);
         }
 
         public void Execute(Action<NewCardioMachineResponse> callback)

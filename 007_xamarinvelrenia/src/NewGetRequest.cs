@@ -40,7 +40,7 @@ namespace xamarinvelrenia
             AddHeader ("Authorization", String.Format (auth_type, access_token));
 
             //This is the host that we are communicating with
-            AddHeader("Host", DefaultFenrevioUrl);
+            AddHeader("Host", new Uri(DefaultFenrevioUrl).Authority);
 
 		}
 	}

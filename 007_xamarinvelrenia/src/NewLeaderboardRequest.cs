@@ -184,7 +184,7 @@ namespace xamarinvelrenia
 			}
 
 			RequestFormat = RestSharp.DataFormat.Json;
-			// The access token goes in the body as well as to the base class. Filters are sent as
+			// The access token goes in the query (a GET carries no body) as well as to the base class. Filters are sent as
 			// lowercased enum names, for example MyResults becomes "myresults".
 			var body = new NewLeaderboardRequestBody()
 			{
@@ -195,7 +195,7 @@ namespace xamarinvelrenia
 				equipment = equipmentFilter.ToString().ToLower(),
 				group = groupFilter.ToString().ToLower()
 			};
-			AddBody(body);
+			AddObject(body);
 			AddUrlSegment("id", workoutId);
 		}
 

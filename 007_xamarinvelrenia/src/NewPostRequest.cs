@@ -27,8 +27,8 @@ namespace xamarinvelrenia
             // The access token is put in as it is, so a null token yields the header "Bearer "
             // with nothing after it.
             AddHeader("Authorization", String.Format("Bearer {0}", access_token));
-            // This is the same Host header that NewGetRequest adds, taken from DefaultFenrevioUrl.
-            AddHeader("Host", DefaultFenrevioUrl);
+            // This is the same Host header that NewGetRequest adds: the host (and port) of DefaultFenrevioUrl.
+            AddHeader("Host", new Uri(DefaultFenrevioUrl).Authority);
 		
         }
     }

@@ -15,8 +15,8 @@ namespace xamarinvelrenia
 
             AddHeader("Accept", "*/*");
             AddHeader("Authorization", String.Format("Bearer {0}", access_token));
-            // Host is set to the base URL constant rather than taken from the client.
-            AddHeader("Host", BaseRestRequest.DefaultFenrevioUrl);
+            // Host is the host (and port) of the base URL rather than taken from the client.
+            AddHeader("Host", new Uri(BaseRestRequest.DefaultFenrevioUrl).Authority);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace xamarinvelrenia
 			RequestFormat = RestSharp.DataFormat.Json;
 
 			// The enum names are already lower case, so ToLower only guards names added later. The
-			// access token is sent in the body as well.
+			// access token is sent in the query as well (a GET carries no body).
 			var body = new NewStandingsRequestBody()
 			{
 				access_token = accessToken,
@@ -71,7 +71,7 @@ namespace xamarinvelrenia
 				category = category.ToString().ToLower(),
 				window = window.ToString().ToLower()
 			};
-			AddBody(body);
+			AddObject(body);
 			// Pages hold 20 entries each, so page 3 covers ranks 41 to 60.
 			AddParameter("per_page", 20);
 			AddParameter("page", page);
