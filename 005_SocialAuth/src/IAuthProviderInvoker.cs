@@ -571,7 +571,7 @@ namespace SocialAuth {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// This local reference is an InputStream adapter around p2. Java reads the stream
 			// through it during the call.
-			IntPtr native_p2 = Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
+			IntPtr native_p2 = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
 			JValue* __args = stackalloc JValue [3];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);

@@ -42,7 +42,7 @@ namespace SocialAuth {
 			// the runtime type with the "()V" signature.
 			if (GetType () != typeof (Photo)) {
 				SetHandle (
-					((global::System.IntPtr) Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V")),
+					((global::System.IntPtr) global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V")),
 					global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				// Creation is split into start and finish. The Java constructor may call
 				// overridable methods back into C# before it returns, and the managed object has
@@ -59,7 +59,7 @@ namespace SocialAuth {
 			// object. SetHandle then turns it into a reference it owns and releases the local one,
 			// so no extra local reference remains.
 			SetHandle (
-					((global::System.IntPtr) Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor)),
+					((global::System.IntPtr) global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor)),
 					global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			// Finishing with class_ref and id_ctor runs the Java Photo constructor on the instance
 			// just allocated.

@@ -378,8 +378,8 @@ namespace SocialAuth.Provider {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The managed dictionary is converted into a Java map handle so the Java api method
 			// can read it as a java.util.Map.
-			IntPtr native_p2 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
-			IntPtr native_p3 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
+			IntPtr native_p2 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			IntPtr native_p3 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
 			IntPtr native_p4 = JNIEnv.NewString (p4);
 			// The try covers the call so that the argument references are freed whether Java
 			// returns normally or throws.
@@ -595,7 +595,7 @@ namespace SocialAuth.Provider {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The managed stream is wrapped in a Java InputStream adapter so the Java uploadImage
 			// can read from it.
-			IntPtr native_p2 = Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
+			IntPtr native_p2 = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
 			try {
 				JValue* __args = stackalloc JValue [3];
 				__args [0] = new JValue (native_p0);
@@ -640,7 +640,7 @@ namespace SocialAuth.Provider {
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			// The managed dictionary is converted into a Java map handle owned by this method and
 			// freed in finally.
-			IntPtr native_p0 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);

@@ -353,8 +353,8 @@ namespace SocialAuth.Provider
 			// in parameter order so that __args matches the Java signature position by position.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			IntPtr native_p2 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
-			IntPtr native_p3 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
+			IntPtr native_p2 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			IntPtr native_p3 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
 			IntPtr native_p4 = JNIEnv.NewString (p4);
 			// The five local references are created before the try, and the finally deletes each
 			// one on both the normal and the exception path, so repeated calls do not fill the JNI
@@ -630,7 +630,7 @@ namespace SocialAuth.Provider
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			// The dictionary becomes a local Java map reference, which the finally releases once
 			// the call has returned or thrown.
-			IntPtr native_p0 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);

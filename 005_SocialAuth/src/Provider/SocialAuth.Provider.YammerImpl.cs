@@ -355,8 +355,8 @@ namespace SocialAuth.Provider {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The dictionaries are converted into Java maps held as local references, which
 			// finally releases after the call.
-			IntPtr native_p2 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
-			IntPtr native_p3 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
+			IntPtr native_p2 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			IntPtr native_p3 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
 			IntPtr native_p4 = JNIEnv.NewString (p4);
 			JValue* __args = stackalloc JValue [5];
 			__args [0] = new JValue (native_p0);
@@ -554,7 +554,7 @@ namespace SocialAuth.Provider {
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			// The Java InputStream is wrapped as a .NET Stream without taking ownership, and Java
 			// keeps responsibility for closing it.
-			global::System.IO.Stream p2 = Android.Runtime.InputStreamInvoker.FromJniHandle (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::System.IO.Stream p2 = global::Android.Runtime.InputStreamInvoker.FromJniHandle (native_p2, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.Response __ret = __this.UploadImage (p0, p1, p2);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
@@ -571,7 +571,7 @@ namespace SocialAuth.Provider {
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The .NET stream is adapted into a Java InputStream that Java reads from during the
 			// upload. The stream must stay open and readable until the call returns.
-			IntPtr native_p2 = Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
+			IntPtr native_p2 = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p2);
 			JValue* __args = stackalloc JValue [3];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);
@@ -621,7 +621,7 @@ namespace SocialAuth.Provider {
 				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			// The map is converted into a local Java reference that lives only for the duration of
 			// the call.
-			IntPtr native_p0 = Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
 			global::SocialAuth.Profile __ret;

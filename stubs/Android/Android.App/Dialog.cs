@@ -10,6 +10,7 @@ namespace Android.App
         static readonly List<Dialog> showing = new List<Dialog>();
 
         public Dialog(Context context) { Context = context; }
+        public Dialog(System.IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public Context Context { get; }
         public bool IsShowing { get; private set; }

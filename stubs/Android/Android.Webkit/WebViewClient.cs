@@ -1,0 +1,12 @@
+// Stand-in for Android.Webkit.WebViewClient (Mono.Android): receives a WebView's page events.
+using System;
+using Android.Runtime;
+
+namespace Android.Webkit
+{
+    public class WebViewClient : Java.Lang.Object
+    {
+        public WebViewClient() { }
+        protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
