@@ -1,0 +1,13 @@
+// Stand-in for Java.Lang.NumberFormatException (Mono.Android): text that is not a number.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public class NumberFormatException : IllegalArgumentException
+    {
+        public NumberFormatException() { }
+        public NumberFormatException(string message) : base(message) { }
+        public NumberFormatException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}
