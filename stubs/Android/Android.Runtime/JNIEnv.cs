@@ -6,21 +6,17 @@ namespace Android.Runtime
 {
     public static unsafe class JNIEnv
     {
-        public static IntPtr Handle => IntPtr.Zero;
-
         // Classes and ids
         public static IntPtr FindClass(string classname) => IntPtr.Zero;
         public static IntPtr FindClass(string classname, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
-        public static IntPtr FindClass(Type type) => IntPtr.Zero;
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
         public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
-        public static IntPtr GetFieldID(IntPtr kls, string name, string signature) => IntPtr.Zero;
         public static IntPtr GetStaticFieldID(IntPtr kls, string name, string signature) => IntPtr.Zero;
         public static IntPtr GetObjectClass(IntPtr jobject) => IntPtr.Zero;
         public static bool IsInstanceOf(IntPtr obj, IntPtr clazz) => false;
-        public static bool IsSameObject(IntPtr ref1, IntPtr ref2) => ref1 == ref2;
         public static string GetClassNameFromInstance(IntPtr jobject) => null;
 
+        // The Java name of a bound type: its [Register] name, else its namespace and name.
         public static string GetJniName(Type type)
         {
             if (type == null)
@@ -34,96 +30,48 @@ namespace Android.Runtime
         public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
         public static void DeleteGlobalRef(IntPtr jobject) { }
         public static void DeleteLocalRef(IntPtr jobject) { }
-        public static void DeleteWeakGlobalRef(IntPtr jobject) { }
-        public static IntPtr NewLocalRef(IntPtr jobject) => jobject;
-        public static IntPtr ToJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
         // Strings and arrays
         public static IntPtr NewString(string text) => IntPtr.Zero;
         public static string GetString(IntPtr value, JniHandleOwnership transfer) => null;
         public static object GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => null;
-        public static T[] GetArray<T>(IntPtr array_ptr) => null;
-        public static IntPtr NewArray<T>(T[] array) => IntPtr.Zero;
-        public static int GetArrayLength(IntPtr array_ptr) => 0;
 
         // Object creation
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
-        public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
-        public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
         public static IntPtr StartCreateInstance(IntPtr jniClass, IntPtr jconstructorId, JValue* constructorParameters) => IntPtr.Zero;
         public static IntPtr StartCreateInstance(IntPtr jniClass, IntPtr jconstructorId, params JValue[] constructorParameters) => IntPtr.Zero;
         public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
         public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
         public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr jconstructorId, JValue* constructorParameters) { }
         public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr jconstructorId, params JValue[] constructorParameters) { }
-        public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-        public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
 
         // Instance calls
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => false;
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) => 0;
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) => 0;
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => 0;
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod) => 0;
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
 
         // Nonvirtual calls
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => false;
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
 
-        // Static calls
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
+        // Static calls and fields
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) { }
         public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }
         public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) => false;
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) => 0;
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-
-        // Static fields
         public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => IntPtr.Zero;
         public static bool GetStaticBooleanField(IntPtr jclass, IntPtr jfieldID) => false;
-        public static int GetStaticIntField(IntPtr jclass, IntPtr jfieldID) => 0;
         public static float GetStaticFloatField(IntPtr jclass, IntPtr jfieldID) => 0;
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, IntPtr val) { }
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, bool val) { }
-        public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, int val) { }
         public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, float val) { }
-
-        // Instance fields
-        public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) => IntPtr.Zero;
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr val) { }
     }
 }

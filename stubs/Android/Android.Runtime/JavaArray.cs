@@ -7,9 +7,6 @@ namespace Android.Runtime
 {
     public sealed class JavaArray<T> : Java.Lang.Object
     {
-        public JavaArray(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-
         public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
-        public static IntPtr ToLocalJniHandle(IList<T> value) => IntPtr.Zero;
     }
 }

@@ -7,8 +7,6 @@ namespace Android.Runtime
 {
     public class JavaDictionary<K, V> : Java.Lang.Object
     {
-        public JavaDictionary(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-
         public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
         public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => IntPtr.Zero;
     }

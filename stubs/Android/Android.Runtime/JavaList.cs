@@ -7,8 +7,6 @@ namespace Android.Runtime
 {
     public class JavaList<T> : Java.Lang.Object
     {
-        public JavaList(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-
         public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
         public static IntPtr ToLocalJniHandle(IList<T> items) => IntPtr.Zero;
     }

@@ -19,8 +19,6 @@ namespace Java.Lang
             return new Class(type);
         }
 
-        public string Name => type == null ? null : JNIEnv.GetJniName(type).Replace('/', '.');
-
         public ClassLoader ClassLoader => ClassLoader.SystemClassLoader;
     }
 }

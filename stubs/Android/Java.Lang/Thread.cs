@@ -13,21 +13,15 @@ namespace Java.Lang
             void UncaughtException(Thread thread, Throwable ex);
         }
 
-        readonly IRunnable runnable;
         readonly Action runHandler;
         System.Threading.Thread thread;
 
-        public Thread() { }
-        public Thread(IRunnable runnable) { this.runnable = runnable; }
         public Thread(Action runHandler) { this.runHandler = runHandler; }
         protected Thread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public virtual void Run()
         {
-            if (runnable != null)
-                runnable.Run();
-            else
-                runHandler?.Invoke();
+            runHandler?.Invoke();
         }
 
         public virtual void Start()
