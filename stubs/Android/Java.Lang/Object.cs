@@ -15,9 +15,13 @@ namespace Java.Lang
         protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
         public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) => null;
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+
+        /// <summary>A .NET string passed where a Java object is expected becomes a Java.Lang.String.</summary>
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         protected virtual void Dispose(bool disposing) { }

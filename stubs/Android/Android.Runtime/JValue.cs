@@ -1,0 +1,19 @@
+// Stand-in for Android.Runtime.JValue (Mono.Android): one argument of a JNI call, as a raw 64-bit slot.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Android.Runtime
+{
+    [StructLayout(LayoutKind.Explicit)]
+    public struct JValue
+    {
+        [FieldOffset(0)] bool z;
+        [FieldOffset(0)] int i;
+        [FieldOffset(0)] IntPtr l;
+
+        public JValue(bool value) : this() { z = value; }
+        public JValue(int value) : this() { i = value; }
+        public JValue(IntPtr value) : this() { l = value; }
+        public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
+    }
+}
