@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using FitnessBandCore;
 using ReplacementServer;
@@ -6,12 +7,19 @@ using xamarinvelrenia;
 
 namespace Tests.Xamarinvelrenia
 {
-    /// <summary>One replacement server for the part's web API tests; the requests reach it through the
-    /// api:baseUrl setting, as a device configured for it would.</summary>
+    /// <summary>One replacement server for the part's web API tests, reached through the api:baseUrl setting (as
+    /// a device configured for it would); the outside hosts (card-token service) are mapped to it. The app's
+    /// data folder is a temporary one, so the tests leave no settings behind.</summary>
     static class Api
     {
         static readonly object gate = new object();
         static Server server;
+
+        public static void UseTestDataFolder()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ANDROID_APP_DATA")))
+                Environment.SetEnvironmentVariable("ANDROID_APP_DATA", Path.Combine(Path.GetTempPath(), "app-data-" + System.Diagnostics.Process.GetCurrentProcess().Id));
+        }
 
         public static Server Server
         {
@@ -19,7 +27,12 @@ namespace Tests.Xamarinvelrenia
             {
                 lock (gate)
                 {
-                    if (server == null) server = new Server(0).Start();
+                    UseTestDataFolder();
+                    if (server == null)
+                    {
+                        server = new Server(0).Start();
+                        HostMap.Install(server);
+                    }
                     BaseRestRequest.DefaultFenrevioUrl = server.BaseUrl;
                     return server;
                 }
@@ -36,7 +49,7 @@ namespace Tests.Xamarinvelrenia
             return result;
         }
 
-        /// <summary>Signs in walker (seed account) and returns the access token.</summary>
+        /// <summary>Signs a seed account in and returns its access token.</summary>
         public static string SignIn(string user = "walker", string password = "walk-2-work")
         {
             var s = Server;

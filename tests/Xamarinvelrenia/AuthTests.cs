@@ -1,3 +1,4 @@
+using System;
 using FitnessBandCore;
 using xamarinvelrenia;
 using Xunit;
@@ -25,6 +26,61 @@ namespace Tests.Xamarinvelrenia
 
             var me = Api.Call<NewMeResponse>(cb => new NewMeRequest(new UserSession().AccessToken).Execute(cb));
             Assert.Equal("walker", me.username);
+        }
+
+        [Fact]
+        public void WrongPasswordGivesNoToken()
+        {
+            Assert.Null(Api.SignIn("walker", "not-the-password"));
+        }
+
+        [Fact]
+        public void MeFillsTheUserWhoIsNotPremium()
+        {
+            var me = Api.Call<NewMeResponse>(cb => new NewMeRequest(Api.SignIn("rider", "spin-cycle-9")).Execute(cb));
+            Assert.Equal("Ray", me.firstname);
+            Assert.Equal("rider@example.com", me.email);
+            Assert.False(me.premium);
+        }
+
+        [Fact]
+        public void UserExistsAnswersBothWays()
+        {
+            var s = Api.Server;
+            Assert.True(new NewUserExistsRequest("walker@example.com").ExecuteSynchronously());
+            Assert.True(new NewUserExistsRequest("rider").ExecuteSynchronously());
+            Assert.False(new NewUserExistsRequest("nobody-here").ExecuteSynchronously());
+        }
+
+        [Fact]
+        public void RegistrationMakesAnAccountThatCanSignIn()
+        {
+            var s = Api.Server;
+            string name = "runner" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var info = new NewUserRegistrationInfo { username = name, email = name + "@example.com", password = "pace-5-min", firstname = "Rae", lastname = "Runner", gender = "female" };
+            var me = Api.Call<NewMeResponse>(cb => new NewFacebookRegistrationRequest(info).Execute(cb));
+            Assert.Equal(name, me.username);
+            Assert.True(new NewUserExistsRequest(name + "@example.com").ExecuteSynchronously());
+            Assert.NotNull(Api.SignIn(name, "pace-5-min"));
+        }
+
+        [Fact]
+        public void UnreachableServerHandsTheCallbackNull()
+        {
+            var s = Api.Server;
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            try
+            {
+                BaseRestRequest.DefaultFenrevioUrl = "http://127.0.0.1:" + port + "/";
+                Assert.Null(Api.Call<NewMeResponse>(cb => new NewMeRequest("any-token").Execute(cb)));
+            }
+            finally
+            {
+                BaseRestRequest.DefaultFenrevioUrl = s.BaseUrl;
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Android.Content.Context (Mono.Android): the app's environment. Its data folder is the personal
-// folder (as Xamarin maps it), preferences live in shared_prefs/ inside it, assets in Assets/ beside the program.
+// folder (as Xamarin maps it) unless ANDROID_APP_DATA names another; preferences live in shared_prefs/ inside it,
+// assets in Assets/ beside the program.
 using System;
 using System.Collections.Generic;
 using Android.Content.PM;
@@ -27,7 +28,14 @@ namespace Android.Content
         public virtual Context ApplicationContext => Android.App.Application.Context;
 
         /// <summary>The app's private data folder.</summary>
-        internal static string DataDirectory => Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        internal static string DataDirectory
+        {
+            get
+            {
+                string dir = Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
+                return string.IsNullOrEmpty(dir) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : dir;
+            }
+        }
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
             SharedPreferencesFile.Open(System.IO.Path.Combine(DataDirectory, "shared_prefs", name + ".xml"));
