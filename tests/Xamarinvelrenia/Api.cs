@@ -17,8 +17,12 @@ namespace Tests.Xamarinvelrenia
 
         public static void UseTestDataFolder()
         {
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ANDROID_APP_DATA")))
-                Environment.SetEnvironmentVariable("ANDROID_APP_DATA", Path.Combine(Path.GetTempPath(), "app-data-" + System.Diagnostics.Process.GetCurrentProcess().Id));
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ANDROID_APP_DATA"))) return;
+            string dir = Path.Combine(Path.GetTempPath(), "app-data-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            Environment.SetEnvironmentVariable("ANDROID_APP_DATA", dir);
+            EventHandler cleanUp = (s, e) => { try { Directory.Delete(dir, true); } catch (IOException) { } };
+            AppDomain.CurrentDomain.DomainUnload += cleanUp;
+            AppDomain.CurrentDomain.ProcessExit += cleanUp;
         }
 
         public static Server Server
