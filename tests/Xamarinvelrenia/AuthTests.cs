@@ -65,6 +65,14 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
+        public void PasswordResetIsAcceptedOnlyForAKnownAddress()
+        {
+            var s = Api.Server;
+            Assert.True(Api.Call<FenrevioResponse>(cb => new IfitCoreShared.ResetPasswordRequest("walker@example.com").Execute(cb)).success);
+            Assert.False(Api.Call<FenrevioResponse>(cb => new IfitCoreShared.ResetPasswordRequest("nobody@example.com").Execute(cb)).success);
+        }
+
+        [Fact]
         public void UnreachableServerHandsTheCallbackNull()
         {
             var s = Api.Server;
