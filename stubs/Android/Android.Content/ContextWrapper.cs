@@ -12,9 +12,6 @@ namespace Android.Content
         public ContextWrapper(Context baseContext) { this.baseContext = baseContext; }
         protected ContextWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public Context BaseContext => baseContext;
-        protected virtual void AttachBaseContext(Context @base) { baseContext = @base; }
-
         public override string PackageName => baseContext?.PackageName ?? base.PackageName;
         public override Android.Content.Res.Resources Resources => baseContext?.Resources ?? base.Resources;
         public override Android.Content.Res.AssetManager Assets => baseContext?.Assets ?? base.Assets;

@@ -8,15 +8,7 @@ namespace Android.Graphics.Drawables
 
         public LayerDrawable(Drawable[] layers) { this.layers = (Drawable[])layers.Clone(); ids = new int[layers.Length]; }
 
-        public int NumberOfLayers => layers.Length;
-
         public void SetId(int index, int id) => ids[index] = id;
-
-        public Drawable FindDrawableByLayerId(int id)
-        {
-            for (int i = layers.Length - 1; i >= 0; i--) if (ids[i] == id) return layers[i];
-            return null;
-        }
 
         public override void Draw(Canvas canvas) { foreach (var d in layers) d.Draw(canvas); }
         public override void SetAlpha(int alpha) { foreach (var d in layers) d.SetAlpha(alpha); }

@@ -38,7 +38,6 @@ namespace Android.Graphics
             Config(string name) { this.name = name; }
             readonly string name;
             public static readonly Config Argb8888 = new Config("ARGB_8888");
-            public static readonly Config Rgb565 = new Config("RGB_565");
             public override string ToString() => name;
         }
     }

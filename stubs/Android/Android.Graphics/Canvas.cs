@@ -12,7 +12,6 @@ namespace Android.Graphics
 
         public int Width { get; }
         public int Height { get; }
-        public int SaveCount => saves.Count + 1;
 
         public int Save() { saves.Push(saves.Count + 1); return saves.Count; }
         public void Restore()

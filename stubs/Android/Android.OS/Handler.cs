@@ -10,8 +10,6 @@ namespace Android.OS
         public Handler() : this(Looper.MyLooper() ?? Looper.MainLooper) { }
         public Handler(Looper looper) { this.looper = looper; }
 
-        public Looper Looper => looper;
-
         public bool Post(Action action) { looper.Enqueue(action, 0); return true; }
         public bool PostDelayed(Action action, long delayMillis) { looper.Enqueue(action, delayMillis); return true; }
     }

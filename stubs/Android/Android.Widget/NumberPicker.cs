@@ -22,6 +22,5 @@ namespace Android.Widget
         public int Value { get => Math.Max(MinValue, Math.Min(MaxValue, value)); set => this.value = value; }
 
         public void SetDisplayedValues(string[] displayedValues) => this.displayedValues = displayedValues;
-        public string[] GetDisplayedValues() => displayedValues;
     }
 }

@@ -24,8 +24,6 @@ namespace Android.Widget
             public LayoutParams(int width, int height) : base(width, height) { }
 
             public void AddRule(LayoutRules verb) => rules[verb] = -1;
-            public void AddRule(LayoutRules verb, int subject) => rules[verb] = subject;
-            public bool HasRule(LayoutRules verb) => rules.ContainsKey(verb);
         }
     }
 }

@@ -7,7 +7,6 @@ namespace Java.IO
         public File(string parent, string child) : this(System.IO.Path.Combine(parent, child)) { }
 
         public string AbsolutePath { get; }
-        public string Path => AbsolutePath;
 
         public bool Exists() => System.IO.File.Exists(AbsolutePath) || System.IO.Directory.Exists(AbsolutePath);
         public long Length() => System.IO.File.Exists(AbsolutePath) ? new System.IO.FileInfo(AbsolutePath).Length : 0;
