@@ -44,6 +44,23 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
+        public void TheApiIsReachedByItsOwnHostNameThroughTheHostMapping()
+        {
+            var s = Api.Server;
+            string token = Api.SignIn();
+            CrossPrefs.clearPrefForKey("api:baseUrl");
+            try
+            {
+                Assert.StartsWith("https://api.service.example/", BaseRestRequest.DefaultFenrevioUrl);
+                Assert.Equal("walker", Api.Call<NewMeResponse>(cb => new NewMeRequest(token).Execute(cb)).username);
+            }
+            finally
+            {
+                BaseRestRequest.DefaultFenrevioUrl = s.BaseUrl;
+            }
+        }
+
+        [Fact]
         public void UserExistsAnswersBothWays()
         {
             var s = Api.Server;
