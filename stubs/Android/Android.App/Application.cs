@@ -19,5 +19,6 @@ namespace Android.App
         public static Context Context { get { lock (gate) return context ?? (context = new Application()); } }
 
         public virtual void OnCreate() { }
+        public virtual void OnTerminate() { }
     }
 }

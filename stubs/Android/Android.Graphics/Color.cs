@@ -22,6 +22,7 @@ namespace Android.Graphics
         public static explicit operator int(Color c) => c.argb;
 
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
+        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
 
         /// <summary>Reads #RRGGBB or #AARRGGBB.</summary>
         public static Color ParseColor(string colorString)

@@ -13,6 +13,7 @@ namespace Android.Graphics
         public void LineTo(float x, float y) => ops.Add($"L {x} {y}");
         public void AddArc(RectF oval, float startAngle, float sweepAngle) => ops.Add($"A {oval.Left} {oval.Top} {oval.Right} {oval.Bottom} {startAngle} {sweepAngle}");
         public void Close() => ops.Add("Z");
+        public void Reset() => ops.Clear();
 
         public override string ToString() => string.Join(" ", ops);
     }
