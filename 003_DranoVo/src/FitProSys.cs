@@ -468,7 +468,7 @@ namespace DranoVo
                     throw new InvalidBitfieldException("Bitfield(" + id.Name + ") is not supported by this system.");
                 }
             }
-            lock (this)
+            lock (commandHandler)
             {
                 // Values for fields already in a queued write command are merged into that command
                 // instead of sending a new one. Merged ids are removed from the caller's
@@ -542,7 +542,7 @@ namespace DranoVo
             {
                 throw new InvalidBitfieldException("Bitfield(" + id.Name + ") is not supported by this system.");
             }
-            lock (this)
+            lock (commandHandler)
             {
                 //check if our command list already has this command
                 foreach (FitProCmd cmd in commandHandler.CommandList)
