@@ -13,5 +13,13 @@ namespace DranoVo
         FreeStrider = 5,
         VerticalElliptical = 6,
         None = 7,
+        // The same machines as the app names them, and machine types the app adds.
+        Run = Treadmill,
+        StationaryBike = Bike,
+        ArcTrainer = 8,
+        UpperBodyAndLowerBody = 9,
+        BEEFCAKE_COMM = 10,
+        BEEFCAKE_COMM_FTMS_TABLET = 11,
+        REHAB = 12,
     }
 }

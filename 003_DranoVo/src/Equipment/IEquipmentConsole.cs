@@ -53,7 +53,12 @@ namespace Equipment
     public enum WorkoutGoalType
     {
         Seconds,
-        Meters
+        Meters,
+        // The same goals under the names that the app and the connection library use.
+        TIME = Seconds,
+        TimeGoal = Seconds,
+        DISTANCE = Meters,
+        MetersGoal = Meters,
     }
 
     public enum ConsoleState
@@ -73,5 +78,43 @@ namespace Equipment
         Sleep,
         Resume,
         Locked,
+
+        // The members above follow the console's workout mode ids (DranoVo.ModeId), so a mode
+        // read from the console casts straight to this enum. The names below are the same modes
+        // as the app and the connection library spell them.
+        FIRSTLAUNCH = Unknown,
+        READY = Idle,
+        Ready = Idle,
+        ProgramReady = Idle,
+        WORKOUT = Running,
+        StandardWorkout = Running,
+        AutoStartActive = Running,
+        PAUSE = Pause,
+        PAUSED = Pause,
+        Paused = Pause,
+        BeltStopped = Pause,
+        POSTWORKOUT = Results,
+        Stop = Results,
+        Stopped = Results,
+        DMK = Dmk,
+        Safety = Dmk,
+        WARMUP = WarmUp,
+        WarmingUp = WarmUp,
+        AutoStartWarmUp = WarmUp,
+        COOLDOWN = CoolDown,
+        AutoStartCoolDown = CoolDown,
+        Resumed = Resume,
+        Resuming = Resume,
+
+        // States the app tracks that have no console mode of their own.
+        SOFTERROR = 100,
+        HARDERROR,
+        OverSpeed,
+        WarmUpReady,
+        OnlineUserSettings,
+        ONE_TIME,
+        Alarming,
+        Disconnected,
+        Off,
     }
 }
