@@ -11,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using Equipment;
 using System.Linq;
 using Android.OS;
-using SmartBike;
 using System.Threading;
 
 namespace BleConnectionManager

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using DranoVo;
 
-using ConsoleI = Equipment.IConsole;
+using ConsoleI = BleConnectionManager.IConsole;
 using EquipConsole = Equipment.EquipmentConsole;
 using ConsoleBasicInfo = Equipment.ConsoleBasicInfo;
 using ConsoleRecoveryInfo = Equipment.ConsoleRecoveryInfo;
@@ -87,12 +87,12 @@ namespace BleConnectionManager
         {
             // A new wrapper is created each time. Removal still works because the wrapper's
             // equality and hash code defer to the wrapped callback.
-            _console.AddConsoleCallback(new CydaTorCallback(callback));
+            _console.AddConsoleCallback(new CydaTorCallbackAdapter(callback));
         }
 
         public void RemoveConsoleCallback(INewConsoleCallback callback)
         {
-            _console.RemoveConsoleCallback(new CydaTorCallback(callback));
+            _console.RemoveConsoleCallback(new CydaTorCallbackAdapter(callback));
         }
 
         /// <summary>
@@ -356,18 +356,18 @@ namespace BleConnectionManager
     /// Adapts an INewConsoleCallback to the library callback interface. Two wrappers are equal when
     /// they wrap the same callback, so it can be used in lookups.
     /// </summary>
-    public class CydaTorCallback : CydaTorCallback
+    public class CydaTorCallbackAdapter : CydaTorCallback
     {
         private readonly INewConsoleCallback _ourCb;
 
-        public CydaTorCallback(INewConsoleCallback ourCb)
+        public CydaTorCallbackAdapter(INewConsoleCallback ourCb)
         {
             _ourCb = ourCb;
         }
 
         public override bool Equals(object obj)
         {
-            var otherCb = obj as CydaTorCallback;
+            var otherCb = obj as CydaTorCallbackAdapter;
             if (otherCb != null)
             {
                 return _ourCb.Equals(otherCb._ourCb);

@@ -1,4 +1,3 @@
-using BleLog;
 
 namespace BleConnectionManager
 {

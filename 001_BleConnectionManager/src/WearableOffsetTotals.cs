@@ -1,4 +1,3 @@
-using DranoVo.Communications;
 
 namespace BleConnectionManager
 {

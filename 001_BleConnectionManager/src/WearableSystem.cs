@@ -1,4 +1,3 @@
-using DranoVo.Communications;
 using System;
 
 namespace BleConnectionManager

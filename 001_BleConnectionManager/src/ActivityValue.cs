@@ -1,0 +1,10 @@
+namespace BleConnectionManager
+{
+    /// <summary>
+    /// The wearer's activity, as a shoe reports it in one byte.
+    /// </summary>
+    public enum ActivityValue
+    {
+        Other,
+    }
+}

@@ -1,0 +1,10 @@
+namespace BleConnectionManager
+{
+    /// <summary>
+    /// Left/right balance of a shoe pair.
+    /// </summary>
+    public enum FootBalance
+    {
+        Neutral,
+    }
+}

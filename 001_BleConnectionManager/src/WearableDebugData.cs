@@ -1,0 +1,10 @@
+namespace BleConnectionManager
+{
+    /// <summary>
+    /// The raw bytes of the band's debug file.
+    /// </summary>
+    public class WearableDebugData : WearableBaseData
+    {
+        public byte[] DebugBytes;
+    }
+}
