@@ -7,7 +7,6 @@ namespace DrateNex {
 	/// It will automatically add resources and assets from referenced assemblies
 	/// and projects. This new generator combines the data and uses a single gen folder
 	///</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
 		public partial class Styleable

@@ -5,12 +5,8 @@ namespace DrateNex {
 	
 	/// <summary>Slightly high-level API to access resources in this assembly and it's dependencies.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
-		static Resource() {
-			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-		}
 		
 		public partial class Attribute {
 			
