@@ -1,0 +1,9 @@
+namespace DrateNex
+{
+	/// <summary>
+	/// A screen or service that AbsConnectionService passes console data to (see AddClient).
+	/// </summary>
+	public interface IClient
+	{
+	}
+}

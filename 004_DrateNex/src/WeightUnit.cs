@@ -1,0 +1,11 @@
+namespace DrateNex
+{
+	/// <summary>
+	/// Units of weight.
+	/// </summary>
+	public enum WeightUnit
+	{
+		KG,
+		LB
+	}
+}
