@@ -8,10 +8,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using DranoVo;
-using SocialAuthSDK;
 using xamarinvelrenia;
-using IfitApiLib;
-using Testin;
 
 namespace DrateNex
 {

@@ -26,7 +26,7 @@ namespace DrateNex {
 		protected List<MapPoint> _mapPoints = null;
 		protected Action _onMapLoadListener = null;
 		protected bool _didLoadMap = false;
-		protected Action<List<FenrevioLatLng>, List<double>> _mapDataChangedListener = null;
+		protected Action<List<IfitLatLng>, List<double>> _mapDataChangedListener = null;
 		protected abstract void GetMapData();
 
 		//used when creating watch path
@@ -43,15 +43,15 @@ namespace DrateNex {
 			}
 		}
 
-		public void SetOnMapDataChangedListener(Action<List<FenrevioLatLng>, List<double>> l) {
+		public void SetOnMapDataChangedListener(Action<List<IfitLatLng>, List<double>> l) {
 			_mapDataChangedListener = l;
 		}
 		
-		protected List<FenrevioLatLng> _latLngs = new List<FenrevioLatLng>();
+		protected List<IfitLatLng> _latLngs = new List<IfitLatLng>();
 		protected List<double> _elevations = new List<double>();
 		
 		//used to set the hidden latLng points of EditableMapView
-		public void MapDataReceived(List<FenrevioLatLng> latLngs, List<double> elevations) {
+		public void MapDataReceived(List<IfitLatLng> latLngs, List<double> elevations) {
 			_latLngs = latLngs;
 			_elevations = elevations;
 			
@@ -59,18 +59,18 @@ namespace DrateNex {
 				_mapDataChangedListener(latLngs, elevations);
 			}
 			
-			foreach(Action<List<FenrevioLatLng>, List<double>> cb in _getMapDataCallbacks) {
+			foreach(Action<List<IfitLatLng>, List<double>> cb in _getMapDataCallbacks) {
 				cb(latLngs, elevations);
 			}
 			_getMapDataCallbacks.Clear();
 		}
 		
-		private List<Action<List<FenrevioLatLng>, List<double>>> _getMapDataCallbacks = new List<Action<List<FenrevioLatLng>, List<double>>>();
+		private List<Action<List<IfitLatLng>, List<double>>> _getMapDataCallbacks = new List<Action<List<IfitLatLng>, List<double>>>();
 		/// <summary>
 		/// The callback is queued and runs once, on the next MapDataReceived. Every request made
 		/// before the data arrives gets the same data.
 		/// </summary>
-		public void GetMapData(Action<List<FenrevioLatLng>, List<double>> callback) {
+		public void GetMapData(Action<List<IfitLatLng>, List<double>> callback) {
 			_getMapDataCallbacks.Add(callback);
 			GetMapData();
 		}
@@ -79,7 +79,7 @@ namespace DrateNex {
 		public List<MapPoint> GetMapPoints() {
 			return _mapPoints;
 		}
-		public List<FenrevioLatLng> GetLatLngs() {
+		public List<IfitLatLng> GetLatLngs() {
 			return _latLngs;
 		}
 		public List<double> GetElevations() {

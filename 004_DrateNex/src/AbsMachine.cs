@@ -46,13 +46,13 @@ namespace DrateNex
             {
                 builder.AppendFormat("Mode: {0}, ", ConsoleState.WarmingUp);
 
-                Logger.L(Tag.Machine, builder.ToString());
+                Logger.L(LogTags.Machine, builder.ToString());
                 CydaTor.StartWarmUp(speedKph, 0);
             }
             else
             {
                 builder.AppendFormat("Mode: {0}, ", ConsoleState.Running);
-                Logger.L(Tag.Machine, builder.ToString());
+                Logger.L(LogTags.Machine, builder.ToString());
 
                 CydaTor.StartWorkout(speedKph, 0);
 
@@ -65,7 +65,7 @@ namespace DrateNex
         /// </summary>
         public void PauseWorkout(Action OnErrorCb)
         {
-            Logger.L(Tag.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Paused));
+            Logger.L(LogTags.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Paused));
 
             if (CydaTor != null)
             {
@@ -83,7 +83,7 @@ namespace DrateNex
 
         public void StopWorkout(Action OnErrorCb)
         {
-            Logger.L(Tag.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Stopped));
+            Logger.L(LogTags.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Stopped));
             if (CydaTor != null)
             {
                 CydaTor.StopWorkout();
@@ -100,7 +100,7 @@ namespace DrateNex
 
         public void ResumeWorkout(Action OnErrorCb)
         {
-            Logger.L(Tag.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Resumed));
+            Logger.L(LogTags.Machine, string.Format("Setting Values: Mode: {0}", ConsoleState.Resumed));
             if (CydaTor != null)
             {
                 CydaTor.ResumeWorkout();

@@ -16,9 +16,9 @@ namespace DrateNex {
             AddBody(body);
         }
 
-        public void Execute(Action<IfitResponse> callback) {
+        public void Execute(Action<FenrevioResponse> callback) {
             // A null callback is allowed; the response is then ignored.
-            Execute<IfitResponse>(response => {
+            Execute<FenrevioResponse>(response => {
                 if (callback != null) {
                     callback(response);
                 }

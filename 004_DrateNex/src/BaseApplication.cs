@@ -30,9 +30,9 @@ namespace DrateNex
             }
 
             Logger.BaseLogPath = logDir;
-            // The API debug log is enabled with logE off; every known log tag then gets its own
-            // log, with a newline marking each app start.
-            Logger.EnableLogs("ApiDebugLog", logE: false);
+            // The API debug log is enabled to its file only, not the console; every known log tag
+            // then gets its own log, with a newline marking each app start.
+            Logger.EnableLogs("ApiDebugLog", shouldLogToConsole: false, shouldLogToFile: true);
 
             foreach (var logTag in LogTagsHolder.GetLogTags(LogTagsFilter.All))
             {
@@ -40,7 +40,7 @@ namespace DrateNex
                 Logger.L(logTag, "\n");
             }
             // Log files older than four days are removed on every start.
-            LogUtil.CleanLogs(logDir, daysTillExpire: 4);
+            LogUtil.CleanLogs(logDir, maxDays: 4);
         }
     }
 }

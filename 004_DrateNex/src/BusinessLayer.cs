@@ -14,6 +14,13 @@ namespace DrateNex
         private const double WeightConstLbs = 185;
         private const double MinimumWeightLBS = 75;
 
+        static BusinessLayer()
+        {
+            // A request that gets an unauthorized reply asks for the user info to be renewed and
+            // waits for the new access token (UserInfoRenewed, sent from UpdateAuthData).
+            MessageManager.AddListener(typeof(BusinessLayer), obj => RefreshAccessToken<CoreRefreshAccessRequest>(), BaseRestRequest.RenewUserInfoRequest);
+        }
+
         #region api requests
 
         public static void Login(string username, string password, Action<bool> callback)
@@ -195,7 +202,7 @@ namespace DrateNex
 
         public static void SetWeight(double weightInKg)
         {
-			NewUserLogRequest newUserLogRequest = new NewUserLogRequest(IfitAccountManager.AccessToken, NewUserLogRequest.Type.weight,
+			NewUserLogRequest newUserLogRequest = new NewUserLogRequest(IfitAccountManager.AccessToken, NewUserLogRequest.Type.Weight,
 			                                                            (ulong)DateTimeUtils.UnixTimeNow(), weightInKg);
             // When the request fails, the locally entered kilograms are stored instead; a
             // non-weight response changes nothing.
@@ -280,6 +287,7 @@ namespace DrateNex
             // store expires_in time
             int expires = DateTimeUtils.UnixTimeNow() + (int)response.expires_in;
             PrefHelper.GetPrefs().PutInt(AccessTokenExpiration, expires);
+            MessageManager.SendMessage(BaseRestRequest.UserInfoRenewed, response.access_token);
 		}
 
 		#endregion

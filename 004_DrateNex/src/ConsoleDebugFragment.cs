@@ -4,7 +4,6 @@ using Android.Support.V4.App;
 using Android.Text.Format;
 using Android.Views;
 using Android.Widget;
-using RW;
 using Java.Util;
 using xamarinvelrenia;
 using Object = Java.Lang.Object;

@@ -17,7 +17,7 @@ namespace DrateNex
 
         private IfitRadioButton _mapButton;
         private IfitRadioButton _satelliteButton;
-        private IfitMapView _mapView;
+        private FenrevioMapView _mapView;
 
         private bool _isAttachedToActivity;
         private bool _uiIsSetup;
@@ -61,7 +61,7 @@ namespace DrateNex
             _mapButton = (IfitRadioButton) view.FindViewById(Resource.Id.map_radio);
             _satelliteButton = (IfitRadioButton) view.FindViewById(Resource.Id.satellite_radio);
 
-            _mapView = (IfitMapView) view.FindViewById(Resource.Id.map_view);
+            _mapView = (FenrevioMapView) view.FindViewById(Resource.Id.map_view);
             _mapView.SetIsEditable(false);
 
             _mapButton.Click += (object sender, EventArgs e) =>

@@ -8,7 +8,7 @@ using Resource = DrateNex.Resource;
 
 namespace DrateNex {
 	public class ConsoleTrackFragment : Android.Support.V4.App.Fragment {
-		private FenrevioTrack _view;
+		private IfitTrack _view;
 		private DrawTrackCtrl _ctrl;
 		
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
@@ -16,7 +16,7 @@ namespace DrateNex {
 		}
 
 		public override void OnViewCreated(View view, Bundle savedInstanceState) {
-			_view = view.FindViewById<FenrevioTrack>(Resource.Id.track_view);
+			_view = view.FindViewById<IfitTrack>(Resource.Id.track_view);
 			// The controller is created here, before OnResume first uses it.
 			_ctrl = new DrawTrackCtrl(RenderTrack);
 		}

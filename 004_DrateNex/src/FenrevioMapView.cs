@@ -27,7 +27,9 @@ namespace DrateNex {
 		}
 		
 		void Init(Context context) {
-			View.Inflate(context, Resource.Layout.fenrevio_gms_map_view, this);
+			View.Inflate(context, Resource.Layout.ifit_gms_map_view, this);
+			// The inflated layout holds the inner map (a JsMap) that every call is passed to.
+			_mapView = FindViewById<AbsFenrevioMapView>(Resource.Id.js_map_view);
 		}
 
 		public void ZoomIn() {
@@ -45,10 +47,10 @@ namespace DrateNex {
 		/// <summary>
 		/// A null route and null entries are skipped, so an empty route draws an empty path.
 		/// </summary>
-		public void SetRoute(List<FenrevioLatLng> route, bool showMarkersOnEndPoints) {
+		public void SetRoute(List<IfitLatLng> route, bool showMarkersOnEndPoints) {
 			List<MapPoint> points = new List<MapPoint>();
 			if(route != null) {
-				foreach(FenrevioLatLng ll in route) {
+				foreach(IfitLatLng ll in route) {
 					if(ll != null) {
 						points.Add(new MapPoint(ll.Latitude, ll.Longitude));
 					}
@@ -114,15 +116,15 @@ namespace DrateNex {
 			_mapView.SetOnMapLoadListener(l);
 		}
 
-		public void SetOnMapDataChangedListener(Action<List<FenrevioLatLng>, List<double>> l) {
+		public void SetOnMapDataChangedListener(Action<List<IfitLatLng>, List<double>> l) {
 			_mapView.SetOnMapDataChangedListener(l);
 		}
 
-		public void GetMapData(Action<List<FenrevioLatLng>, List<double>> dataReceivedCallback) {
+		public void GetMapData(Action<List<IfitLatLng>, List<double>> dataReceivedCallback) {
 			_mapView.GetMapData(dataReceivedCallback);
 		}
 
-		public List<FenrevioLatLng> GetLatLngs() {
+		public List<IfitLatLng> GetLatLngs() {
 			return _mapView.GetLatLngs();
 		}
 

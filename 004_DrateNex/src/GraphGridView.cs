@@ -11,7 +11,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-using Com.Ifit.Sdk.Ui;
 
 using GraphingView = DrateNex.GraphingView;
 

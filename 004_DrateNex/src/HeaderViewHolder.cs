@@ -10,7 +10,6 @@ using Android.Widget;
 using Java.Lang;
 using xamarinvelrenia;
 using DranoVo;
-using RW;
 using Math = System.Math;
 using Object = Java.Lang.Object;
 using String = System.String;

@@ -290,7 +290,7 @@ namespace DrateNex
     /// Map view backed by a WebView that loads a bundled HTML page; every map operation is
     /// forwarded through JsMapHelper.
     /// </summary>
-    public class JsMap : AbsIfitMapView
+    public class JsMap : AbsFenrevioMapView
     {
         WebView _webView;
         RelativeLayout _parentContainer;
@@ -523,7 +523,7 @@ namespace DrateNex
         }
 
         /// <summary>
-        /// Records every added point locally and sends it to the page as JSON, returning its IfitId
+        /// Records every added point locally and sends it to the page as JSON, returning its FenrevioId
         /// so the caller can move it later.
         /// </summary>
         string AddPoint(MapPoint point) 
@@ -544,7 +544,7 @@ namespace DrateNex
 
             _jsHelper.AddPoint(JsonHelper.ToJson(point));
 
-            return point.IfitId;
+            return point.FenrevioId;
         }
 
         /// <summary>

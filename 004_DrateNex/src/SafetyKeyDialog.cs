@@ -4,7 +4,7 @@ using Android.Views;
 using Android.Widget;
 
 namespace DrateNex {
-	public class SafetyKeyDialog : FenrevioDialogBase, View.IOnClickListener {
+	public class SafetyKeyDialog : IfitDialogBase, View.IOnClickListener {
 		public static SafetyKeyDialog NewInstance() {
 			return new SafetyKeyDialog();
 		}

@@ -14,9 +14,9 @@ namespace DrateNex {
 	 * Added secondaryText view because of some specific cases in the score box
 	 */
 	public class StatInfoBox : RelativeLayout {
-		private FenrevioTextView _valueTextView;
-		private FenrevioTextView _labelTextView;
-		private FenrevioTextView _secondaryTextView;
+		private IfitTextView _valueTextView;
+		private IfitTextView _labelTextView;
+		private IfitTextView _secondaryTextView;
 		private StatImageView _imageView;
 
 		private StatInfoType _valueType;
@@ -55,9 +55,9 @@ namespace DrateNex {
 			}
 
 			_imageView = FindViewById<StatImageView>(Android.Resource.Id.Icon);
-			_valueTextView = FindViewById<FenrevioTextView>(Android.Resource.Id.Text1);
-			_labelTextView = FindViewById<FenrevioTextView>(Android.Resource.Id.Text2);
-			_secondaryTextView = FindViewById<FenrevioTextView>(Resource.Id.secondaryText);
+			_valueTextView = FindViewById<IfitTextView>(Android.Resource.Id.Text1);
+			_labelTextView = FindViewById<IfitTextView>(Android.Resource.Id.Text2);
+			_secondaryTextView = FindViewById<IfitTextView>(Resource.Id.secondaryText);
 
 			// statType picks the StatInfoType. A missing attribute falls back to index 0.
 			_valueType = StatInfoType.From(typedArray.GetInteger(Resource.Styleable.StatInfoBox_statType, 0));
@@ -81,8 +81,8 @@ namespace DrateNex {
 				SetImageMargin(marginRightPx);
 			}
 
-			SetValueTypeface(FenrevioTypeface.GetCustomTypeface((FenrevioTypeface.Type)typedArray.GetInt(Resource.Styleable.StatInfoBox_typeface, (int)FenrevioTypeface.Type.ROBOTOCONDENSEDBOLD)));
-			SetLabelTypeface(FenrevioTypeface.GetCustomTypeface((FenrevioTypeface.Type)typedArray.GetInt(Resource.Styleable.StatInfoBox_typeface2, labelTypefaceIndex)));
+			SetValueTypeface(IfitTypeface.GetCustomTypeface((IfitTypeface.Type)typedArray.GetInt(Resource.Styleable.StatInfoBox_typeface, (int)IfitTypeface.Type.RobotoRegular)));
+			SetLabelTypeface(IfitTypeface.GetCustomTypeface((IfitTypeface.Type)typedArray.GetInt(Resource.Styleable.StatInfoBox_typeface2, labelTypefaceIndex)));
 			// XML attributes, when present, override the type's default image and image height.
 			SetImageResource(typedArray.GetResourceId(Resource.Styleable.StatInfoBox_statboxinfo_src, imageResId));
 			SetImageHeight(typedArray.GetDimensionPixelSize(Resource.Styleable.StatInfoBox_imageHeight, height));

@@ -8,7 +8,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Java.Interop;
-using DrateNex.Resources;
 using Object = Java.Lang.Object;
 
 namespace DrateNex

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using Android.Util;
-using DrateNex.Resources;
 using xamarinvelrenia;
 
 namespace DrateNex

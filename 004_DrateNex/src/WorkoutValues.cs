@@ -307,7 +307,7 @@ namespace DrateNex
             if(newLogTime - lastLogTime >= minDifference)
             {
                 // State values are logged as their ConsoleState name, not as the number.
-                Logger.L(Tag.Machine, valueType + ": " + (valueType == WorkoutValueType.State ? ((Equipment.ConsoleState) (int) value).ToString() : value.ToString()));
+                Logger.L(LogTags.Machine, valueType + ": " + (valueType == WorkoutValueType.State ? ((Equipment.ConsoleState) (int) value).ToString() : value.ToString()));
                 _logTimes[valueType] = newLogTime;
             }
             return true;
