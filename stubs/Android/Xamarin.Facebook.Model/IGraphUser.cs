@@ -1,0 +1,10 @@
+// Stands in for Xamarin.Facebook.Model.IGraphUser (Facebook SDK 3.x binding): a Facebook user's profile.
+namespace Xamarin.Facebook.Model
+{
+    public interface IGraphUser : Android.Runtime.IJavaObject
+    {
+        string Id { get; }
+        string FirstName { get; }
+        string LastName { get; }
+    }
+}
