@@ -1,0 +1,11 @@
+// Stand-in for Android.Content.ActivityNotFoundException: no activity answers an intent.
+using System;
+
+namespace Android.Content
+{
+    public class ActivityNotFoundException : Exception
+    {
+        public ActivityNotFoundException() { }
+        public ActivityNotFoundException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,111 @@
+// Stand-in for Android.Content.Context: the app's resources, preferences, system services, broadcasts and activity starts.
+using System;
+using System.Collections.Generic;
+using Android.OS;
+
+namespace Android.Content
+{
+    public class Context : Java.Lang.Object
+    {
+        public const string LayoutInflaterService = "layout_inflater";
+        public const string InputMethodService = "input_method";
+        public const string ConnectivityService = "connectivity";
+        public const string BluetoothService = "bluetooth";
+        public const string NotificationService = "notification";
+        public const string WindowService = "window";
+        public const string LocationService = "location";
+        public const string AudioService = "audio";
+        public const string AlarmService = "alarm";
+        public const string VibratorService = "vibrator";
+        public const string WifiService = "wifi";
+        public const string PowerService = "power";
+        public const string AccountService = "account";
+        public const string ActivityService = "activity";
+
+        /// <summary>Factories for GetSystemService, by service name; stand-ins register theirs.</summary>
+        public static readonly Dictionary<string, Func<Context, object>> SystemServices = new Dictionary<string, Func<Context, object>>();
+
+        private static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> _receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
+        private static readonly Dictionary<string, ISharedPreferences> _prefs = new Dictionary<string, ISharedPreferences>();
+
+        public Context() { }
+        public Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public virtual Context ApplicationContext => Android.App.Application.Context;
+        public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
+        public virtual string PackageName => Android.Runtime.ResourceIdManager.PackageName;
+        public virtual Looper MainLooper => Looper.MainLooper;
+
+        /// <summary>The app's private data folder (the shared preference files live below it).</summary>
+        public static string DataDir
+        {
+            get
+            {
+                var dir = Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
+                if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
+                System.IO.Directory.CreateDirectory(dir);
+                return dir;
+            }
+        }
+
+        private static string PackageNameOrApp => string.IsNullOrEmpty(Android.Runtime.ResourceIdManager.PackageName) ? "app" : Android.Runtime.ResourceIdManager.PackageName;
+
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
+
+        public virtual Java.Lang.Object GetSystemService(string name)
+        {
+            if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            Func<Context, object> factory;
+            lock (SystemServices)
+            {
+                if (!SystemServices.TryGetValue(name, out factory)) return null;
+            }
+            return factory(this) as Java.Lang.Object;
+        }
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            lock (_prefs)
+            {
+                ISharedPreferences prefs;
+                if (!_prefs.TryGetValue(name, out prefs))
+                {
+                    prefs = new SharedPreferencesFile(System.IO.Path.Combine(DataDir, "shared_prefs", name + ".xml"));
+                    _prefs[name] = prefs;
+                }
+                return prefs;
+            }
+        }
+
+        public virtual void StartActivity(Intent intent) => Android.App.ActivityThread.StartActivity(this, intent, -1);
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+        {
+            if (receiver != null)
+            {
+                lock (_receivers) _receivers.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
+            }
+            return Android.App.ActivityThread.StickyBroadcast(filter);
+        }
+
+        public virtual void UnregisterReceiver(BroadcastReceiver receiver)
+        {
+            lock (_receivers) _receivers.RemoveAll(p => p.Key == receiver);
+        }
+
+        /// <summary>Delivers the intent, on the main looper, to every registered receiver whose filter matches its action.</summary>
+        public virtual void SendBroadcast(Intent intent)
+        {
+            List<KeyValuePair<BroadcastReceiver, IntentFilter>> matches;
+            lock (_receivers) matches = _receivers.FindAll(p => p.Value != null && p.Value.HasAction(intent.Action));
+            var context = ApplicationContext ?? this;
+            foreach (var m in matches)
+            {
+                var receiver = m.Key;
+                new Handler(Looper.MainLooper).Post(() => receiver.OnReceive(context, intent));
+            }
+        }
+    }
+}

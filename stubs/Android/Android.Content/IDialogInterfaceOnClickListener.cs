@@ -1,0 +1,8 @@
+// Stand-in for Android.Content.IDialogInterfaceOnClickListener: a dialog button's click callback.
+namespace Android.Content
+{
+    public interface IDialogInterfaceOnClickListener
+    {
+        void OnClick(IDialogInterface dialog, int which);
+    }
+}

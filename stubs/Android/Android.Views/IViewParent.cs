@@ -1,0 +1,8 @@
+// Stand-in for Android.Views.IViewParent: what holds a view (a view group).
+namespace Android.Views
+{
+    public interface IViewParent
+    {
+        IViewParent Parent { get; }
+    }
+}

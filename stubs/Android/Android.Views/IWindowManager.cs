@@ -1,0 +1,7 @@
+// Stand-in for Android.Views.IWindowManager: the screen's window manager.
+namespace Android.Views
+{
+    public interface IWindowManager
+    {
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for Android.Resource (Mono.Android): the platform's own resource ids, as the platform numbers them.
+namespace Android
+{
+    public sealed class Resource
+    {
+        public sealed class Id
+        {
+            public const int Background = 16908288;
+            public const int Content = 16908290;
+            public const int Empty = 16908292;
+            public const int Icon = 16908294;
+            public const int List = 16908298;
+            public const int Message = 16908299;
+            public const int Progress = 16908301;
+            public const int Text1 = 16908308;
+            public const int Text2 = 16908309;
+            public const int Title = 16908310;
+            public const int Home = 16908332;
+        }
+
+        public sealed class Layout
+        {
+            public const int SimpleListItem1 = 17367043;
+            public const int SimpleSpinnerItem = 17367048;
+            public const int SimpleSpinnerDropDownItem = 17367049;
+        }
+    }
+}
