@@ -66,16 +66,17 @@ namespace Android.Support.V4.App
             if (_dialog == null) return;
             if (View != null) _dialog.SetContentView(View);
             _dialog.SetCancelable(Cancelable);
-            _dialog.SetOnCancelListener(this);
-            _dialog.SetOnDismissListener(this);
-            _dialog.Show();
+            var dialog = _dialog;
+            dialog.CancelEvent += (sender, e) => OnCancel(dialog);
+            dialog.DismissEvent += (sender, e) => OnDismiss(dialog);
+            dialog.Show();
         }
 
         internal void DetachDialog()
         {
             var dialog = _dialog;
             _dialog = null;
-            if (dialog != null) { dialog.SetOnDismissListener(null); dialog.Dismiss(); }
+            if (dialog != null && dialog.IsShowing) dialog.Dismiss();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Android.Support.V4.App
         public Bundle Arguments { get; set; }
         public FragmentActivity Activity { get; internal set; }
         public Context Context => Activity;
-        public View View { get; internal set; }
+        public Android.Views.View View { get; internal set; }
         public FragmentManager FragmentManager { get; internal set; }
         public FragmentManager ChildFragmentManager => _childFragmentManager ?? (_childFragmentManager = new FragmentManager(Activity, this));
         public Fragment ParentFragment { get; internal set; }
@@ -41,8 +41,8 @@ namespace Android.Support.V4.App
 
         public virtual void OnAttach(Android.App.Activity activity) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
-        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
+        public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        public virtual void OnViewCreated(Android.Views.View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }

@@ -46,6 +46,6 @@ namespace Android.Support.V4.App
             transaction?.CommitAllowingStateLoss();
         }
 
-        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
+        public override bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
     }
 }
