@@ -168,6 +168,23 @@ namespace Android.Content.Res
             return name;
         }
 
+        /// <summary>The id of resource name of type defType ("drawable", "string", ...), or 0 when none has that name.</summary>
+        public int GetIdentifier(string name, string defType, string defPackage)
+        {
+            string nested = char.ToUpperInvariant(defType[0]) + defType.Substring(1);
+            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (global::System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types.Where(t => t.Name == "Resource" && !t.IsNested))
+                {
+                    var field = t.GetNestedType(nested)?.GetField(name, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
+                    if (field != null && field.FieldType == typeof(int)) return (int)field.GetValue(null);
+                }
+            }
+            return 0;
+        }
+
         public class NotFoundException : Exception
         {
             public NotFoundException() { }

@@ -25,6 +25,7 @@ namespace Android.Content
         /// <summary>Factories for GetSystemService, by service name; stand-ins register theirs.</summary>
         public static readonly Dictionary<string, Func<Context, object>> SystemServices = new Dictionary<string, Func<Context, object>>();
 
+        private static Android.Views.InputMethods.InputMethodManager _inputMethodManager;
         private static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> _receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
         private static readonly Dictionary<string, ISharedPreferences> _prefs = new Dictionary<string, ISharedPreferences>();
 
@@ -35,6 +36,8 @@ namespace Android.Content
         public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
         public virtual string PackageName => Android.Runtime.ResourceIdManager.PackageName;
         public virtual Looper MainLooper => Looper.MainLooper;
+        public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
+        public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
 
         /// <summary>The app's private data folder (the shared preference files live below it).</summary>
         public static string DataDir
@@ -56,6 +59,10 @@ namespace Android.Content
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            if (name == InputMethodService)
+            {
+                lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());
+            }
             Func<Context, object> factory;
             lock (SystemServices)
             {

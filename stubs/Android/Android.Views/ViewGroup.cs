@@ -1,4 +1,5 @@
-// Stand-in for Android.Views.ViewGroup: a view holding child views in order.
+// Stand-in for Android.Views.ViewGroup: a view holding child views in order; a child added without layout
+// parameters gets the group's default ones.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -18,7 +19,8 @@ namespace Android.Views
 
         IViewParent IViewParent.Parent => Parent;
 
-        public int ChildCount => _children.Count;
+        public virtual int ChildCount => _children.Count;
+        public DescendantFocusability DescendantFocusability { get; set; }
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
         public int IndexOfChild(View child) => _children.IndexOf(child);
 
@@ -27,6 +29,7 @@ namespace Android.Views
         {
             if (child == null) return;
             (child.Parent as ViewGroup)?.RemoveView(child);
+            if (child.LayoutParameters == null) child.LayoutParameters = GenerateDefaultLayoutParams();
             if (index < 0 || index > _children.Count) _children.Add(child); else _children.Insert(index, child);
             child.Parent = this;
         }
@@ -38,6 +41,15 @@ namespace Android.Views
         {
             if (child != null && _children.Remove(child)) child.Parent = null;
         }
+
+        internal void MoveToFront(View child)
+        {
+            if (_children.Remove(child)) _children.Add(child);
+        }
+
+        protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+
+        public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
 
         public virtual void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
 

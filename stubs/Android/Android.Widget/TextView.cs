@@ -1,7 +1,11 @@
-// Stand-in for Android.Widget.TextView: a view showing text; keeps its text, hint and error and raises text changes.
+// Stand-in for Android.Widget.TextView (Mono.Android): a view that keeps its text (plain or styled), hint, error,
+// colour, size (in pixels; a plain size is taken as sp), alignment and line settings, and reports text changes.
 using System;
 using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
 using Android.Text;
+using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 
@@ -9,40 +13,79 @@ namespace Android.Widget
 {
     public class TextView : View
     {
-        private string _text = string.Empty;
+        Java.Lang.ICharSequence text = new Java.Lang.String("");
+        float textSizePx;
+        int maxLines = int.MaxValue;
 
-        public TextView(Context context) : base(context) { }
-        public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs) { }
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs) { }
-        public TextView(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+        public TextView(Context context) : base(context) { Init(); }
+        public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { Init(); }
+        public TextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { Init(); }
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr) { Init(); }
+        public TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Init(); }
+
+        void Init() { textSizePx = TypedValue.ApplyDimension(ComplexUnitType.Sp, 14f, Resources.DisplayMetrics); Paint.TextSize = textSizePx; }
 
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
-        public virtual string Text
+        public virtual string Text { get => text.ToString(); set => TextFormatted = new Java.Lang.String(value ?? ""); }
+
+        public Java.Lang.ICharSequence TextFormatted
         {
-            get { return _text; }
+            get => text;
             set
             {
-                var old = _text;
-                var text = value ?? string.Empty;
-                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, text.Length));
-                _text = text;
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
-                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(text)));
+                var old = text.ToString();
+                var now = value ?? new Java.Lang.String("");
+                var s = now.ToString();
+                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, s.Length));
+                text = now;
+                TextChanged?.Invoke(this, new TextChangedEventArgs(s, 0, old.Length, s.Length));
+                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(s)));
             }
         }
 
         public string Hint { get; set; }
         public string Error { get; set; }
-        public int Length() => _text.Length;
+        public int Length() => text.Length();
+        public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Left;
+        public Typeface Typeface { get; set; }
+        public ITransformationMethod TransformationMethod { get; set; }
+        public TextPaint Paint { get; } = new TextPaint();
+        public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
+        public bool IsSingleLine { get; private set; }
 
-        public void SetText(string text) { Text = text; }
+        public void SetText(string value) { Text = value; }
         public void SetText(int resId) { Text = Resources.GetString(resId); }
         public void SetHint(int resId) { Hint = Resources.GetString(resId); }
 
+        /// <summary>In pixels. Setting it takes a value in scaled pixels (sp), as the platform does.</summary>
+        public float TextSize { get => textSizePx; set => SetTextSize(ComplexUnitType.Sp, value); }
+
+        public virtual void SetTextSize(ComplexUnitType unit, float size)
+        {
+            textSizePx = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
+            Paint.TextSize = textSizePx;
+        }
+
+        public void SetTextColor(Color color) => CurrentTextColor = color.ToArgb();
+
+        public void SetSingleLine(bool singleLine) { IsSingleLine = singleLine; if (singleLine) maxLines = 1; }
+        public virtual void SetLines(int lines) => maxLines = lines;
+        public virtual int MaxLines => maxLines;
+        public virtual void SetMaxLines(int maxlines) => maxLines = maxlines;
+
+        /// <summary>The number of laid-out lines; 0 before the view has a width.</summary>
+        public int LineCount
+        {
+            get
+            {
+                int width = Width - PaddingLeft - PaddingRight;
+                if (width <= 0) return 0;
+                return Math.Min(new StaticLayout(Text, Paint, width, Android.Text.Layout.Alignment.AlignNormal, 1f, 0f, true).LineCount, maxLines);
+            }
+        }
 
         private class Editable : Java.Lang.Object, IEditable
         {
