@@ -10,5 +10,13 @@ namespace Android.Content
         public ContextWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public Context BaseContext { get; protected set; }
+        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
+
+        public override string PackageName => BaseContext?.PackageName ?? base.PackageName;
+        public override Android.Content.Res.Resources Resources => BaseContext?.Resources ?? base.Resources;
+        public override Android.Content.Res.AssetManager Assets => BaseContext?.Assets ?? base.Assets;
+        public override ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
+            BaseContext?.GetSharedPreferences(name, mode) ?? base.GetSharedPreferences(name, mode);
+        public override Java.Lang.Object GetSystemService(string name) => BaseContext?.GetSystemService(name) ?? base.GetSystemService(name);
     }
 }

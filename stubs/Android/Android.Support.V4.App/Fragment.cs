@@ -27,11 +27,12 @@ namespace Android.Support.V4.App
         public int Id { get; internal set; }
         public bool IsAdded => Activity != null && !IsRemoving;
         public bool IsRemoving { get; internal set; }
+        public bool IsDetached { get; internal set; }
         public bool IsResumed { get; internal set; }
         public bool IsVisible => IsAdded && View != null && View.Visibility == ViewStates.Visible;
         public bool RetainInstance { get; set; }
         public virtual bool UserVisibleHint { get; set; } = true;
-        public Resources Resources => Activity.Resources;
+        public Resources Resources => ((Context)Activity ?? Android.App.Application.Context).Resources;
 
         public string GetString(int resId) => Activity.GetString(resId);
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Activity.GetString(resId, formatArgs);

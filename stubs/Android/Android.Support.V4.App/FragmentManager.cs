@@ -58,6 +58,7 @@ namespace Android.Support.V4.App
             fragment.FragmentManager = this;
             fragment.ParentFragment = ParentFragment;
             fragment.IsRemoving = false;
+            fragment.IsDetached = false;
             _added.Add(fragment);
             fragment.Activity = Host;
             fragment.OnAttach(Host);
@@ -93,6 +94,7 @@ namespace Android.Support.V4.App
             if (fragment is DialogFragment dialog) dialog.DetachDialog();
             fragment.OnDestroy();
             fragment.OnDetach();
+            fragment.IsDetached = true;
             fragment.View = null;
             fragment.Activity = null;
             fragment.FragmentManager = null;
