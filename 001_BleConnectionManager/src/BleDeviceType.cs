@@ -11,7 +11,6 @@ namespace BleConnectionManager
         Shoe,
         National,
         Other,
-        Wearable = FitPro,
         MockBikeDevice,
         MockTreadmill,
         Mock_ConsoleMachine,
@@ -19,5 +18,6 @@ namespace BleConnectionManager
         eCmp25Wearable,
         eMockWearable,
         eCmp25Mock,
+        Wearable = FitPro,
     }
 }
