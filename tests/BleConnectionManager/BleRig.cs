@@ -33,7 +33,7 @@ namespace BleConnectionManager.Tests
             }
         }
 
-        static void EnsureMainLooper()
+        internal static void EnsureMainLooper()
         {
             lock (gate)
             {

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using Android.Bluetooth;
+using SimulatedDevices;
+using Xunit;
+
+namespace BleConnectionManager.Tests
+{
+    /// <summary>
+    /// The band file protocol and the shoe streams, driven through the BleTests harness and its
+    /// listener as a developer runs them.
+    /// </summary>
+    public class BandAndShoeTests : BleTests.IBleTestListener
+    {
+        readonly BlockingCollection<Tuple<string, WearableBaseData>> responses = new BlockingCollection<Tuple<string, WearableBaseData>>();
+
+        [Fact]
+        public void BandTimeUserAndGoalAreSetAndReadBack()
+        {
+            var band = new BandPeripheral("C0:FF:EE:00:01:01");
+            var connection = Connect(band);
+            Run("Read Index", connection);
+
+            var time = (WearableTime)Run("Write Time", connection);
+            var timeRead = (WearableTime)Run("Read Time", connection);
+            Assert.Equal(time.FormattedString(), timeRead.FormattedString());
+            Assert.Equal(time.year, band.Body(BandPeripheral.Time)[0]);
+
+            var user = (WearableUser)Run("Write User", connection);
+            var userRead = (WearableUser)Run("Read User", connection);
+            Assert.Equal(new object[] { user.strideCm, user.weightKgTenths, user.heightCm, user.isMale, user.age },
+                new object[] { userRead.strideCm, userRead.weightKgTenths, userRead.heightCm, userRead.isMale, userRead.age });
+
+            var goal = (WearableGoal)Run("Write Goal", connection);
+            var goalRead = (WearableGoal)Run("Read Goal", connection);
+            Assert.Equal(new[] { goal.goalSteps, goal.goalDistanceMeters, goal.goalCaloriesBurned, goal.moveAlertEndHour },
+                new[] { goalRead.goalSteps, goalRead.goalDistanceMeters, goalRead.goalCaloriesBurned, goalRead.moveAlertEndHour });
+            Disconnect(band, connection);
+        }
+
+        [Fact]
+        public void DailyTotalsAreReadAndParsed()
+        {
+            var band = new BandPeripheral("C0:FF:EE:00:01:02");
+            var connection = Connect(band);
+            Run("Read Index", connection);
+
+            var week = (WearableDailyDays)Run("Read ALL Daily", connection);
+
+            Assert.Equal(7, week.days.Count);
+            var yesterday = DateTime.Today.AddDays(-1);
+            var day = week.days[1];
+            Assert.Equal(new[] { yesterday.Month, yesterday.Day, yesterday.Year }, new[] { day.month, day.day, day.year });
+            Assert.Equal(4100, day.stepsWalk);
+            Assert.Equal(4100 + 2010 + 300 + 50, day.stepsTotal);
+            Assert.Equal(61, day.heartRateBpm);
+            Disconnect(band, connection);
+        }
+
+        [Fact]
+        public void ShoePairStreamReachesTheShoeListener()
+        {
+            var shoe = new ShoePeripheral("C0:FF:EE:00:01:03");
+            var connection = (BleConnectionShoe)Connect(shoe, device => new BleConnectionShoe(device, null, new NopeLogger()));
+
+            BleTests.EnableShoePair2Streaming(connection);
+
+            Tuple<string, WearableBaseData> response;
+            Assert.True(responses.TryTake(out response, TimeSpan.FromSeconds(10)));
+            Assert.Contains("Speed: 30", response.Item1);
+            Assert.Contains("StepCadence: 172", response.Item1);
+            BleTests.CleanupShoes();
+            Disconnect(shoe, connection);
+        }
+
+        BleConnectionWearable Connect(FitProPeripheral device, Func<BleDevice, BleConnectionWearable> create = null)
+        {
+            BleRig.EnsureMainLooper();
+            lock (BluetoothAdapter.SimulatedDevices) BluetoothAdapter.SimulatedDevices.Add(device.Device);
+            var found = new BleDevice(device.Device, -50, device.ScanRecord, BleDeviceType.FitPro, "");
+            var connection = create != null ? create(found) : new BleConnectionWearable(found, null, new NopeLogger());
+            connection.Connect();
+            BleRig.Until(() => connection.IsDeviceReadyToCommunicate, 15);
+            BleTests.testListener = this;
+            return connection;
+        }
+
+        static void Disconnect(FitProPeripheral device, BleConnectionWearable connection)
+        {
+            connection.Disconnect();
+            lock (BluetoothAdapter.SimulatedDevices) BluetoothAdapter.SimulatedDevices.Remove(device.Device);
+        }
+
+        /// <summary>Runs a named test of the harness and returns the data of its response.</summary>
+        WearableBaseData Run(string name, BleConnectionWearable connection)
+        {
+            BleTests.tests.Single(t => t.name == name).testMethod(connection);
+            Tuple<string, WearableBaseData> response;
+            Assert.True(responses.TryTake(out response, TimeSpan.FromSeconds(15)), name + " gave no response");
+            return response.Item2;
+        }
+
+        public void HandleResponse(string output) { responses.Add(Tuple.Create(output, (WearableBaseData)null)); }
+        public void HandleResponse(string output, double delay, int numPacketsSent, int numPacketsReturned) { responses.Add(Tuple.Create(output, (WearableBaseData)null)); }
+        public void HandleResponse(string output, double delay, int numPacketsSent, int numPacketsReturned, WearableBaseData dataObj) { responses.Add(Tuple.Create(output, dataObj)); }
+        public void OnAccelerometerStream(byte[] bytes) { }
+        public void OnProgessUpdate(int packet, int runningTotal) { }
+    }
+}
