@@ -211,8 +211,8 @@ namespace Equipment
         }
 
         /// <summary>
-        /// Writes the unit system, the user's weight and the goal (seconds or meters), then tells
-        /// the callbacks that the workout is ready.
+        /// Writes those of the unit system, the user's weight and the goal (seconds or meters) that
+        /// the console takes, then tells the callbacks that the workout is ready.
         /// </summary>
         public void SetPreWorkoutInfo(bool isMetric, double weightKgs, int targetValue, WorkoutGoalType targetType)
         {
@@ -227,8 +227,9 @@ namespace Equipment
             {
                 values[BitFieldId.DISTANCE_GOAL] = targetValue;
             }
-            if (Write(values))
+            if (_isSetUp)
             {
+                Write(values);
                 Notify(cb => cb.OnWorkoutReady());
             }
         }
