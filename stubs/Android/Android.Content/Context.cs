@@ -21,6 +21,7 @@ namespace Android.Content
         public const string PowerService = "power";
         public const string AccountService = "account";
         public const string ActivityService = "activity";
+        public const string DownloadService = "download";
 
         /// <summary>Factories for GetSystemService, by service name; stand-ins register theirs.</summary>
         public static readonly Dictionary<string, Func<Context, object>> SystemServices = new Dictionary<string, Func<Context, object>>();
@@ -44,8 +45,8 @@ namespace Android.Content
         {
             get
             {
-                var dir = Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
-                if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
+                var dir = System.Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
+                if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
                 System.IO.Directory.CreateDirectory(dir);
                 return dir;
             }
@@ -59,6 +60,7 @@ namespace Android.Content
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            if (name == DownloadService) return Android.App.DownloadManager.Instance;
             if (name == InputMethodService)
             {
                 lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());
@@ -84,6 +86,11 @@ namespace Android.Content
                 return prefs;
             }
         }
+
+        public virtual ComponentName StartService(Intent service) => Android.App.Service.Start(service);
+        public virtual bool StopService(Intent service) => Android.App.Service.Stop(service);
+        public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Android.App.Service.BindTo(service, conn, flags);
+        public virtual void UnbindService(IServiceConnection conn) => Android.App.Service.Unbind(conn);
 
         public virtual void StartActivity(Intent intent) => Android.App.ActivityThread.StartActivity(this, intent, -1);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));

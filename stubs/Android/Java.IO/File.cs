@@ -1,16 +1,44 @@
-// Stand-in for Java.IO.File (Mono.Android): a path on the local file system.
+// Stands in for Java.IO.File (Mono.Android): a path on the device's file system (here a folder on this machine).
+using System.IO;
+using System.Linq;
+
 namespace Java.IO
 {
     public class File : Java.Lang.Object
     {
-        public File(string path) { AbsolutePath = System.IO.Path.GetFullPath(path); }
-        public File(string parent, string child) : this(System.IO.Path.Combine(parent, child)) { }
+        public static readonly string Separator = "/";
 
-        public string AbsolutePath { get; }
-        public string Path => AbsolutePath;
+        public File(string pathname) { Path = pathname; }
+        public File(string parent, string child) { Path = parent.TrimEnd('/') + "/" + child; }
+        public File(File parent, string child) : this(parent.Path, child) { }
 
-        public bool Exists() => System.IO.File.Exists(AbsolutePath) || System.IO.Directory.Exists(AbsolutePath);
-        public long Length() => System.IO.File.Exists(AbsolutePath) ? new System.IO.FileInfo(AbsolutePath).Length : 0;
-        public override string ToString() => AbsolutePath;
+        public string Path { get; }
+        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
+        public string Name => System.IO.Path.GetFileName(Path.TrimEnd('/'));
+        public string Parent => System.IO.Path.GetDirectoryName(Path.TrimEnd('/'));
+        public File ParentFile => Parent == null ? null : new File(Parent);
+        public bool IsDirectory => Directory.Exists(Path);
+        public bool IsFile => System.IO.File.Exists(Path);
+
+        public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
+        public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;
+
+        public bool Mkdirs()
+        {
+            if (Directory.Exists(Path)) return false;
+            Directory.CreateDirectory(Path);
+            return true;
+        }
+
+        public bool Delete()
+        {
+            if (System.IO.File.Exists(Path)) { System.IO.File.Delete(Path); return true; }
+            if (Directory.Exists(Path) && !Directory.EnumerateFileSystemEntries(Path).Any()) { Directory.Delete(Path); return true; }
+            return false;
+        }
+
+        public File[] ListFiles() => Directory.Exists(Path) ? Directory.EnumerateFileSystemEntries(Path).Select(p => new File(p)).ToArray() : null;
+
+        public override string ToString() => Path;
     }
 }

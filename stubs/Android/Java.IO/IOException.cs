@@ -1,4 +1,4 @@
-// Stand-in for Java.IO.IOException (Mono.Android).
+// Stands in for Java.IO.IOException (Mono.Android).
 namespace Java.IO
 {
     public class IOException : Java.Lang.Exception

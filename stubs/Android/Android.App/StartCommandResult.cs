@@ -1,0 +1,11 @@
+// Stands in for Android.App.StartCommandResult (Mono.Android): what a service asks after a start.
+namespace Android.App
+{
+    public enum StartCommandResult
+    {
+        StickyCompatibility = 0,
+        Sticky = 1,
+        NotSticky = 2,
+        RedeliverIntent = 3
+    }
+}
