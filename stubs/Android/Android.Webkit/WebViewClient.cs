@@ -1,8 +1,14 @@
 // Stands in for Android.Webkit.WebViewClient (Mono.Android): hears a WebView's page events.
+using System;
+using Android.Runtime;
+
 namespace Android.Webkit
 {
     public class WebViewClient : Java.Lang.Object
     {
+        public WebViewClient() { }
+        protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
         public virtual void OnPageFinished(WebView view, string url) { }
     }
