@@ -1,4 +1,5 @@
 // Stand-in for Android.Content.Context: the app's resources, preferences, system services, broadcasts and activity starts.
+// Its data folder is DEVICE_DATA_DIR or ANDROID_APP_DATA when set.
 using System;
 using System.Collections.Generic;
 using Android.OS;
@@ -46,6 +47,7 @@ namespace Android.Content
             get
             {
                 var dir = System.Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
+                if (string.IsNullOrEmpty(dir)) dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
                 if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
                 System.IO.Directory.CreateDirectory(dir);
                 return dir;

@@ -1,7 +1,7 @@
 // Stand-in for Android.Content.IDialogInterface: a dialog that can be dismissed or cancelled.
 namespace Android.Content
 {
-    public interface IDialogInterface
+    public interface IDialogInterface : Android.Runtime.IJavaObject
     {
         void Cancel();
         void Dismiss();

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Android.Content
 {
-    public interface ISharedPreferences
+    public interface ISharedPreferences : Android.Runtime.IJavaObject
     {
         IDictionary<string, object> All { get; }
         bool Contains(string key);

@@ -1,7 +1,7 @@
 // Stand-in for Android.Views.IViewParent: what holds a view (a view group).
 namespace Android.Views
 {
-    public interface IViewParent
+    public interface IViewParent : Android.Runtime.IJavaObject
     {
         IViewParent Parent { get; }
     }
