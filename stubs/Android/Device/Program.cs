@@ -1,0 +1,246 @@
+// The device: starts an app built against the Android stand-in and runs it like a phone would. It loads the app
+// assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
+// [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
+// input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+//   mono Device.exe path/to/App.dll [--res DIR]...
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Xml.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Device
+{
+    public static class Program
+    {
+        private static volatile bool _quit;
+        private static Application _app;
+        private static TextWriter Out => Console.Out;
+
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: Device.exe APP.dll [--res DIR]...");
+                return 2;
+            }
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Looper.PrepareMainLooper();
+            var appPath = Path.GetFullPath(args[0]);
+            var appDir = Path.GetDirectoryName(appPath);
+            for (int i = 1; i + 1 < args.Length; i++)
+            {
+                if (args[i] == "--res") Android.Content.Res.Resources.Directories.Add(Path.GetFullPath(args[++i]));
+            }
+            if (Android.Content.Res.Resources.Directories.Count == 0) Android.Content.Res.Resources.Directories.Add(Path.Combine(appDir, "Resources"));
+
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                var file = Path.Combine(appDir, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
+            Console.Out.Flush();
+            var app = Assembly.LoadFrom(appPath);
+            foreach (var r in app.GetReferencedAssemblies())
+            {
+                try { Assembly.Load(r); } catch { }
+            }
+
+            ActivityThread.AppAssembly = app;
+            ActivityThread.Log = s => Out.WriteLine("# " + s);
+            Toast.Shown = s => Out.WriteLine("toast \"" + s + "\"");
+            ResourceIdManager.PackageName = ReadPackageName(appDir) ?? Path.GetFileNameWithoutExtension(appPath).ToLowerInvariant();
+            ResourceIdManager.AppResource = ActivityThread.SafeTypes(app).FirstOrDefault(t => t.Name == "Resource" && !t.IsNested && t.Namespace == app.GetName().Name)
+                ?? ActivityThread.SafeTypes(app).FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
+            ResourceIdManager.UpdateIdValues();
+
+            var hosts = HostMap.FromSettings();
+            hosts.Register();
+            foreach (var h in hosts.Map) Out.WriteLine("# host " + h.Key + " -> " + h.Value);
+
+            var input = new Thread(ReadCommands) { IsBackground = true, Name = "stdin" };
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                var appType = ActivityThread.SafeTypes(app).FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t));
+                _app = ActivityThread.CreateApplication(appType);
+                var launcher = ActivityThread.SafeTypes(app).FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+                if (launcher == null) Out.WriteLine("! the app has no launcher activity");
+                else _app.StartActivity(new Intent(_app, launcher).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).AddFlags(ActivityFlags.NewTask));
+            });
+            Settle(TimeSpan.FromSeconds(5));
+            Out.WriteLine("ready");
+            Out.Flush();
+            input.Start();
+            while (!_quit) Looper.MainLooper.RunPending(TimeSpan.FromMilliseconds(100));
+            Out.Flush();
+            return 0;
+        }
+
+        private static string ReadPackageName(string dir)
+        {
+            foreach (var p in new[] { Path.Combine(dir, "AndroidManifest.xml"), Path.Combine(dir, "Properties", "AndroidManifest.xml") })
+            {
+                if (File.Exists(p)) return (string)XDocument.Load(p).Root.Attribute("package");
+            }
+            return null;
+        }
+
+        /// <summary>Runs the main looper until nothing has been due for a moment (or max has passed).</summary>
+        private static void Settle(TimeSpan max)
+        {
+            var until = DateTime.UtcNow + max;
+            int quiet = 0;
+            while (DateTime.UtcNow < until && quiet < 3)
+            {
+                quiet = Looper.MainLooper.RunPending(TimeSpan.FromMilliseconds(100)) == 0 ? quiet + 1 : 0;
+            }
+        }
+
+        private static void ReadCommands()
+        {
+            string line;
+            while (!_quit && (line = Console.In.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                using (var done = new ManualResetEventSlim())
+                {
+                    var command = line;
+                    new Handler(Looper.MainLooper).Post(() =>
+                    {
+                        try { Run(command); }
+                        catch (Exception e) { Out.WriteLine("! " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e)); }
+                        finally { Out.WriteLine("ok"); Out.Flush(); done.Set(); }
+                    });
+                    done.Wait();
+                }
+            }
+            new Handler(Looper.MainLooper).Post(() => Run("quit"));
+        }
+
+        private static void Run(string line)
+        {
+            var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            var cmd = parts[0].ToLowerInvariant();
+            switch (cmd)
+            {
+                case "screen":
+                    Settle(TimeSpan.FromSeconds(2));
+                    ScreenPrinter.Print(Out);
+                    break;
+                case "tap":
+                    Find(Arg(parts, 1)).PerformClick();
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                case "type":
+                {
+                    var view = Find(Arg(parts, 1)) as TextView;
+                    if (view == null) throw new ArgumentException(parts[1] + " is no text field");
+                    view.RequestFocus();
+                    view.Text = parts.Length > 2 ? parts[2] : "";
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                }
+                case "item":
+                {
+                    var view = Find(Arg(parts, 1));
+                    int n = int.Parse(Arg(parts, 2), CultureInfo.InvariantCulture);
+                    TapItem(view, n);
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                }
+                case "back":
+                    ActivityThread.Back();
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                case "start":
+                    Start(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).ToArray());
+                    Settle(TimeSpan.FromSeconds(3));
+                    break;
+                case "wait":
+                {
+                    var until = DateTime.UtcNow + TimeSpan.FromSeconds(double.Parse(Arg(parts, 1), CultureInfo.InvariantCulture));
+                    while (DateTime.UtcNow < until) Looper.MainLooper.RunPending(until - DateTime.UtcNow);
+                    break;
+                }
+                case "quit":
+                    ActivityThread.FinishAll();
+                    try { _app?.OnTerminate(); } catch (Exception e) { Out.WriteLine("! " + e.Message); }
+                    _quit = true;
+                    break;
+                default:
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
+                    break;
+            }
+        }
+
+        private static string Arg(string[] parts, int i)
+        {
+            if (parts.Length <= i) throw new ArgumentException("missing argument");
+            return i == 2 ? parts[2].Split(' ')[0] : parts[i];
+        }
+
+        /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>
+        private static View Find(string idName)
+        {
+            int id = ResourceIdManager.GetId("id", idName);
+            if (id == 0) throw new ArgumentException("no Resource.Id." + idName);
+            var top = ActivityThread.Top;
+            foreach (var d in ActivityThread.Dialogs.Reverse().Where(d => d.IsShowing))
+            {
+                var v = d.FindViewById(id);
+                if (v != null) return v;
+            }
+            var found = top?.FindViewById(id);
+            if (found == null) throw new ArgumentException(idName + " is not on the screen");
+            return found;
+        }
+
+        /// <summary>Taps row n of a list: through the list's own item-click call when it has one, else the row view.</summary>
+        private static void TapItem(View list, int n)
+        {
+            var perform = list.GetType().GetMethod("PerformItemClick", new[] { typeof(View), typeof(int), typeof(long) });
+            var group = list as ViewGroup;
+            var row = group?.GetChildAt(n);
+            if (perform != null)
+            {
+                perform.Invoke(list, new object[] { row, n, (long)n });
+                return;
+            }
+            if (row == null) throw new ArgumentException("row " + n + " is not shown");
+            row.PerformClick();
+        }
+
+        private static void Start(string[] args)
+        {
+            if (args.Length == 0) throw new ArgumentException("start ACTIVITY [extra=value...]");
+            var name = args[0];
+            var type = ActivityThread.SafeTypes(ActivityThread.AppAssembly)
+                .Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract)
+                .FirstOrDefault(t => t.FullName == name || t.Name == name);
+            var intent = type != null ? new Intent(_app, type) : new Intent(name);
+            foreach (var extra in args.Skip(1))
+            {
+                var eq = extra.IndexOf('=');
+                if (eq <= 0) continue;
+                var key = extra.Substring(0, eq);
+                var value = extra.Substring(eq + 1);
+                int i; double d; bool b;
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) intent.PutExtra(key, i);
+                else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) intent.PutExtra(key, d);
+                else if (bool.TryParse(value, out b)) intent.PutExtra(key, b);
+                else intent.PutExtra(key, value);
+            }
+            (ActivityThread.Top ?? (Context)_app).StartActivity(intent);
+        }
+    }
+}

@@ -1,0 +1,91 @@
+// The device's screen, as text: the top activity's view tree and each open dialog's, one view a line
+// (id name, type, text, visibility, disabled).
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Device
+{
+    public static class ScreenPrinter
+    {
+        public static void Print(TextWriter w)
+        {
+            var top = ActivityThread.Top;
+            if (top == null)
+            {
+                w.WriteLine("(no activity)");
+                return;
+            }
+            w.WriteLine("activity " + top.GetType().FullName + (string.IsNullOrEmpty(top.Title) ? "" : " \"" + top.Title + "\""));
+            PrintView(w, top.Window.DecorView, 1);
+            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing))
+            {
+                w.WriteLine("dialog " + d.GetType().FullName + (d.OwnerFragment != null ? " (" + d.OwnerFragment.GetType().FullName + ")" : "") + (d.Title != null ? " \"" + d.Title + "\"" : ""));
+                PrintView(w, d.Window.DecorView, 1);
+            }
+        }
+
+        public static string IdName(int id)
+        {
+            if (id == -1 || id == 0) return null;
+            if (id == Android.Resource.Id.Content) return "android:content";
+            string kind, name;
+            return ResourceIdManager.TryGetName(id, out kind, out name) && kind == "Id" ? name : "#" + id;
+        }
+
+        private static void PrintView(TextWriter w, View v, int depth)
+        {
+            if (depth > 1 || v.Id != Android.Resource.Id.Content)
+            {
+                var sb = new StringBuilder();
+                sb.Append(new string(' ', depth * 2 - 2));
+                sb.Append(IdName(v.Id) ?? "-");
+                sb.Append(' ').Append(v.GetType().Name);
+                if (v is TextView tv)
+                {
+                    sb.Append(" \"").Append(Escape(tv.Text)).Append('"');
+                    if (!string.IsNullOrEmpty(tv.Hint)) sb.Append(" hint=\"").Append(Escape(tv.Hint)).Append('"');
+                    if (!string.IsNullOrEmpty(tv.Error)) sb.Append(" error=\"").Append(Escape(tv.Error)).Append('"');
+                }
+                else
+                {
+                    var text = ExtraText(v);
+                    if (text != null) sb.Append(' ').Append(text);
+                }
+                if (v.Visibility != ViewStates.Visible) sb.Append(' ').Append(v.Visibility.ToString().ToLowerInvariant());
+                if (!v.Enabled) sb.Append(" disabled");
+                if (v.IsFocused) sb.Append(" focused");
+                w.WriteLine(sb.ToString());
+            }
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++) PrintView(w, g.GetChildAt(i), depth + 1);
+            }
+        }
+
+        /// <summary>What other views show in words: an error, a checked state, a progress (read by name, as each view keeps it).</summary>
+        private static string ExtraText(View v)
+        {
+            var t = v.GetType();
+            var parts = new StringBuilder();
+            foreach (var name in new[] { "Error", "Checked", "Progress", "Hint" })
+            {
+                var p = t.GetProperty(name);
+                if (p == null || p.GetIndexParameters().Length > 0) continue;
+                object value;
+                try { value = p.GetValue(v); } catch { continue; }
+                if (value == null || value is string s && s.Length == 0) continue;
+                if (parts.Length > 0) parts.Append(' ');
+                parts.Append(name.ToLowerInvariant()).Append('=').Append(value is string ? "\"" + Escape((string)value) + "\"" : Convert.ToString(value).ToLowerInvariant());
+            }
+            return parts.Length > 0 ? parts.ToString() : null;
+        }
+
+        private static string Escape(string s) => (s ?? "").Replace("\\", "\\\\").Replace("\n", "\\n").Replace("\"", "\\\"");
+    }
+}
