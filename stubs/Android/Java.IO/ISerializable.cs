@@ -1,7 +1,10 @@
-// Stand-in for Java.IO.ISerializable: a Java object that can be written out.
+// Stand-in for Java.IO.ISerializable (Mono.Android): java.io.Serializable, a marker interface.
+using Android.Runtime;
+
 namespace Java.IO
 {
-    public interface ISerializable : Android.Runtime.IJavaObject
+    [Register("java/io/Serializable", "", "Java.IO.ISerializableInvoker")]
+    public interface ISerializable : IJavaObject
     {
     }
 }

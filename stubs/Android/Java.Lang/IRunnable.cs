@@ -1,7 +1,10 @@
-// Stand-in for Java.Lang.IRunnable: a unit of work to run.
+// Stand-in for Java.Lang.IRunnable (Mono.Android): java.lang.Runnable.
+using Android.Runtime;
+
 namespace Java.Lang
 {
-    public interface IRunnable : Android.Runtime.IJavaObject
+    [Register("java/lang/Runnable", "", "Java.Lang.IRunnableInvoker")]
+    public interface IRunnable : IJavaObject
     {
         void Run();
     }
