@@ -5,6 +5,8 @@ namespace Standalone
     using Android.OS;
     using Android.Views;
     using Android.Widget;
+    // A support dialog fragment: FirmwareUpdateActivity shows it through SupportFragmentManager.
+    using DialogFragment = Android.Support.V4.App.DialogFragment;
 
     /// <summary>
     /// Base for two-button alerts whose subclasses supply the title and message text.

@@ -12,7 +12,7 @@ namespace Standalone
 	/// Warning about low battery before a firmware update; dismissing it also finishes the hosting
 	/// activity.
 	/// </summary>
-	public class FirmwareBatteryWarningDialog : AlertDialogBase
+	public class FirmwareBatteryWarningDialog : AbsAlertDialog
 	{
 		Activity _activity;
 		public override Android.Views.View OnCreateView (Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)

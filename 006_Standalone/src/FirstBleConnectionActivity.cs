@@ -11,6 +11,7 @@ using Android.Graphics;
 
 using BleConnectionManager;
 using DrateNex;
+using PreLoginPagerActivity = Standalone.NewLoginActivity;
 
 namespace Standalone
 {

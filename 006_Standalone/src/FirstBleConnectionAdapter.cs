@@ -34,6 +34,20 @@ namespace Standalone
 			return DevicesList.Any (x => x.Identifier.EqualsIgnoreCase (device.Identifier));
 		}
 
+		/// <summary>
+		/// Adds a device not listed yet (scan threads call this), then runs cb on the UI thread.
+		/// </summary>
+		public void AddDevice (PairDeviceModel device, Action cb = null)
+		{
+			_activity.RunOnUiThread (() => {
+				if (!ContainsDevice (device)) {
+					DevicesList.Add (device);
+					NotifyItemInserted (DevicesList.Count - 1);
+				}
+				cb?.Invoke ();
+			});
+		}
+
 		public override void OnBindViewHolder (Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
 		{
 			(holder as FirstBleViewHolder).BindModel (DevicesList [position]);

@@ -61,7 +61,7 @@ namespace Standalone
 
 		void OnTextChanged(object sender, Android.Text.TextChangedEventArgs e)
 		{
-			bool isEmailValid = ContentHelper.IsEmailValid(_emailEditText.Text.Trim());
+			bool isEmailValid = RegexUtilities.IsValidEmail(_emailEditText.Text.Trim());
 			_forgotPasswordButton.Enabled = isEmailValid;
 			// Any edit re-arms the reset when the email is valid, even while a request is pending.
 			_canReset = isEmailValid;
@@ -96,7 +96,7 @@ namespace Standalone
 					// Checks the untrimmed text, while the button state comes from the trimmed
 					// text. Surrounding spaces can therefore enable the button and still land in
 					// the invalid branch.
-					if (ContentHelper.IsEmailValid(_emailEditText.Text))
+					if (RegexUtilities.IsValidEmail(_emailEditText.Text))
 					{
 						Activity.ShowBusyWheel();
 						var request = new IfitCoreShared.ResetPasswordRequest(_emailEditText.Text);

@@ -16,6 +16,7 @@ using Android.Gms.Maps.Model;
 using xamarinvelrenia;
 using Android.Graphics.Drawables;
 using Android.Graphics;
+using PreLoginPagerActivity = Standalone.NewLoginActivity;
 
 namespace Standalone
 {

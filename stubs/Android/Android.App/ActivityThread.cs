@@ -73,6 +73,12 @@ namespace Android.App
         public static void StartActivity(Context from, Intent intent, int requestCode)
         {
             var type = Resolve(intent);
+            if (type == null && intent.Data != null && (intent.Action == Intent.ActionView || intent.Action == Intent.ActionSendto || intent.Action == Intent.ActionChooser))
+            {
+                // Another app (a browser, the store, mail) would open this; the device only notes it.
+                Log("Open " + intent.Action + " " + intent.Data);
+                return;
+            }
             if (type == null)
             {
                 Log("No activity found to handle " + intent);
