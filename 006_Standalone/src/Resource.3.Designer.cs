@@ -6,7 +6,7 @@ namespace Standalone {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
-		public class Id {
+		public partial class Id {
 			
 			// aapt resource value: 0x7f0d01e4
 			public const int action0 = 2131558884;

@@ -14,7 +14,7 @@ namespace Standalone {
 			}
 		}
 		
-		public class Transition {
+		public partial class Transition {
 			
 			public const int lb_browse_enter_transition = 2131165184;
 			

@@ -12,7 +12,7 @@ namespace Standalone {
 	/// </summary>
 	public partial class Resource {
 		
-		public class Color {
+		public partial class Color {
 			
 			// aapt resource value: 0x7f0b0113
 			public const int abc_background_cache_hint_selector_material_dark = 2131296531;

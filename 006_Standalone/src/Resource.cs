@@ -22,7 +22,7 @@ namespace Standalone
             }
         }
         
-        public class Drawable
+        public partial class Drawable
         {
             
             // aapt resource value: 0x7f020000
@@ -998,7 +998,7 @@ namespace Standalone
         }
         
         
-        public class Fraction
+        public partial class Fraction
         {
             
             // aapt resource value: 0x7f100000

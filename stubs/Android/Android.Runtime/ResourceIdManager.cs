@@ -74,9 +74,14 @@ namespace Android.Runtime
             if (names == null)
             {
                 names = new Dictionary<int, KeyValuePair<string, string>>();
-                if (_appResource != null)
+                // The app's names first; a library name the app does not declare keeps the library's own value.
+                var classes = new List<Type>();
+                if (_appResource != null) classes.Add(_appResource);
+                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && a != _appResource?.Assembly))
+                    classes.AddRange(Android.App.ActivityThread.SafeTypes(asm).Where(t => t.Name == "Resource" && !t.IsNested && t.Namespace != "Android"));
+                foreach (var resource in classes)
                 {
-                    foreach (var k in _appResource.GetNestedTypes())
+                    foreach (var k in resource.GetNestedTypes())
                     {
                         foreach (var f in k.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
                         {

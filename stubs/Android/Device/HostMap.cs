@@ -1,6 +1,7 @@
 // The device's network: the outside hosts that the app names are sent to a local server instead. The setting
 // DEVICE_HOSTS lists "host=127.0.0.1:PORT" pairs (comma or semicolon separated); DEVICE_HOSTS_FILE names a file of
-// "host 127.0.0.1:PORT" lines. http and https requests to such a host go, as plain http, to the address given.
+// "host 127.0.0.1:PORT" lines. http and https requests to such a host go, as plain http, to the address given, with
+// the host's name kept in the Host header. The host "*" stands for every host but the local machine.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,8 +41,14 @@ namespace Device
 
         public void Register()
         {
+            if (_map.ContainsKey("*"))
+            {
+                WebRequest.RegisterPrefix("http://", this);
+                WebRequest.RegisterPrefix("https://", this);
+            }
             foreach (var host in _map.Keys)
             {
+                if (host == "*") continue;
                 WebRequest.RegisterPrefix("http://" + host, this);
                 WebRequest.RegisterPrefix("https://" + host, this);
             }
@@ -50,9 +57,11 @@ namespace Device
         public WebRequest Create(Uri uri)
         {
             string target;
-            if (!_map.TryGetValue(uri.Host, out target)) return WebRequest.CreateDefault(uri);
-            var mapped = new Uri("http://" + target + uri.PathAndQuery);
-            return WebRequest.CreateDefault(mapped);
+            if (!_map.TryGetValue(uri.Host, out target) && (uri.IsLoopback || !_map.TryGetValue("*", out target)))
+                return WebRequest.CreateDefault(uri);
+            var request = (HttpWebRequest)WebRequest.CreateDefault(new Uri("http://" + target + uri.PathAndQuery));
+            request.Host = uri.Host;
+            return request;
         }
     }
 }

@@ -1,0 +1,325 @@
+#pragma warning disable 1591
+
+// Names that the app's code and its layouts use and no other designer piece declares, with new unique values.
+namespace Standalone {
+	public partial class Resource {
+		
+		public partial class Color {
+			public const int ifit_circle_indicator_darker_gray = 2132803584;
+			public const int ifit_dark_grey = 2132803585;
+			public const int ifit_gray_1 = 2132803586;
+			public const int ifit_gray_3 = 2132803587;
+			public const int ifit_grey_shade_1 = 2132803588;
+			public const int ifit_tealish = 2132803589;
+			public const int ifitbluecolor = 2132803590;
+			public const int theme_orange_hard = 2132803591;
+			public const int tutorial_screen_overlay = 2132803592;
+		}
+		
+		public partial class Dimension {
+			public const int circle_indicator_radius = 2132869120;
+			public const int item_height = 2132869121;
+			public const int standaloneControlSliderHeight = 2132869122;
+			public const int standaloneWorkoutBoxLeftRightMargin = 2132869123;
+			public const int standaloneWorkoutBoxTopBottomMargin = 2132869124;
+		}
+		
+		public partial class Drawable {
+			public const int back_s_image = 2132934656;
+			public const int circle = 2132934657;
+			public const int graph = 2132934658;
+			public const int icon_map_return_to_start = 2132934659;
+			public const int map = 2132934660;
+			public const int standalone_map_marker = 2132934661;
+			public const int workout_list_item_background = 2132934662;
+		}
+		
+		public partial class Id {
+			public const int account_fitpart_faq_link_text = 2133000192;
+			public const int account_knowledge_link_text = 2133000193;
+			public const int account_screen_help_button = 2133000194;
+			public const int background_image = 2133000195;
+			public const int bike_icon_img_vw = 2133000196;
+			public const int ble_no = 2133000197;
+			public const int ble_yes = 2133000198;
+			public const int btn_update_firmware = 2133000199;
+			public const int btnBack = 2133000200;
+			public const int btnClose = 2133000201;
+			public const int btnLogin = 2133000202;
+			public const int btnResetPassword = 2133000203;
+			public const int close = 2133000204;
+			public const int connecting_view = 2133000205;
+			public const int ControlMovableSliderView_ButtonArea = 2133000206;
+			public const int ControlMovableSliderView_CurrentValue = 2133000207;
+			public const int ControlMovableSliderView_CurrentValueLabel = 2133000208;
+			public const int ControlMovableSliderView_DownButton = 2133000209;
+			public const int ControlMovableSliderView_UpButton = 2133000210;
+			public const int ControlSliderBoxesView0_FromTop = 2133000211;
+			public const int ControlSliderBoxesView10_FromTop = 2133000212;
+			public const int ControlSliderBoxesView11_FromTop = 2133000213;
+			public const int ControlSliderBoxesView1_FromTop = 2133000214;
+			public const int ControlSliderBoxesView2_FromTop = 2133000215;
+			public const int ControlSliderBoxesView3_FromTop = 2133000216;
+			public const int ControlSliderBoxesView4_FromTop = 2133000217;
+			public const int ControlSliderBoxesView5_FromTop = 2133000218;
+			public const int ControlSliderBoxesView6_FromTop = 2133000219;
+			public const int ControlSliderBoxesView7_FromTop = 2133000220;
+			public const int ControlSliderBoxesView8_FromTop = 2133000221;
+			public const int ControlSliderBoxesView9_FromTop = 2133000222;
+			public const int ControlSliderBoxesViewContainer = 2133000223;
+			public const int ControlSliderView_BoxesView = 2133000224;
+			public const int ControlSliderView_SliderView = 2133000225;
+			public const int cycle_radio_btn = 2133000226;
+			public const int dialog_highlighted_text = 2133000227;
+			public const int dialog_no_btn = 2133000228;
+			public const int dialog_pair_help_img_vw = 2133000229;
+			public const int dialog_text = 2133000230;
+			public const int dialog_title = 2133000231;
+			public const int dialog_yes_btn = 2133000232;
+			public const int disappear_overlay = 2133000233;
+			public const int done_items_busy_wheel = 2133000234;
+			public const int done_items_layout = 2133000235;
+			public const int doneButton = 2133000236;
+			public const int elevation_graph = 2133000237;
+			public const int elevation_label = 2133000238;
+			public const int etEmail = 2133000239;
+			public const int etPassword = 2133000240;
+			public const int etPasswordLayout = 2133000241;
+			public const int etUsername = 2133000242;
+			public const int etUsernameLayout = 2133000243;
+			public const int firstible_connect = 2133000244;
+			public const int firstible_name = 2133000245;
+			public const int firstible_pairkey = 2133000246;
+			public const int firstible_rssi = 2133000247;
+			public const int found_list = 2133000248;
+			public const int found_view = 2133000249;
+			public const int hardware_version = 2133000250;
+			public const int HeartRateTestButton = 2133000251;
+			public const int highlight_view = 2133000252;
+			public const int info_view = 2133000253;
+			public const int ivPasswordError = 2133000254;
+			public const int ivUsernameError = 2133000255;
+			public const int left_slider = 2133000256;
+			public const int left_text = 2133000257;
+			public const int leftAdd5 = 2133000258;
+			public const int leftAddHalf = 2133000259;
+			public const int leftMinus5 = 2133000260;
+			public const int leftMinusHalf = 2133000261;
+			public const int login_container = 2133000262;
+			public const int map = 2133000263;
+			public const int map_info = 2133000264;
+			public const int map_normal = 2133000265;
+			public const int map_reset = 2133000266;
+			public const int map_ret = 2133000267;
+			public const int map_ret_img = 2133000268;
+			public const int map_sat = 2133000269;
+			public const int map_save_btn = 2133000270;
+			public const int map_search = 2133000271;
+			public const int map_snap = 2133000272;
+			public const int map_undo = 2133000273;
+			public const int map_workout_cancel = 2133000274;
+			public const int map_workout_description = 2133000275;
+			public const int map_workout_save = 2133000276;
+			public const int map_zin = 2133000277;
+			public const int map_zout = 2133000278;
+			public const int mapactivity_root = 2133000279;
+			public const int mapFragment = 2133000280;
+			public const int master_layout_id = 2133000281;
+			public const int message_tv = 2133000282;
+			public const int metric = 2133000283;
+			public const int negative_btn = 2133000284;
+			public const int no_ble_view = 2133000285;
+			public const int pair_device_key = 2133000286;
+			public const int pair_device_name = 2133000287;
+			public const int pair_device_selected = 2133000288;
+			public const int pair_dialog_busy_wheel = 2133000289;
+			public const int pair_dialog_cancel_btn = 2133000290;
+			public const int pair_dialog_ok_btn = 2133000291;
+			public const int pair_dialog_recycler_view = 2133000292;
+			public const int pairing_key = 2133000293;
+			public const int positive_btn = 2133000294;
+			public const int progress_bar = 2133000295;
+			public const int progress_message = 2133000296;
+			public const int queue_busy_wheel = 2133000297;
+			public const int queue_empty_schedule_text = 2133000298;
+			public const int queue_stat_view_1 = 2133000299;
+			public const int queue_stat_view_2 = 2133000300;
+			public const int queue_stat_view_3 = 2133000301;
+			public const int right_slider = 2133000302;
+			public const int right_text = 2133000303;
+			public const int rightAdd5 = 2133000304;
+			public const int rightAddHalf = 2133000305;
+			public const int rightMinus5 = 2133000306;
+			public const int rightMinusHalf = 2133000307;
+			public const int rl_layout = 2133000308;
+			public const int roadmap = 2133000309;
+			public const int run_radio_btn = 2133000310;
+			public const int runner_icon_img_vw = 2133000311;
+			public const int scanning_view = 2133000312;
+			public const int sched_bounds = 2133000313;
+			public const int schedule_instruction_highlights = 2133000314;
+			public const int serial_number = 2133000315;
+			public const int signal_strength = 2133000316;
+			public const int skip_ble_view = 2133000317;
+			public const int software_version = 2133000318;
+			public const int standard = 2133000319;
+			public const int statView1 = 2133000320;
+			public const int statView2 = 2133000321;
+			public const int statView3 = 2133000322;
+			public const int statView4 = 2133000323;
+			public const int TestCalorieButton = 2133000324;
+			public const int TestDistanceButton = 2133000325;
+			public const int TestMapButton = 2133000326;
+			public const int TestPaceButton = 2133000327;
+			public const int TestQuickButton = 2133000328;
+			public const int TestTimeButton = 2133000329;
+			public const int TestVideoBadNetwork = 2133000330;
+			public const int TestVideoButton = 2133000331;
+			public const int text_connected_machine_value = 2133000332;
+			public const int text_current_firmware_value = 2133000333;
+			public const int text_latest_firmware_result = 2133000334;
+			public const int text_latest_firmware_value = 2133000335;
+			public const int text_support = 2133000336;
+			public const int title_tv = 2133000337;
+			public const int try_again_tv = 2133000338;
+			public const int tv_support = 2133000339;
+			public const int tvForgotPassword = 2133000340;
+			public const int tvTitle = 2133000341;
+			public const int value_primary = 2133000342;
+			public const int value_secondary = 2133000343;
+			public const int work_of_the_day_container = 2133000344;
+			public const int workout_details_container = 2133000345;
+			public const int workout_graph = 2133000346;
+			public const int workout_items_parent_layout = 2133000347;
+			public const int workout_list = 2133000348;
+			public const int workout_picture_busy_wheel = 2133000349;
+			public const int wotd_map = 2133000350;
+		}
+		
+		public partial class Layout {
+			public const int activity_workout_details_map = 2133065728;
+			public const int cell_workout_schedule_item = 2133065729;
+			public const int CompatLayout = 2133065730;
+			public const int ControlMovableSliderView = 2133065731;
+			public const int ControlSliderBoxesView = 2133065732;
+			public const int ControlSliderView = 2133065733;
+			public const int Create_Map_Activity = 2133065734;
+			public const int dialog_alert = 2133065735;
+			public const int dialog_delete_user = 2133065736;
+			public const int dialog_drawmodel = 2133065737;
+			public const int dialog_firmware_required = 2133065738;
+			public const int dialog_machine_info = 2133065739;
+			public const int dialog_number_picker = 2133065740;
+			public const int dialog_pair = 2133065741;
+			public const int dialog_updating_firmware = 2133065742;
+			public const int dialogfrag_genericmsg = 2133065743;
+			public const int FirstBleConnect = 2133065744;
+			public const int FirstBleFoundView = 2133065745;
+			public const int FirstBleScanningView = 2133065746;
+			public const int FirstBleSkipView = 2133065747;
+			public const int FirstBleSuccessfulView = 2133065748;
+			public const int FirstBleTryAgainView = 2133065749;
+			public const int ForgotPasswordFragment = 2133065750;
+			public const int help_dialog = 2133065751;
+			public const int ifit_search_box = 2133065752;
+			public const int IfitLoginFragment = 2133065753;
+			public const int listitem_firstble_device = 2133065754;
+			public const int listitem_pair_device = 2133065755;
+			public const int MapWorkoutDialog = 2133065756;
+			public const int ScheduleLayout = 2133065757;
+			public const int standalone_activity_connection_progress = 2133065758;
+			public const int standalone_activity_firmware_update = 2133065759;
+			public const int standalone_dialog_units = 2133065760;
+			public const int TestLayout = 2133065761;
+			public const int TestSliders = 2133065762;
+			public const int WotdStatsBar = 2133065763;
+		}
+		
+		public partial class String {
+			public const int app_needs_to_update = 2133131264;
+			public const int app_restoring_workout = 2133131265;
+			public const int app_unknown = 2133131266;
+			public const int check_network_connection = 2133131267;
+			public const int ConnectionFailureWorkoutEnded = 2133131268;
+			public const int create_a_new_wolf_wellness_workout = 2133131269;
+			public const int create_invalid_email = 2133131270;
+			public const int data_not_avaliable = 2133131271;
+			public const int dialog_firmware_not_latest_version_message = 2133131272;
+			public const int dialog_firmware_not_latest_version_title = 2133131273;
+			public const int dialog_firmware_update_error_message = 2133131274;
+			public const int dialog_firmware_updating_queueing = 2133131275;
+			public const int dialog_firmware_updating_update_meta = 2133131276;
+			public const int dialog_firmware_updating_uploading = 2133131277;
+			public const int dialog_firmware_updating_verifying = 2133131278;
+			public const int dialog_fitpart_faq = 2133131279;
+			public const int dialog_main_help_header = 2133131280;
+			public const int dialog_main_help_standalone_knowledge_center = 2133131281;
+			public const int dialog_new_firmware_available_message = 2133131282;
+			public const int dialog_new_firmware_available_title = 2133131283;
+			public const int dismiss = 2133131284;
+			public const int download_wolf = 2133131285;
+			public const int elevation_label_format = 2133131286;
+			public const int error_occurred = 2133131287;
+			public const int fenrevio_error_incompatible = 2133131288;
+			public const int firmware_battery_warning_text = 2133131289;
+			public const int firmware_battery_warning_title = 2133131290;
+			public const int general_network_connection_error = 2133131291;
+			public const int InclineValue = 2133131292;
+			public const int js_ble_connecting = 2133131293;
+			public const int js_ble_lost_connection = 2133131294;
+			public const int js_ble_turned_off = 2133131295;
+			public const int js_debug_override = 2133131296;
+			public const int js_error_can_not_update = 2133131297;
+			public const int js_error_device_in_error_state = 2133131298;
+			public const int js_error_file_not_found = 2133131299;
+			public const int js_error_on_disconnect = 2133131300;
+			public const int js_firmware_support_link = 2133131301;
+			public const int js_fw_downloading = 2133131302;
+			public const int js_fw_finalizing = 2133131303;
+			public const int js_fw_setup_device = 2133131304;
+			public const int js_fw_uploading = 2133131305;
+			public const int js_updater_maybe_no_update = 2133131306;
+			public const int js_updater_maybe_retrieving = 2133131307;
+			public const int js_updater_maybe_unavailable = 2133131308;
+			public const int js_updater_maybe_update_available = 2133131309;
+			public const int js_updater_no_machine = 2133131310;
+			public const int js_updater_retrieving = 2133131311;
+			public const int js_waiting_resuming_workout = 2133131312;
+			public const int Kph = 2133131313;
+			public const int location_not_found = 2133131314;
+			public const int login_password_error = 2133131315;
+			public const int login_username_error = 2133131316;
+			public const int map_at_least_two_pts_req = 2133131317;
+			public const int maximum_distance_completed = 2133131318;
+			public const int Mph = 2133131319;
+			public const int no_response = 2133131320;
+			public const int no_wolf_text = 2133131321;
+			public const int no_wolf_title = 2133131322;
+			public const int pair_dialog_bluetooth_failed_to_scan = 2133131323;
+			public const int pair_dialog_module_id = 2133131324;
+			public const int reset_password_success = 2133131325;
+			public const int ResistanceValue = 2133131326;
+			public const int something_went_wrong = 2133131327;
+			public const int SpeedPaceUnit = 2133131328;
+			public const int unit_feet_plural = 2133131329;
+			public const int unit_meters_plural = 2133131330;
+			public const int update_firmware = 2133131331;
+			public const int you_are_offline = 2133131332;
+		}
+		
+		public partial class Style {
+			public const int AlertDialogTheme = 2133196800;
+			public const int CustomDialogTheme = 2133196801;
+			public const int DarkDialog = 2133196802;
+			public const int DialogTheme = 2133196803;
+			public const int DialogTheme_Notransparent = 2133196804;
+			public const int IFitTranspThemeHack = 2133196805;
+			public const int LeanbackGuidedStepTheme = 2133196806;
+		}
+		
+		public partial class Styleable {
+			public static int[] IfitSearchBox = new int[] { 16843088 };
+			public const int IfitSearchBox_hint = 0;
+		}
+	}
+}
