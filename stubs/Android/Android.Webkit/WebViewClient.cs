@@ -1,4 +1,4 @@
-// Stand-in for Android.Webkit.WebViewClient (Mono.Android): receives a WebView's page events.
+// Stands in for Android.Webkit.WebViewClient (Mono.Android): hears a WebView's page events.
 using System;
 using Android.Runtime;
 
@@ -8,5 +8,8 @@ namespace Android.Webkit
     {
         public WebViewClient() { }
         protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
+        public virtual void OnPageFinished(WebView view, string url) { }
     }
 }
