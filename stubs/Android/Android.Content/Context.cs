@@ -57,8 +57,8 @@ namespace Android.Content
         {
             get
             {
-                string dir = Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
-                return string.IsNullOrEmpty(dir) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : dir;
+                string dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
+                return string.IsNullOrEmpty(dir) ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) : dir;
             }
         }
 
