@@ -1,5 +1,6 @@
-// Stand-in for Android.Content.Context: the app's resources, preferences, system services, broadcasts and activity starts.
-// Its data folder is DEVICE_DATA_DIR or ANDROID_APP_DATA when set.
+// Stand-in for Android.Content.Context (Mono.Android): the app's environment. Its data folder is the personal
+// folder (as Xamarin maps it) unless ANDROID_APP_DATA names another; preferences live in shared_prefs/ inside it,
+// assets in Assets/ beside the program.
 using System;
 using System.Collections.Generic;
 using Android.OS;
@@ -41,20 +42,26 @@ namespace Android.Content
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
         public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
 
-        /// <summary>The app's private data folder (the shared preference files live below it).</summary>
+        /// <summary>The app's private data folder (the shared preference files live below it): ANDROID_APP_DATA if set, else the personal folder.</summary>
         public static string DataDir
         {
             get
             {
-                var dir = System.Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
-                if (string.IsNullOrEmpty(dir)) dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
-                if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
+                var dir = DataDirectory;
                 System.IO.Directory.CreateDirectory(dir);
                 return dir;
             }
         }
 
-        private static string PackageNameOrApp => string.IsNullOrEmpty(Android.Runtime.ResourceIdManager.PackageName) ? "app" : Android.Runtime.ResourceIdManager.PackageName;
+        internal static string DataDirectory
+        {
+            get
+            {
+                string dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
+                return string.IsNullOrEmpty(dir) ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) : dir;
+            }
+        }
+
 
         public string GetString(int resId) => Resources.GetString(resId);
         public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
