@@ -6,7 +6,6 @@ using Android.Content;
 using Equipment;
 using Android.Runtime;
 using Android.Util;
-using Java.Lang.Reflect;
 using Newtonsoft.Json;
 using xamarinvelrenia;
 using Logger = xamarinvelrenia.Logger;

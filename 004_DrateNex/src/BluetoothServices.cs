@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.OS;
 using Java.Util;
 using Java.Lang;
-using Android.Bluetooth.LE;
 
 namespace DrateNex
 {

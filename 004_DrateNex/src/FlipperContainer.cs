@@ -4,6 +4,7 @@ using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
+using Android.Util;
 using Android.Widget;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Collections.Generic;
 using xamarinvelrenia;
 using Android.Support.V4.Content;
-using Android.Appwidget;
 using System.Linq;
 using Newtonsoft.Json;
 

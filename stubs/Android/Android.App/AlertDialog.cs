@@ -11,14 +11,18 @@ namespace Android.App
         public const int ButtonPositive = -1;
         public const int ButtonNegative = -2;
         public const int ButtonNeutral = -3;
+        public const int ThemeDeviceDefaultLight = 5;
 
         readonly Dictionary<int, Tuple<string, IDialogInterfaceOnClickListener>> buttons = new Dictionary<int, Tuple<string, IDialogInterfaceOnClickListener>>();
 
         protected AlertDialog(Context context) : base(context) { }
+        protected AlertDialog(Context context, int themeResId) : base(context, themeResId) { }
 
         public string Title { get; private set; }
         public string Message { get; private set; }
         public bool Cancelable { get; private set; } = true;
+
+        public virtual void SetMessage(string message) { Message = message; }
 
         /// <summary>The text of button ButtonPositive/Negative/Neutral, or null when the dialog has none.</summary>
         public string ButtonText(int which) => buttons.TryGetValue(which, out var b) ? b.Item1 : null;

@@ -70,6 +70,7 @@ namespace Android.Content
         {
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
             if (name == DownloadService) return Android.App.DownloadManager.Instance;
+            if (name == NotificationService) return Android.App.NotificationManager.Instance;
             if (name == InputMethodService)
             {
                 lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());

@@ -19,7 +19,9 @@ namespace Android.Widget
 
         public Drawable Drawable { get; private set; }
 
-        public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        public virtual void SetImageResource(int resId) { ImageResourceId = resId; Drawable = null; }
+        public int ImageResourceId { get; private set; }
         public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
     }
 }

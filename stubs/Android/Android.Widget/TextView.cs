@@ -51,6 +51,8 @@ namespace Android.Widget
         public int Length() => text.Length();
         public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Left;
         public Typeface Typeface { get; set; }
+        public TypefaceStyle TypefaceStyle { get; private set; }
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
         public ITransformationMethod TransformationMethod { get; set; }
         public TextPaint Paint { get; } = new TextPaint();
         public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);

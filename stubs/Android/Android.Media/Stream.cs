@@ -1,0 +1,13 @@
+// Stands in for Android.Media.Stream (Mono.Android): an audio stream type.
+namespace Android.Media
+{
+    public enum Stream
+    {
+        VoiceCall = 0,
+        System = 1,
+        Ring = 2,
+        Music = 3,
+        Alarm = 4,
+        Notification = 5
+    }
+}

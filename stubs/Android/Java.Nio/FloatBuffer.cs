@@ -1,0 +1,33 @@
+// Stands in for Java.Nio.FloatBuffer (Mono.Android): floats with a moving position.
+using System;
+
+namespace Java.Nio
+{
+    public class FloatBuffer : Java.Lang.Object
+    {
+        readonly float[] _data;
+        int _position;
+
+        internal FloatBuffer(int capacity) { _data = new float[capacity]; }
+
+        public int Capacity() => _data.Length;
+        public int Position() => _position;
+
+        public FloatBuffer Position(int newPosition)
+        {
+            if (newPosition < 0 || newPosition > _data.Length) throw new Java.Lang.IllegalArgumentException("Bad position " + newPosition + "/" + _data.Length);
+            _position = newPosition;
+            return this;
+        }
+
+        public FloatBuffer Put(float[] src)
+        {
+            if (src.Length > _data.Length - _position) throw new BufferOverflowException();
+            Array.Copy(src, 0, _data, _position, src.Length);
+            _position += src.Length;
+            return this;
+        }
+
+        public float Get(int index) => _data[index];
+    }
+}
