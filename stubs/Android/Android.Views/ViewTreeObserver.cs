@@ -13,6 +13,11 @@ namespace Android.Views
             void OnGlobalLayout();
         }
 
+        public interface IOnPreDrawListener : Android.Runtime.IJavaObject
+        {
+            bool OnPreDraw();
+        }
+
         public class PreDrawEventArgs : EventArgs
         {
             public PreDrawEventArgs(bool handled) { Handled = handled; }
@@ -21,6 +26,7 @@ namespace Android.Views
         }
 
         readonly List<IOnGlobalLayoutListener> _layoutListeners = new List<IOnGlobalLayoutListener>();
+        readonly List<IOnPreDrawListener> _preDrawListeners = new List<IOnPreDrawListener>();
         EventHandler<PreDrawEventArgs> _preDraw;
         bool _passPending;
 
@@ -40,6 +46,14 @@ namespace Android.Views
             SchedulePass();
         }
 
+        public void AddOnPreDrawListener(IOnPreDrawListener listener)
+        {
+            _preDrawListeners.Add(listener);
+            SchedulePass();
+        }
+
+        public void RemoveOnPreDrawListener(IOnPreDrawListener listener) { _preDrawListeners.Remove(listener); }
+
         public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) { _layoutListeners.Remove(listener); }
         public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener) { _layoutListeners.Remove(listener); }
 
@@ -51,6 +65,7 @@ namespace Android.Views
             {
                 _passPending = false;
                 foreach (var listener in _layoutListeners.ToArray()) listener.OnGlobalLayout();
+                foreach (var listener in _preDrawListeners.ToArray()) listener.OnPreDraw();
                 _preDraw?.Invoke(this, new PreDrawEventArgs(true));
             });
         }
