@@ -39,7 +39,7 @@ namespace DrateNex
 			MaxMps = UnitUtil.EnsureMps(SpeedUnit.KPH, info.MaxKph);
 			MinIncline = info.MinIncline;
 			MaxIncline = info.MaxIncline;
-			MaxResistance = info.MaxResistance;
+			MaxResistance = info.MaxResistanceLevel;
 			WarmUpTimeout = info.WarmUpTimeoutSeconds;
 			CoolDownTimeout = info.CoolDownTimeoutSeconds;
 		}

@@ -49,17 +49,17 @@ namespace DrateNex
 			return Round(WeightUnitExtensions.Convert(from, to, value), digits);
 		}
 
-		public static double EnsureKph(SpeedUnit from, double value, int digits = -1)
+		public static double EnsureKph(this SpeedUnit from, double value, int digits = -1)
 		{
 			return Ensure(from, SpeedUnit.KPH, value, digits);
 		}
 
-		public static double EnsureMph(SpeedUnit from, double value, int digits = -1)
+		public static double EnsureMph(this SpeedUnit from, double value, int digits = -1)
 		{
 			return Ensure(from, SpeedUnit.MPH, value, digits);
 		}
 
-		public static double EnsureMps(SpeedUnit from, double value, int digits = -1)
+		public static double EnsureMps(this SpeedUnit from, double value, int digits = -1)
 		{
 			return Ensure(from, SpeedUnit.MPS, value, digits);
 		}

@@ -161,6 +161,31 @@ namespace Android.Content.Res
             return unchecked((int)uint.Parse(v, NumberStyles.HexNumber));
         }
 
+        public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(GetColorArgb(id));
+
+        /// <summary>A colour resource as a ColorDrawable; any other drawable as a blank bitmap drawable (no pixels are kept).</summary>
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id)
+        {
+            string kind, name;
+            if (ResourceIdManager.TryGetName(id, out kind, out name) && kind == "Color") return new Android.Graphics.Drawables.ColorDrawable(GetColor(id));
+            return new Android.Graphics.Drawables.BitmapDrawable(this, Android.Graphics.Bitmap.CreateBitmap(1, 1, Android.Graphics.Bitmap.Config.Argb8888));
+        }
+
+        /// <summary>The file res/raw/&lt;name&gt;.* of a raw resource.</summary>
+        public Stream OpenRawResource(int id)
+        {
+            string kind, name;
+            if (!ResourceIdManager.TryGetName(id, out kind, out name)) throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+            foreach (var dir in SearchDirectories)
+            {
+                var raw = Path.Combine(dir, "raw");
+                if (!Directory.Exists(raw)) continue;
+                var file = Directory.GetFiles(raw, name + ".*").FirstOrDefault() ?? (File.Exists(Path.Combine(raw, name)) ? Path.Combine(raw, name) : null);
+                if (file != null) return File.OpenRead(file);
+            }
+            throw new NotFoundException("File res/raw/" + name + " from resource ID #0x" + id.ToString("x"));
+        }
+
         public string GetResourceEntryName(int id)
         {
             string k, name;

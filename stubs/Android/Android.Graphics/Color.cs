@@ -19,7 +19,7 @@ namespace Android.Graphics
 
         public int ToArgb() => argb;
 
-        public static explicit operator int(Color c) => c.argb;
+        public static implicit operator int(Color c) => c.argb;
 
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
         public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
