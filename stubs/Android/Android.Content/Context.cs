@@ -1,4 +1,6 @@
-// Stand-in for Android.Content.Context: the app's resources, preferences, system services, broadcasts and activity starts.
+// Stand-in for Android.Content.Context (Mono.Android): the app's environment. Its data folder is the personal
+// folder (as Xamarin maps it) unless ANDROID_APP_DATA names another; preferences live in shared_prefs/ inside it,
+// assets in Assets/ beside the program.
 using System;
 using System.Collections.Generic;
 using Android.OS;
@@ -21,6 +23,7 @@ namespace Android.Content
         public const string PowerService = "power";
         public const string AccountService = "account";
         public const string ActivityService = "activity";
+        public const string DownloadService = "download";
 
         /// <summary>Factories for GetSystemService, by service name; stand-ins register theirs.</summary>
         public static readonly Dictionary<string, Func<Context, object>> SystemServices = new Dictionary<string, Func<Context, object>>();
@@ -39,19 +42,28 @@ namespace Android.Content
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
         public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
 
-        /// <summary>The app's private data folder (the shared preference files live below it).</summary>
+        /// <summary>The app's private data folder (the shared preference files live below it): ANDROID_APP_DATA if set, else the personal folder.</summary>
         public static string DataDir
         {
             get
             {
-                var dir = Environment.GetEnvironmentVariable("DEVICE_DATA_DIR");
-                if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".device", PackageNameOrApp);
+                var dir = DataDirectory;
                 System.IO.Directory.CreateDirectory(dir);
                 return dir;
             }
         }
 
-        private static string PackageNameOrApp => string.IsNullOrEmpty(Android.Runtime.ResourceIdManager.PackageName) ? "app" : Android.Runtime.ResourceIdManager.PackageName;
+        internal static string DataDirectory
+        {
+            get
+            {
+                string dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
+                return string.IsNullOrEmpty(dir) ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) : dir;
+            }
+        }
+
+
+        public Android.Content.Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs) => new Android.Content.Res.TypedArray(Resources, set, attrs);
 
         public string GetString(int resId) => Resources.GetString(resId);
         public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
@@ -59,6 +71,8 @@ namespace Android.Content
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            if (name == DownloadService) return Android.App.DownloadManager.Instance;
+            if (name == NotificationService) return Android.App.NotificationManager.Instance;
             if (name == InputMethodService)
             {
                 lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());
@@ -84,6 +98,11 @@ namespace Android.Content
                 return prefs;
             }
         }
+
+        public virtual ComponentName StartService(Intent service) => Android.App.Service.Start(service);
+        public virtual bool StopService(Intent service) => Android.App.Service.Stop(service);
+        public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Android.App.Service.BindTo(service, conn, flags);
+        public virtual void UnbindService(IServiceConnection conn) => Android.App.Service.Unbind(conn);
 
         public virtual void StartActivity(Intent intent) => Android.App.ActivityThread.StartActivity(this, intent, -1);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));

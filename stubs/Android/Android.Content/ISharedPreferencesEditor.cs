@@ -1,7 +1,7 @@
 // Stand-in for Android.Content.ISharedPreferencesEditor: batches changes to shared preferences; Apply/Commit store them.
 namespace Android.Content
 {
-    public interface ISharedPreferencesEditor
+    public interface ISharedPreferencesEditor : Android.Runtime.IJavaObject
     {
         ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutFloat(string key, float value);
