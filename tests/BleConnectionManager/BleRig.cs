@@ -41,6 +41,9 @@ namespace BleConnectionManager.Tests
                 {
                     return;
                 }
+                // The FitPro command handlers and timers block pool threads while they wait for
+                // replies; enough of them keep one test's leftovers from starving the next.
+                ThreadPool.SetMinThreads(64, 64);
                 var main = Looper.MainLooper;
                 new Thread(() => { while (true) main.RunPending(TimeSpan.FromMilliseconds(50)); }) { IsBackground = true, Name = "MainLooperPump" }.Start();
                 // The outside hosts of the code (firmware list, device catalog) go to a local server.
@@ -100,7 +103,7 @@ namespace BleConnectionManager.Tests
             }
             Device.DropLink();
             // The console cache that CydaTor saves for this link.
-            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ble_" + Device.Device.Address + ".json"));
+            System.IO.File.Delete(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "ble_" + Device.Device.Address + ".json"));
         }
 
         internal sealed class Discovery : DeviceDiscoveryCallback
