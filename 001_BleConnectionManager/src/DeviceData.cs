@@ -36,6 +36,11 @@ namespace BleConnectionManager
             DoubleJointPlateWeightMachine = 17,
             FreeOlympicWeightMachine      = 18,
             FreeStrider              = 19,
+            // Names and machine lines the app's pairing list uses.
+            Bike                     = ExerciseBike,
+            TreadmillOptima          = 20,
+            BikeOptima               = 21,
+            EllipticalOptima         = 22,
         }
         #endregion
     }
