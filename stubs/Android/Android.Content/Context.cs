@@ -3,53 +3,134 @@
 // assets in Assets/ beside the program.
 using System;
 using System.Collections.Generic;
-using Android.Content.PM;
-using Android.Content.Res;
 using Android.OS;
-using Android.Runtime;
 
 namespace Android.Content
 {
-    [Register("android/content/Context", DoNotGenerateAcw = true)]
-    public abstract class Context : Java.Lang.Object
+    public class Context : Java.Lang.Object
     {
+        public const string LayoutInflaterService = "layout_inflater";
         public const string InputMethodService = "input_method";
+        public const string ConnectivityService = "connectivity";
+        public const string BluetoothService = "bluetooth";
+        public const string NotificationService = "notification";
+        public const string WindowService = "window";
+        public const string LocationService = "location";
+        public const string AudioService = "audio";
+        public const string AlarmService = "alarm";
+        public const string VibratorService = "vibrator";
+        public const string WifiService = "wifi";
+        public const string PowerService = "power";
+        public const string AccountService = "account";
+        public const string ActivityService = "activity";
+        public const string DownloadService = "download";
 
-        static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
+        /// <summary>Factories for GetSystemService, by service name; stand-ins register theirs.</summary>
+        public static readonly Dictionary<string, Func<Context, object>> SystemServices = new Dictionary<string, Func<Context, object>>();
 
-        protected Context() { }
-        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        private static Android.Views.InputMethods.InputMethodManager _inputMethodManager;
+        private static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> _receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
+        private static readonly Dictionary<string, ISharedPreferences> _prefs = new Dictionary<string, ISharedPreferences>();
 
-        public virtual string PackageName => Environment.GetEnvironmentVariable("ANDROID_PACKAGE_NAME") ?? "app";
-        public virtual PackageManager PackageManager => new PackageManager(this);
-        public virtual Resources Resources => Resources.System;
-        public virtual AssetManager Assets => AssetManager.Instance;
-        public virtual Looper MainLooper => Looper.MainLooper;
+        public Context() { }
+        public Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+
         public virtual Context ApplicationContext => Android.App.Application.Context;
+        public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
+        public virtual string PackageName => Android.Runtime.ResourceIdManager.PackageName;
+        public virtual Looper MainLooper => Looper.MainLooper;
+        public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager(this);
+        public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
 
-        /// <summary>The app's private data folder.</summary>
+        /// <summary>The app's private data folder (the shared preference files live below it): ANDROID_APP_DATA if set, else the personal folder.</summary>
+        public static string DataDir
+        {
+            get
+            {
+                var dir = DataDirectory;
+                System.IO.Directory.CreateDirectory(dir);
+                return dir;
+            }
+        }
+
         internal static string DataDirectory
         {
             get
             {
-                string dir = Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
-                return string.IsNullOrEmpty(dir) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : dir;
+                string dir = System.Environment.GetEnvironmentVariable("ANDROID_APP_DATA");
+                return string.IsNullOrEmpty(dir) ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) : dir;
             }
         }
 
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
-            SharedPreferencesFile.Open(System.IO.Path.Combine(DataDirectory, "shared_prefs", name + ".xml"));
+
+        public Android.Content.Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs) => new Android.Content.Res.TypedArray(Resources, set, attrs);
+
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {
-            lock (services)
+            if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            if (name == DownloadService) return Android.App.DownloadManager.Instance;
+            if (name == NotificationService) return Android.App.NotificationManager.Instance;
+            if (name == InputMethodService)
             {
-                if (!services.TryGetValue(name, out var service))
+                lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());
+            }
+            Func<Context, object> factory;
+            lock (SystemServices)
+            {
+                if (!SystemServices.TryGetValue(name, out factory)) return null;
+            }
+            return factory(this) as Java.Lang.Object;
+        }
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            lock (_prefs)
+            {
+                ISharedPreferences prefs;
+                if (!_prefs.TryGetValue(name, out prefs))
                 {
-                    if (name == InputMethodService) service = new Android.Views.InputMethods.InputMethodManager();
-                    if (service != null) services[name] = service;
+                    prefs = new SharedPreferencesFile(System.IO.Path.Combine(DataDir, "shared_prefs", name + ".xml"));
+                    _prefs[name] = prefs;
                 }
-                return service;
+                return prefs;
+            }
+        }
+
+        public virtual ComponentName StartService(Intent service) => Android.App.Service.Start(service);
+        public virtual bool StopService(Intent service) => Android.App.Service.Stop(service);
+        public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Android.App.Service.BindTo(service, conn, flags);
+        public virtual void UnbindService(IServiceConnection conn) => Android.App.Service.Unbind(conn);
+
+        public virtual void StartActivity(Intent intent) => Android.App.ActivityThread.StartActivity(this, intent, -1);
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+        {
+            if (receiver != null)
+            {
+                lock (_receivers) _receivers.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
+            }
+            return Android.App.ActivityThread.StickyBroadcast(filter);
+        }
+
+        public virtual void UnregisterReceiver(BroadcastReceiver receiver)
+        {
+            lock (_receivers) _receivers.RemoveAll(p => p.Key == receiver);
+        }
+
+        /// <summary>Delivers the intent, on the main looper, to every registered receiver whose filter matches its action.</summary>
+        public virtual void SendBroadcast(Intent intent)
+        {
+            List<KeyValuePair<BroadcastReceiver, IntentFilter>> matches;
+            lock (_receivers) matches = _receivers.FindAll(p => p.Value != null && p.Value.HasAction(intent.Action));
+            var context = ApplicationContext ?? this;
+            foreach (var m in matches)
+            {
+                var receiver = m.Key;
+                new Handler(Looper.MainLooper).Post(() => receiver.OnReceive(context, intent));
             }
         }
     }

@@ -1,22 +1,22 @@
-// Stand-in for Android.Content.ContextWrapper (Mono.Android): a context handing its calls on to a base context
-// (the platform's own context when there is none).
+// Stand-in for Android.Content.ContextWrapper: a context that hands its calls on to a base context.
 using System;
 
 namespace Android.Content
 {
     public class ContextWrapper : Context
     {
-        Context baseContext;
-
         public ContextWrapper() { }
-        public ContextWrapper(Context baseContext) { this.baseContext = baseContext; }
-        protected ContextWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
+        public ContextWrapper(Context baseContext) { BaseContext = baseContext; }
+        public ContextWrapper(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public override string PackageName => baseContext?.PackageName ?? base.PackageName;
-        public override Android.Content.Res.Resources Resources => baseContext?.Resources ?? base.Resources;
-        public override Android.Content.Res.AssetManager Assets => baseContext?.Assets ?? base.Assets;
+        public Context BaseContext { get; protected set; }
+        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
+
+        public override string PackageName => BaseContext?.PackageName ?? base.PackageName;
+        public override Android.Content.Res.Resources Resources => BaseContext?.Resources ?? base.Resources;
+        public override Android.Content.Res.AssetManager Assets => BaseContext?.Assets ?? base.Assets;
         public override ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
-            baseContext?.GetSharedPreferences(name, mode) ?? base.GetSharedPreferences(name, mode);
-        public override Java.Lang.Object GetSystemService(string name) => baseContext?.GetSystemService(name) ?? base.GetSystemService(name);
+            BaseContext?.GetSharedPreferences(name, mode) ?? base.GetSharedPreferences(name, mode);
+        public override Java.Lang.Object GetSystemService(string name) => BaseContext?.GetSystemService(name) ?? base.GetSystemService(name);
     }
 }

@@ -1,9 +1,6 @@
-// Stand-in for Android.Content.FileCreationMode (Mono.Android): how a private file or preference store is opened.
-using System;
-
+// Stand-in for Android.Content.FileCreationMode: how a preferences file is opened.
 namespace Android.Content
 {
-    [Flags]
     public enum FileCreationMode
     {
         Private = 0,

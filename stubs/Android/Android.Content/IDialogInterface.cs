@@ -1,11 +1,9 @@
-// Stand-in for Android.Content.IDialogInterface (Mono.Android): a dialog as its listeners see it.
-using Android.Runtime;
-
+// Stand-in for Android.Content.IDialogInterface: a dialog that can be dismissed or cancelled.
 namespace Android.Content
 {
-    public interface IDialogInterface : IJavaObject
+    public interface IDialogInterface : Android.Runtime.IJavaObject
     {
-        void Dismiss();
         void Cancel();
+        void Dismiss();
     }
 }

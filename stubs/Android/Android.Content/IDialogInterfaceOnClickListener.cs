@@ -1,9 +1,7 @@
-// Stand-in for Android.Content.IDialogInterfaceOnClickListener (Mono.Android): hears a tap on a dialog button.
-using Android.Runtime;
-
+// Stand-in for Android.Content.IDialogInterfaceOnClickListener: a dialog button's click callback.
 namespace Android.Content
 {
-    public interface IDialogInterfaceOnClickListener : IJavaObject
+    public interface IDialogInterfaceOnClickListener : Android.Runtime.IJavaObject
     {
         void OnClick(IDialogInterface dialog, int which);
     }

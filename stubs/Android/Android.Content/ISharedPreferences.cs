@@ -1,17 +1,17 @@
-// Stand-in for Android.Content.ISharedPreferences (Mono.Android): a key/value store kept in a file.
+// Stand-in for Android.Content.ISharedPreferences: a named set of keyed values kept by the app.
 using System.Collections.Generic;
-using Android.Runtime;
 
 namespace Android.Content
 {
-    public interface ISharedPreferences : IJavaObject
+    public interface ISharedPreferences : Android.Runtime.IJavaObject
     {
         IDictionary<string, object> All { get; }
         bool Contains(string key);
-        string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
-        float GetFloat(string key, float defValue);
         bool GetBoolean(string key, bool defValue);
+        float GetFloat(string key, float defValue);
+        int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
+        string GetString(string key, string defValue);
         ISharedPreferencesEditor Edit();
     }
 }

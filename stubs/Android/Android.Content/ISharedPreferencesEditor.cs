@@ -1,17 +1,16 @@
-// Stand-in for Android.Content.ISharedPreferencesEditor (Mono.Android): a batch of changes to a preference store.
-using Android.Runtime;
-
+// Stand-in for Android.Content.ISharedPreferencesEditor: batches changes to shared preferences; Apply/Commit store them.
 namespace Android.Content
 {
-    public interface ISharedPreferencesEditor : IJavaObject
+    public interface ISharedPreferencesEditor : Android.Runtime.IJavaObject
     {
-        ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor PutFloat(string key, float value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor Remove(string key);
         ISharedPreferencesEditor Clear();
-        void Apply();
         bool Commit();
+        void Apply();
     }
 }

@@ -1,106 +1,110 @@
-// Stand-in for the platform's preference store behind ISharedPreferences: one store per file, shared by every
-// caller in the process, read once and written back in the platform's XML form on Apply/Commit.
+// Stand-in for the platform's shared preferences implementation: ISharedPreferences kept in one file of the app's data folder.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace Android.Content
 {
-    sealed class SharedPreferencesFile : Java.Lang.Object, ISharedPreferences
+    internal class SharedPreferencesFile : Java.Lang.Object, ISharedPreferences
     {
-        static readonly Dictionary<string, SharedPreferencesFile> open = new Dictionary<string, SharedPreferencesFile>();
+        private readonly string _path;
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 
-        readonly string path;
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        SharedPreferencesFile(string path)
+        public SharedPreferencesFile(string path)
         {
-            this.path = path;
+            _path = path;
             if (!File.Exists(path)) return;
-            foreach (var e in XDocument.Load(path).Root.Elements())
+            try
             {
-                string key = (string)e.Attribute("name"), v = (string)e.Attribute("value");
-                switch (e.Name.LocalName)
+                foreach (var e in XDocument.Load(path).Root.Elements())
                 {
-                    case "string": values[key] = e.Value; break;
-                    case "int": values[key] = int.Parse(v, CultureInfo.InvariantCulture); break;
-                    case "long": values[key] = long.Parse(v, CultureInfo.InvariantCulture); break;
-                    case "float": values[key] = float.Parse(v, CultureInfo.InvariantCulture); break;
-                    case "boolean": values[key] = bool.Parse(v); break;
+                    var name = (string)e.Attribute("name");
+                    var v = (string)e.Attribute("value");
+                    switch (e.Name.LocalName)
+                    {
+                        case "boolean": _values[name] = bool.Parse(v); break;
+                        case "int": _values[name] = int.Parse(v); break;
+                        case "long": _values[name] = long.Parse(v); break;
+                        case "float": _values[name] = float.Parse(v, System.Globalization.CultureInfo.InvariantCulture); break;
+                        default: _values[name] = e.Value; break;
+                    }
                 }
             }
-        }
-
-        public static SharedPreferencesFile Open(string path)
-        {
-            lock (open)
+            catch (Exception)
             {
-                if (!open.TryGetValue(path, out var prefs)) open[path] = prefs = new SharedPreferencesFile(path);
-                return prefs;
+                _values.Clear();
             }
         }
 
-        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
-        public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
-        public string GetString(string key, string defValue) => Get(key, defValue);
-        public int GetInt(string key, int defValue) => Get(key, defValue);
-        public float GetFloat(string key, float defValue) => Get(key, defValue);
+        public IDictionary<string, object> All { get { lock (_values) return new Dictionary<string, object>(_values); } }
+        public bool Contains(string key) { lock (_values) return _values.ContainsKey(key); }
+
+        private T Get<T>(string key, T def)
+        {
+            lock (_values)
+            {
+                object v;
+                return _values.TryGetValue(key, out v) && v is T t ? t : def;
+            }
+        }
+
         public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
+        public float GetFloat(string key, float defValue) => Get(key, defValue);
+        public int GetInt(string key, int defValue) => Get(key, defValue);
+        public long GetLong(string key, long defValue) => Get(key, defValue);
+        public string GetString(string key, string defValue) => Get(key, defValue);
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
-        T Get<T>(string key, T defValue)
+        private void Save()
         {
-            lock (values)
+            var root = new XElement("map");
+            lock (_values)
             {
-                if (!values.TryGetValue(key, out var v)) return defValue;
-                if (v is T t) return t;
-                throw new InvalidCastException($"{key} holds a {v.GetType().Name}, not a {typeof(T).Name}");
-            }
-        }
-
-        void Write(Dictionary<string, object> changes, bool clear)
-        {
-            XElement root;
-            lock (values)
-            {
-                if (clear) values.Clear();
-                foreach (var c in changes)
+                foreach (var p in _values)
                 {
-                    if (c.Value == null) values.Remove(c.Key); else values[c.Key] = c.Value;
+                    if (p.Value is string s) root.Add(new XElement("string", new XAttribute("name", p.Key), s));
+                    else if (p.Value is bool b) root.Add(new XElement("boolean", new XAttribute("name", p.Key), new XAttribute("value", b ? "true" : "false")));
+                    else if (p.Value is int i) root.Add(new XElement("int", new XAttribute("name", p.Key), new XAttribute("value", i)));
+                    else if (p.Value is long l) root.Add(new XElement("long", new XAttribute("name", p.Key), new XAttribute("value", l)));
+                    else if (p.Value is float f) root.Add(new XElement("float", new XAttribute("name", p.Key), new XAttribute("value", f.ToString("R", System.Globalization.CultureInfo.InvariantCulture))));
                 }
-                root = new XElement("map", values.Select(kv =>
-                    kv.Value is string s ? new XElement("string", new XAttribute("name", kv.Key), s)
-                    : new XElement(kv.Value is int ? "int" : kv.Value is long ? "long" : kv.Value is float ? "float" : "boolean",
-                        new XAttribute("name", kv.Key), new XAttribute("value", Convert.ToString(kv.Value, CultureInfo.InvariantCulture).ToLowerInvariant()))));
             }
-            lock (open)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                new XDocument(root).Save(path + ".tmp");
-                if (File.Exists(path)) File.Delete(path);
-                File.Move(path + ".tmp", path);
-            }
+            Directory.CreateDirectory(Path.GetDirectoryName(_path));
+            new XDocument(root).Save(_path);
         }
 
-        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        private class Editor : Java.Lang.Object, ISharedPreferencesEditor
         {
-            readonly SharedPreferencesFile prefs;
-            readonly Dictionary<string, object> changes = new Dictionary<string, object>();
-            bool clear;
+            private readonly SharedPreferencesFile _owner;
+            private readonly Dictionary<string, object> _changes = new Dictionary<string, object>();
+            private readonly List<string> _removed = new List<string>();
+            private bool _clear;
 
-            public Editor(SharedPreferencesFile prefs) { this.prefs = prefs; }
+            public Editor(SharedPreferencesFile owner) { _owner = owner; }
 
-            public ISharedPreferencesEditor PutString(string key, string value) { changes[key] = value; return this; }
-            public ISharedPreferencesEditor PutInt(string key, int value) { changes[key] = value; return this; }
-            public ISharedPreferencesEditor PutFloat(string key, float value) { changes[key] = value; return this; }
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) { changes[key] = value; return this; }
-            public ISharedPreferencesEditor Remove(string key) { changes[key] = null; return this; }
-            public ISharedPreferencesEditor Clear() { clear = true; return this; }
+            private ISharedPreferencesEditor Put(string key, object value) { _changes[key] = value; return this; }
+            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
+            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
+            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
+            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
+            public ISharedPreferencesEditor PutString(string key, string value) => value == null ? Remove(key) : Put(key, value);
+            public ISharedPreferencesEditor Remove(string key) { _changes.Remove(key); _removed.Add(key); return this; }
+            public ISharedPreferencesEditor Clear() { _clear = true; return this; }
+
+            public bool Commit()
+            {
+                lock (_owner._values)
+                {
+                    if (_clear) _owner._values.Clear();
+                    foreach (var k in _removed) _owner._values.Remove(k);
+                    foreach (var p in _changes) _owner._values[p.Key] = p.Value;
+                }
+                _owner.Save();
+                return true;
+            }
+
             public void Apply() => Commit();
-            public bool Commit() { prefs.Write(changes, clear); changes.Clear(); clear = false; return true; }
         }
     }
 }

@@ -1,107 +1,119 @@
-// Stand-in for Android.OS.Looper (Mono.Android): a thread's message queue. The main looper runs on the thread that
-// prepared it (the device host); when nothing has, it runs on a background thread of its own.
+// Stand-in for Android.OS.Looper: a message queue run by one thread; the device's main thread runs the main looper.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 
 namespace Android.OS
 {
-    public sealed class Looper : Java.Lang.Object
+    public class Looper : Java.Lang.Object
     {
-        [ThreadStatic] static Looper current;
-        static Looper main;
-        static readonly object gate = new object();
+        private static Looper _main;
+        [ThreadStatic] private static Looper _current;
 
-        readonly List<Tuple<long, long, Action>> queue = new List<Tuple<long, long, Action>>();
-        long sequence;
-        bool quitting;
-
-        Looper(Thread thread) { Thread = thread; }
+        private readonly object _lock = new object();
+        private readonly List<KeyValuePair<DateTime, Action>> _queue = new List<KeyValuePair<DateTime, Action>>();
 
         public Thread Thread { get; private set; }
-
-        public static Looper MyLooper() => current;
-
-        public static void Prepare()
-        {
-            if (current != null) throw new Java.Lang.RuntimeException("Only one Looper may be created per thread");
-            current = new Looper(Thread.CurrentThread);
-        }
-
-        public static void PrepareMainLooper()
-        {
-            Prepare();
-            lock (gate)
-            {
-                if (main != null) throw new Java.Lang.IllegalStateException("The main Looper has already been prepared.");
-                main = current;
-            }
-        }
 
         public static Looper MainLooper
         {
             get
             {
-                lock (gate)
+                if (_main == null) PrepareMainLooper();
+                return _main;
+            }
+        }
+
+        public static Looper MyLooper() => _current;
+
+        public static void Prepare()
+        {
+            if (_current == null) _current = new Looper { Thread = Thread.CurrentThread };
+        }
+
+        public static void PrepareMainLooper()
+        {
+            lock (typeof(Looper))
+            {
+                if (_main == null)
                 {
-                    if (main == null)
-                    {
-                        var looper = new Looper(null);
-                        var thread = new Thread(() => { current = looper; Loop(); }) { IsBackground = true, Name = "main" };
-                        looper.Thread = thread;
-                        main = looper;
-                        thread.Start();
-                    }
-                    return main;
+                    _main = new Looper { Thread = Thread.CurrentThread };
+                    _current = _main;
                 }
             }
         }
 
-        /// <summary>Runs the current thread's queue until Quit.</summary>
-        public static void Loop()
-        {
-            var looper = current ?? throw new Java.Lang.RuntimeException("No Looper; Looper.prepare() wasn't called on this thread.");
-            while (looper.PumpOnce(Timeout.Infinite)) { }
-        }
-
-        public void Quit()
-        {
-            lock (queue) { quitting = true; Monitor.PulseAll(queue); }
-        }
-
-        internal bool IsCurrentThread => Thread == System.Threading.Thread.CurrentThread;
+        public bool IsCurrentThread => Thread == Thread.CurrentThread;
 
         internal void Enqueue(Action action, long delayMillis)
         {
-            lock (queue)
+            lock (_lock)
             {
-                long due = Environment.TickCount + Math.Max(0, delayMillis);
-                int i = queue.FindIndex(t => t.Item1 > due);
-                var item = Tuple.Create(due, sequence++, action);
-                if (i < 0) queue.Add(item); else queue.Insert(i, item);
-                Monitor.PulseAll(queue);
+                var when = DateTime.UtcNow.AddMilliseconds(Math.Max(0, delayMillis));
+                int i = _queue.Count;
+                while (i > 0 && _queue[i - 1].Key > when) i--;
+                _queue.Insert(i, new KeyValuePair<DateTime, Action>(when, action));
+                Monitor.PulseAll(_lock);
             }
         }
 
-        /// <summary>Runs the next due message, waiting up to timeoutMillis for one; false once quit or timed out.</summary>
-        public bool PumpOnce(int timeoutMillis)
+        internal void Remove(Action action)
         {
-            Action action = null;
-            long deadline = timeoutMillis == Timeout.Infinite ? long.MaxValue : Environment.TickCount + (long)timeoutMillis;
-            lock (queue)
-            {
-                while (!quitting)
-                {
-                    long now = Environment.TickCount;
-                    if (queue.Count > 0 && queue[0].Item1 <= now) { action = queue[0].Item3; queue.RemoveAt(0); break; }
-                    long wait = Math.Min(queue.Count > 0 ? queue[0].Item1 - now : long.MaxValue, deadline - now);
-                    if (wait <= 0) return false;
-                    Monitor.Wait(queue, (int)Math.Min(wait, int.MaxValue));
-                }
-                if (quitting) return false;
-            }
-            action();
-            return true;
+            lock (_lock) _queue.RemoveAll(p => p.Value == action);
         }
+
+        internal void RemoveAll(Func<Action, bool> match)
+        {
+            lock (_lock) _queue.RemoveAll(p => match(p.Value));
+        }
+
+        /// <summary>Runs every message that is due; waits at most maxWait for one to become due. Returns the number run.</summary>
+        public int RunPending(TimeSpan maxWait)
+        {
+            int run = 0;
+            var until = DateTime.UtcNow + maxWait;
+            while (true)
+            {
+                Action next = null;
+                lock (_lock)
+                {
+                    var now = DateTime.UtcNow;
+                    if (_queue.Count > 0 && _queue[0].Key <= now)
+                    {
+                        next = _queue[0].Value;
+                        _queue.RemoveAt(0);
+                    }
+                    else if (run > 0 || now >= until)
+                    {
+                        return run;
+                    }
+                    else
+                    {
+                        var wait = until - now;
+                        if (_queue.Count > 0 && _queue[0].Key - now < wait) wait = _queue[0].Key - now;
+                        Monitor.Wait(_lock, wait < TimeSpan.Zero ? TimeSpan.Zero : wait);
+                        continue;
+                    }
+                }
+                try
+                {
+                    next();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("Uncaught exception on the main thread: " + e);
+                }
+                run++;
+            }
+        }
+
+        public static void Loop()
+        {
+            var looper = MyLooper();
+            while (looper != null && !looper._quit) looper.RunPending(TimeSpan.FromMilliseconds(100));
+        }
+
+        private volatile bool _quit;
+        public void Quit() { _quit = true; }
     }
 }

@@ -1,18 +1,19 @@
-// Stand-in for Android.Text.TextChangedEventArgs (Mono.Android): what changed in a text view's text.
+// Stand-in for Android.Text.TextChangedEventArgs: what changed in a text view's text.
 using System;
+using System.Collections.Generic;
 
 namespace Android.Text
 {
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after)
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
         {
             Text = text; Start = start; BeforeCount = before; AfterCount = after;
         }
 
-        public Java.Lang.ICharSequence Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
+        public IEnumerable<char> Text { get; private set; }
+        public int Start { get; private set; }
+        public int BeforeCount { get; private set; }
+        public int AfterCount { get; private set; }
     }
 }

@@ -1,15 +1,14 @@
-// Stand-in for Android.Util.DisplayMetrics (Mono.Android): the size and density of the device's screen
-// (a 720x1280 xhdpi phone).
+// Stand-in for Android.Util.DisplayMetrics: the stand-in screen (1280x800 landscape, density 1).
 namespace Android.Util
 {
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density { get; set; } = 2f;
-        public float ScaledDensity { get; set; } = 2f;
-        public int DensityDpi { get; set; } = 320;
-        public int WidthPixels { get; set; } = 720;
-        public int HeightPixels { get; set; } = 1280;
-        public float Xdpi { get; set; } = 320f;
-        public float Ydpi { get; set; } = 320f;
+        public float Density { get; set; } = 1f;
+        public float ScaledDensity { get; set; } = 1f;
+        public int DensityDpi { get; set; } = 160;
+        public int WidthPixels { get; set; } = 1280;
+        public int HeightPixels { get; set; } = 800;
+        public float Xdpi { get; set; } = 160f;
+        public float Ydpi { get; set; } = 160f;
     }
 }

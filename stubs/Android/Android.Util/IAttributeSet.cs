@@ -1,9 +1,15 @@
-// Stand-in for Android.Util.IAttributeSet (Mono.Android): the attributes a layout file gives a view.
-using Android.Runtime;
-
+// Stand-in for Android.Util.IAttributeSet: the attributes a view was given in its layout file.
 namespace Android.Util
 {
-    public interface IAttributeSet : IJavaObject
+    public interface IAttributeSet : Android.Runtime.IJavaObject
     {
+        int AttributeCount { get; }
+        string GetAttributeName(int index);
+        string GetAttributeValue(int index);
+        string GetAttributeValue(string namespaceUri, string name);
+        int GetAttributeResourceValue(string namespaceUri, string attribute, int defaultValue);
+        int GetAttributeIntValue(string namespaceUri, string attribute, int defaultValue);
+        bool GetAttributeBooleanValue(string namespaceUri, string attribute, bool defaultValue);
+        float GetAttributeFloatValue(string namespaceUri, string attribute, float defaultValue);
     }
 }

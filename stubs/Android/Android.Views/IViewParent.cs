@@ -1,9 +1,8 @@
-// Stand-in for Android.Views.IViewParent (Mono.Android): what holds a view.
-using Android.Runtime;
-
+// Stand-in for Android.Views.IViewParent: what holds a view (a view group).
 namespace Android.Views
 {
-    public interface IViewParent : IJavaObject
+    public interface IViewParent : Android.Runtime.IJavaObject
     {
+        IViewParent Parent { get; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Views.ViewStates (Mono.Android): a view's visibility.
+// Stand-in for Android.Views.ViewStates: a view's visibility.
 namespace Android.Views
 {
     public enum ViewStates

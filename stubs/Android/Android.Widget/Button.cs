@@ -1,8 +1,8 @@
-// Stand-in for Android.Widget.Button (Mono.Android): a text view meant to be tapped.
+// Stand-in for Android.Widget.Button: a tappable text view.
 using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
+using Android.Views;
 
 namespace Android.Widget
 {
@@ -10,7 +10,8 @@ namespace Android.Widget
     {
         public Button(Context context) : base(context) { }
         public Button(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Button(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        public Button(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

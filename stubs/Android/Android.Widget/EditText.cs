@@ -1,8 +1,8 @@
-// Stand-in for Android.Widget.EditText (Mono.Android): a text view the user types into.
+// Stand-in for Android.Widget.EditText: an editable text field (its text is set by the device's type command).
 using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
+using Android.Views;
 
 namespace Android.Widget
 {
@@ -10,7 +10,8 @@ namespace Android.Widget
     {
         public EditText(Context context) : base(context) { }
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public EditText(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public EditText(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        public EditText(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

@@ -14,11 +14,14 @@ namespace Android.Widget
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ImageView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public ImageView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr) { }
+        public ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Drawable Drawable { get; private set; }
 
-        public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        public virtual void SetImageResource(int resId) { ImageResourceId = resId; Drawable = null; }
+        public int ImageResourceId { get; private set; }
         public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for Android.Widget.TextView (Mono.Android): a view that keeps its text (plain or styled), hint, colour,
-// size (in pixels; a plain size is taken as sp), alignment and line settings, and reports text changes.
+// Stand-in for Android.Widget.TextView (Mono.Android): a view that keeps its text (plain or styled), hint, error,
+// colour, size (in pixels; a plain size is taken as sp), alignment and line settings, and reports text changes.
 using System;
 using Android.Content;
 using Android.Graphics;
@@ -20,32 +20,47 @@ namespace Android.Widget
         public TextView(Context context) : base(context) { Init(); }
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { Init(); }
         public TextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { Init(); }
-        protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Init(); }
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr) { Init(); }
+        public TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Init(); }
 
         void Init() { textSizePx = TypedValue.ApplyDimension(ComplexUnitType.Sp, 14f, Resources.DisplayMetrics); Paint.TextSize = textSizePx; }
 
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
+        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
-        public string Text { get => text.ToString(); set => TextFormatted = new Java.Lang.String(value ?? ""); }
+        public virtual string Text { get => text.ToString(); set => TextFormatted = new Java.Lang.String(value ?? ""); }
 
         public Java.Lang.ICharSequence TextFormatted
         {
             get => text;
             set
             {
-                var old = text;
-                text = value ?? new Java.Lang.String("");
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length(), text.Length()));
+                var old = text.ToString();
+                var now = value ?? new Java.Lang.String("");
+                var s = now.ToString();
+                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, s.Length));
+                text = now;
+                TextChanged?.Invoke(this, new TextChangedEventArgs(s, 0, old.Length, s.Length));
+                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(s)));
             }
         }
 
         public string Hint { get; set; }
+        public string Error { get; set; }
+        public int Length() => text.Length();
         public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Left;
         public Typeface Typeface { get; set; }
+        public TypefaceStyle TypefaceStyle { get; private set; }
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
         public ITransformationMethod TransformationMethod { get; set; }
         public TextPaint Paint { get; } = new TextPaint();
         public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
         public bool IsSingleLine { get; private set; }
+
+        public void SetText(string value) { Text = value; }
+        public void SetText(int resId) { Text = Resources.GetString(resId); }
+        public void SetHint(int resId) { Hint = Resources.GetString(resId); }
 
         /// <summary>In pixels. Setting it takes a value in scaled pixels (sp), as the platform does.</summary>
         public float TextSize { get => textSizePx; set => SetTextSize(ComplexUnitType.Sp, value); }
@@ -72,6 +87,14 @@ namespace Android.Widget
                 if (width <= 0) return 0;
                 return Math.Min(new StaticLayout(Text, Paint, width, Android.Text.Layout.Alignment.AlignNormal, 1f, 0f, true).LineCount, maxLines);
             }
+        }
+
+        private class Editable : Java.Lang.Object, IEditable
+        {
+            private readonly string _s;
+            public Editable(string s) { _s = s; }
+            public int Length() => _s.Length;
+            public override string ToString() => _s;
         }
     }
 }

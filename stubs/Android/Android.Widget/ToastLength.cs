@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget.ToastLength (Mono.Android).
+// Stand-in for Android.Widget.ToastLength: how long a toast shows.
 namespace Android.Widget
 {
     public enum ToastLength
