@@ -1,7 +1,7 @@
 // Stand-in for Android.Util.IAttributeSet: the attributes a view was given in its layout file.
 namespace Android.Util
 {
-    public interface IAttributeSet
+    public interface IAttributeSet : Android.Runtime.IJavaObject
     {
         int AttributeCount { get; }
         string GetAttributeName(int index);
