@@ -43,18 +43,18 @@ namespace Standalone
 
 		private ImageButton _zoomInBtn;
 		private ImageButton _zoomOutBtn;
-		private FenrevioRadioButton _mapBtn;
-		private FenrevioRadioButton _satBtn;
+		private IfitRadioButton _mapBtn;
+		private IfitRadioButton _satBtn;
 		private ImageButton _infoBtn;
-		private FenrevioSearchBox _mapSearch;
+		private IfitSearchBox _mapSearch;
 		private Switch _snapBtn;
 		private LinearLayout _retBox;
-		private FenrevioTextView _undoBtn;
-		private FenrevioTextView _resetBtn;
-		private FenrevioTextView _saveBtn;
-		private FenrevioTextView _distanceValuePrimary;
-		private FenrevioTextView _distanceValueSecondary;
-		private FenrevioTextView _elevationLabel;
+		private IfitTextView _undoBtn;
+		private IfitTextView _resetBtn;
+		private IfitTextView _saveBtn;
+		private IfitTextView _distanceValuePrimary;
+		private IfitTextView _distanceValueSecondary;
+		private IfitTextView _elevationLabel;
 		private SimpleElevationGraph _elevationGraphView;
 
 		/// <summary>
@@ -118,10 +118,10 @@ namespace Standalone
 
 			_zoomInBtn = (ImageButton)FindViewById(Resource.Id.map_zin);
 			_zoomOutBtn = (ImageButton)FindViewById(Resource.Id.map_zout);
-			_mapBtn = (FenrevioRadioButton)FindViewById(Resource.Id.map_normal);
-			_satBtn = (FenrevioRadioButton)FindViewById(Resource.Id.map_sat);
+			_mapBtn = (IfitRadioButton)FindViewById(Resource.Id.map_normal);
+			_satBtn = (IfitRadioButton)FindViewById(Resource.Id.map_sat);
 			_infoBtn = (ImageButton)FindViewById(Resource.Id.map_info);
-			_mapSearch = (FenrevioSearchBox)FindViewById(Resource.Id.map_search);
+			_mapSearch = (IfitSearchBox)FindViewById(Resource.Id.map_search);
 			_mapSearch.SetOnEditorActionListener((sender, args) =>
 			{
 				var action = args.ActionId;
@@ -134,13 +134,13 @@ namespace Standalone
 			});
 			_snapBtn = FindViewById<Switch>(Resource.Id.map_snap);
 			_retBox = FindViewById<LinearLayout>(Resource.Id.map_ret);
-			_undoBtn = FindViewById<FenrevioTextView>(Resource.Id.map_undo);
-			_resetBtn = FindViewById<FenrevioTextView>(Resource.Id.map_reset);
-			_distanceValuePrimary = (FenrevioTextView)FindViewById(Resource.Id.value_primary);
-			_distanceValueSecondary = (FenrevioTextView)FindViewById(Resource.Id.value_secondary);
-			_saveBtn = FindViewById<FenrevioTextView>(Resource.Id.map_save_btn);
+			_undoBtn = FindViewById<IfitTextView>(Resource.Id.map_undo);
+			_resetBtn = FindViewById<IfitTextView>(Resource.Id.map_reset);
+			_distanceValuePrimary = (IfitTextView)FindViewById(Resource.Id.value_primary);
+			_distanceValueSecondary = (IfitTextView)FindViewById(Resource.Id.value_secondary);
+			_saveBtn = FindViewById<IfitTextView>(Resource.Id.map_save_btn);
 			_elevationGraphView = (SimpleElevationGraph) FindViewById(Resource.Id.elevation_graph);
-			_elevationLabel = FindViewById<FenrevioTextView>(Resource.Id.elevation_label);
+			_elevationLabel = FindViewById<IfitTextView>(Resource.Id.elevation_label);
 
 			SetUnitSpecificStuff();
 

@@ -12,11 +12,11 @@ namespace Standalone
     /// </summary>
     public class FenrevioDialogFragment : DialogFragment 
     {
-        protected IFenrevioDialogCallbacks Callbacks;
+        protected IIfitDialogCallbacks Callbacks;
 
-        public FenrevioTextView NegButton { get; set; }
+        public IfitTextView NegButton { get; set; }
 
-        public FenrevioTextView PosButton { get; set; }
+        public IfitTextView PosButton { get; set; }
 
         public string TitleText { get; set; }
 
@@ -30,7 +30,7 @@ namespace Standalone
         /// Callbacks set here are not kept in arguments, so a dialog rebuilt by the system has
         /// none.
         /// </summary>
-        public static FenrevioDialogFragment NewInstance(IFenrevioDialogCallbacks callbacks)
+        public static FenrevioDialogFragment NewInstance(IIfitDialogCallbacks callbacks)
         {
             return new FenrevioDialogFragment()
             {
@@ -48,20 +48,20 @@ namespace Standalone
         {
             base.OnViewCreated(view, savedInstanceState);
 
-            var title = view.FindViewById<FenrevioTextView>(Resource.Id.title);
+            var title = view.FindViewById<IfitTextView>(Resource.Id.title);
             // Title and message views are optional in the layout; the buttons are required.
             if (title != null)
             {
                 title.Text = TitleText;
             }
 
-            var message = view.FindViewById<FenrevioTextView>(Resource.Id.message);
+            var message = view.FindViewById<IfitTextView>(Resource.Id.message);
             if (message != null)
             {
                 message.Text = MessageText;
             }
 
-            NegButton = view.FindViewById<FenrevioTextView>(Resource.Id.negative_btn);
+            NegButton = view.FindViewById<IfitTextView>(Resource.Id.negative_btn);
             // Button texts come from the properties; a null property leaves the button blank.
             NegButton.Text = NegativeButtonText;
             NegButton.Click += (sender1, e1) =>
@@ -74,7 +74,7 @@ namespace Standalone
                 Dismiss();
             };
 
-            PosButton = view.FindViewById<FenrevioTextView>(Resource.Id.positive_btn);
+            PosButton = view.FindViewById<IfitTextView>(Resource.Id.positive_btn);
             PosButton.Text = PositiveButtonText;
             PosButton.Click += (sender2, e2) =>
             {

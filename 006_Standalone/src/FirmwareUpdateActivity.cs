@@ -28,12 +28,12 @@ namespace Standalone
         private List<long> _hiddenClickTimeStamps = new List<long>();
 
         const string SupportPageUrl = "https://support.example/hc/en-us/articles/217737567";
-        FenrevioTextView _supportLink;
-        FenrevioTextView _connectedMachineValue;
-        FenrevioTextView _currentFirmwareValue;
-        FenrevioTextView _latestFirmwareValue;
-        FenrevioTextView _latestFirmwareResult;
-        FenrevioTextView _updateBtn;
+        IfitTextView _supportLink;
+        IfitTextView _connectedMachineValue;
+        IfitTextView _currentFirmwareValue;
+        IfitTextView _latestFirmwareValue;
+        IfitTextView _latestFirmwareResult;
+        IfitTextView _updateBtn;
         RelativeLayout _hiddenClickable;
         StandaloneFirmwareHelper _firmwareHelper;
         UpdatingFirmwareDialog _updatingFirmwareDialog;
@@ -61,12 +61,12 @@ namespace Standalone
             SetContentView(Resource.Layout.standalone_activity_firmware_update);
             SetupToolBar();
 
-            _supportLink = FindViewById<FenrevioTextView>(Resource.Id.text_support);
-            _connectedMachineValue = FindViewById<FenrevioTextView>(Resource.Id.text_connected_machine_value);
-            _currentFirmwareValue = FindViewById<FenrevioTextView>(Resource.Id.text_current_firmware_value);
-            _latestFirmwareValue = FindViewById<FenrevioTextView>(Resource.Id.text_latest_firmware_value);
-            _latestFirmwareResult = FindViewById<FenrevioTextView>(Resource.Id.text_latest_firmware_result);
-            _updateBtn = FindViewById<FenrevioTextView>(Resource.Id.btn_update_firmware);
+            _supportLink = FindViewById<IfitTextView>(Resource.Id.text_support);
+            _connectedMachineValue = FindViewById<IfitTextView>(Resource.Id.text_connected_machine_value);
+            _currentFirmwareValue = FindViewById<IfitTextView>(Resource.Id.text_current_firmware_value);
+            _latestFirmwareValue = FindViewById<IfitTextView>(Resource.Id.text_latest_firmware_value);
+            _latestFirmwareResult = FindViewById<IfitTextView>(Resource.Id.text_latest_firmware_result);
+            _updateBtn = FindViewById<IfitTextView>(Resource.Id.btn_update_firmware);
             _hiddenClickable = FindViewById<RelativeLayout>(Resource.Id.rl_layout);
 
             _firmwareHelper = new StandaloneFirmwareHelper();
@@ -81,7 +81,7 @@ namespace Standalone
             TryRecover();
 
             var linkText = Resources.GetString(Resource.String.js_firmware_support_link);
-            FenrevioLinkText.SetLinkText(this, _supportLink, SupportPageUrl, linkText, 0, linkText.Length);
+            IfitLinkText.SetLinkText(this, _supportLink, SupportPageUrl, linkText, 0, linkText.Length);
         }
 
         private void OnBatteryLevelReceived(int level)

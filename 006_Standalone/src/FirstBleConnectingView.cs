@@ -15,9 +15,9 @@ namespace Standalone
 {
 	public class FirstBleConnectingView : LinearLayout
 	{
-		private FenrevioTextView Title{get;set;}
-		private FenrevioTextView SignalStrength{get;set;}
-		private FenrevioTextView PairKey{get;set;}
+		private IfitTextView Title{get;set;}
+		private IfitTextView SignalStrength{get;set;}
+		private IfitTextView PairKey{get;set;}
 
 		public FirstBleConnectingView(Context context) : 
 		base(context) {
@@ -38,9 +38,9 @@ namespace Standalone
 		{
 			LayoutInflater.From(context).Inflate(Resource.Layout.FirstBleConnect, this, true);
 
-			Title = this.FindViewById<FenrevioTextView>(Resource.Id.title);
-			SignalStrength = this.FindViewById<FenrevioTextView>(Resource.Id.signal_strength);
-			PairKey = this.FindViewById<FenrevioTextView>(Resource.Id.pairing_key);
+			Title = this.FindViewById<IfitTextView>(Resource.Id.title);
+			SignalStrength = this.FindViewById<IfitTextView>(Resource.Id.signal_strength);
+			PairKey = this.FindViewById<IfitTextView>(Resource.Id.pairing_key);
 		}
 
         /**

@@ -26,7 +26,7 @@ namespace Standalone
 		private BleScanner _scanner;
 		#region GUI Stuff
 		private ImageButton _closeBtn;
-		private FenrevioTextView _supportBtn;
+		private IfitTextView _supportBtn;
 		#endregion GUI Stuff
 		private FirstBleScanningView ScanningView;
 		private FirstBleTryAgainView TryAgainView;

@@ -19,8 +19,8 @@ namespace Standalone
 	/// </summary>
 	public class FirstBleSkipView : LinearLayout
 	{
-		private FenrevioTextView NoBtn;
-		private FenrevioTextView YesBtn;
+		private IfitTextView NoBtn;
+		private IfitTextView YesBtn;
 
 		public FirstBleSkipView(Context context) :
 		base(context) {
@@ -41,8 +41,8 @@ namespace Standalone
 		{
 			LayoutInflater.From(context).Inflate(Resource.Layout.FirstBleSkipView, this, true);
 
-			NoBtn =  this.FindViewById<FenrevioTextView>(Resource.Id.ble_no);
-			YesBtn =  this.FindViewById<FenrevioTextView>(Resource.Id.ble_yes);
+			NoBtn =  this.FindViewById<IfitTextView>(Resource.Id.ble_no);
+			YesBtn =  this.FindViewById<IfitTextView>(Resource.Id.ble_yes);
 		}
 
 

@@ -21,9 +21,9 @@ namespace Standalone
         private const string POWER_HELP = "https://help.example/hc/en-us/categories/201851738-Bluetooth-Equipment";
         private const string BLE_HELP = "https://help.example/hc/en-us/articles/215723578-Need-Help-Turning-on-Bluetooth-";
 
-		private FenrevioTextView TryAgainBtn;
-		private FenrevioTextView PowerHelpLink;
-		private FenrevioTextView BleHelpLink;
+		private IfitTextView TryAgainBtn;
+		private IfitTextView PowerHelpLink;
+		private IfitTextView BleHelpLink;
 
 		public FirstBleTryAgainView(Context context) : 
 		base(context) {
@@ -47,9 +47,9 @@ namespace Standalone
 		{
 			LayoutInflater.From(context).Inflate(Resource.Layout.FirstBleTryAgainView, this, true);
 
-			TryAgainBtn =  this.FindViewById<FenrevioTextView> (Resource.Id.try_again_tv);
-			PowerHelpLink =  this.FindViewById<FenrevioTextView>(Resource.Id.power_help);
-			BleHelpLink =  this.FindViewById<FenrevioTextView>(Resource.Id.ble_help);
+			TryAgainBtn =  this.FindViewById<IfitTextView> (Resource.Id.try_again_tv);
+			PowerHelpLink =  this.FindViewById<IfitTextView>(Resource.Id.power_help);
+			BleHelpLink =  this.FindViewById<IfitTextView>(Resource.Id.ble_help);
 
 			// ActionView hands each URL to whatever app handles web links. The view's context
 			// starts that app.

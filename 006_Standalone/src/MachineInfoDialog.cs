@@ -17,8 +17,8 @@ namespace Standalone
         /// Service helper id kept on this dialog.
         /// </summary>
         private const int MachineInfoServiceHelperId = 1101;
-        private FenrevioTextView _softwareVersion;
-        private FenrevioTextView _hardwareVersion;
+        private IfitTextView _softwareVersion;
+        private IfitTextView _hardwareVersion;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -28,14 +28,14 @@ namespace Standalone
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
-            _softwareVersion = view.FindViewById<FenrevioTextView>(Resource.Id.software_version);
-            _hardwareVersion = view.FindViewById<FenrevioTextView>(Resource.Id.hardware_version);
+            _softwareVersion = view.FindViewById<IfitTextView>(Resource.Id.software_version);
+            _hardwareVersion = view.FindViewById<IfitTextView>(Resource.Id.hardware_version);
             // Both versions start as "not available" until the console reports them after the
             // device becomes ready.
             _softwareVersion.Text = GetString(Resource.String.data_not_avaliable);
             _hardwareVersion.Text = GetString(Resource.String.data_not_avaliable);
 
-            var serialNumberView = view.FindViewById<FenrevioTextView>(Resource.Id.serial_number);
+            var serialNumberView = view.FindViewById<IfitTextView>(Resource.Id.serial_number);
             // The console is queried only once the device is ready to talk, so the versions fill
             // in late or never.
             BleModel.Instance.AddOnDeviceReadyToCommunicateCallback(() => 

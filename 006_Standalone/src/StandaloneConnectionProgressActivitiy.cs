@@ -25,7 +25,7 @@ namespace Standalone
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.standalone_activity_connection_progress);
-            var waitingView = FindViewById<FenrevioTextView>(Android.Resource.Id.Text1);
+            var waitingView = FindViewById<IfitTextView>(Android.Resource.Id.Text1);
 
             // The wait type chosen by the static launchers decides which path runs; an intent
             // without the extra reads as 0.

@@ -13,9 +13,9 @@ namespace Standalone
     {
         private ProgressBar _progressBar;
         private ProgressBar _busyWheel;
-        private FenrevioTextView _progressMessage;
-        private FenrevioTextView _negBtn;
-        private FenrevioTextView _dismissBtn;
+        private IfitTextView _progressMessage;
+        private IfitTextView _negBtn;
+        private IfitTextView _dismissBtn;
 
         private int _msgId;
 
@@ -44,8 +44,8 @@ namespace Standalone
         {
             _progressBar = view.FindViewById<ProgressBar>(Resource.Id.progress_bar);
             _busyWheel = view.FindViewById<ProgressBar>(Resource.Id.busy_wheel);
-            _progressMessage = view.FindViewById<FenrevioTextView>(Resource.Id.progress_message);
-            _negBtn = view.FindViewById<FenrevioTextView>(Resource.Id.negative_btn);
+            _progressMessage = view.FindViewById<IfitTextView>(Resource.Id.progress_message);
+            _negBtn = view.FindViewById<IfitTextView>(Resource.Id.negative_btn);
 
             // The negative button only dismisses; it is shown on error or by ShowDismissBtn.
             _negBtn.Click += (object sender, System.EventArgs e) =>
