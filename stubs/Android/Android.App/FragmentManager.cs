@@ -27,6 +27,8 @@ namespace Android.App
 
         public Fragment FindFragmentByTag(string tag) => _added.LastOrDefault(f => f.Tag == tag && tag != null);
         public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.Id == id);
+        public T FindFragmentById<T>(int id) where T : Fragment => FindFragmentById(id) as T;
+        public T FindFragmentByTag<T>(string tag) where T : Fragment => FindFragmentByTag(tag) as T;
 
         internal void Enqueue(FragmentTransaction transaction)
         {
@@ -81,7 +83,7 @@ namespace Android.App
             f.OnHiddenChanged(hidden);
         }
 
-        internal void AddFragment(Fragment f, int containerId, string tag)
+        internal void AddFragment(Fragment f, int containerId, string tag, ViewGroup holder = null)
         {
             if (f == null || _added.Contains(f)) return;
             f.Tag = tag ?? f.Tag;
@@ -94,7 +96,7 @@ namespace Android.App
             f.OnAttach(_activity);
             f.OnAttach((Android.Content.Context)_activity);
             f.OnCreate(null);
-            ViewGroup container = containerId != 0 ? _activity?.FindViewById(containerId) as ViewGroup : null;
+            ViewGroup container = holder ?? (containerId != 0 ? _activity?.FindViewById(containerId) as ViewGroup : null);
             var view = f.PerformCreateView(LayoutInflater.From(_activity), container);
             f.View = view;
             if (view != null && container != null) container.AddView(view);

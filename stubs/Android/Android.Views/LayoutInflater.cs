@@ -90,12 +90,8 @@ namespace Android.Views
                 var fragment = Activator.CreateInstance(type) as Android.App.Fragment;
                 if (fragment != null)
                 {
-                    // The fragment's view goes into the holder once the holder is in the activity's tree.
-                    holder.Post(() =>
-                    {
-                        var manager = FragmentManagerFor(activity, fragment);
-                        manager.AddFragment(fragment, holder.Id, (string)e.Attribute(AndroidNs + "tag"));
-                    });
+                    // Added at once, as the platform does, so FindFragmentById finds it right after SetContentView.
+                    FragmentManagerFor(activity, fragment).AddFragment(fragment, holder.Id, (string)e.Attribute(AndroidNs + "tag"), holder);
                 }
             }
             return holder;

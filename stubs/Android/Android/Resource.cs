@@ -7,6 +7,7 @@ namespace Android
         {
             public const int Background = 16908288;
             public const int Content = 16908290;
+            public const int Edit = 16908291;
             public const int Empty = 16908292;
             public const int Icon = 16908294;
             public const int List = 16908298;
@@ -16,6 +17,13 @@ namespace Android
             public const int Text2 = 16908309;
             public const int Title = 16908310;
             public const int Home = 16908332;
+        }
+
+        public sealed class Color
+        {
+            public const int Black = 17170444;
+            public const int Transparent = 17170445;
+            public const int White = 17170443;
         }
 
         public sealed class Layout
