@@ -38,6 +38,22 @@ namespace Standalone
 		/// for an index outside what was added.
 		/// </summary>
 		private static System.Collections.Generic.List<HighlightData> _highlightData;
+
+		/// <summary>
+		/// The tutorial steps, by index: 0-3 the schedule screen, 4-7 the create-map screen.
+		/// </summary>
+		static HighlightData()
+		{
+			_highlightData = new System.Collections.Generic.List<HighlightData>();
+			Create(Resource.Id.workout_list, Resource.String.tutorial_schedule_queue_title, Resource.String.tutorial_schedule_queue_text);
+			Create(Resource.Id.start_wotd_btn, Resource.String.tutorial_schedule_wotd_title, Resource.String.tutorial_schedule_wotd_text);
+			Create(Resource.Id.quick_start_btn, Resource.String.tutorial_schedule_quick_title, Resource.String.tutorial_schedule_quick_text);
+			Create(Resource.Id.create_workout_btn, Resource.String.tutorial_schedule_create_title, Resource.String.tutorial_schedule_create_text);
+			Create(Resource.Id.map_search, Resource.String.tutorial_map_search_title, Resource.String.tutorial_map_search_text);
+			Create(Resource.Id.map_snap, Resource.String.tutorial_map_snap_title, Resource.String.tutorial_map_snap_text);
+			Create(Resource.Id.map_undo, Resource.String.tutorial_map_undo_title, Resource.String.tutorial_map_undo_text);
+			Create(Resource.Id.map_save_btn, Resource.String.tutorial_map_save_title, Resource.String.tutorial_map_save_text);
+		}
 		private static void Create(int viewId, int title, int detail, int offsetTop = 0, int offsetRight = 0, int? highlightRadius = null)
 		{
 			// When no radius is given, the dimension resource is used instead of the constructor's

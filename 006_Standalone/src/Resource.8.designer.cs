@@ -345,12 +345,28 @@ namespace Standalone {
 			public const int something_went_wrong = 2133131367;
 			public const int SpeedPaceUnit = 2133131368;
 			public const int tutorial_done = 2133131369;
-			public const int unit_feet_plural = 2133131370;
-			public const int unit_meters_plural = 2133131371;
-			public const int units_metric = 2133131372;
-			public const int units_standard = 2133131373;
-			public const int update_firmware = 2133131374;
-			public const int you_are_offline = 2133131375;
+			public const int tutorial_map_save_text = 2133131370;
+			public const int tutorial_map_save_title = 2133131371;
+			public const int tutorial_map_search_text = 2133131372;
+			public const int tutorial_map_search_title = 2133131373;
+			public const int tutorial_map_snap_text = 2133131374;
+			public const int tutorial_map_snap_title = 2133131375;
+			public const int tutorial_map_undo_text = 2133131376;
+			public const int tutorial_map_undo_title = 2133131377;
+			public const int tutorial_schedule_create_text = 2133131378;
+			public const int tutorial_schedule_create_title = 2133131379;
+			public const int tutorial_schedule_queue_text = 2133131380;
+			public const int tutorial_schedule_queue_title = 2133131381;
+			public const int tutorial_schedule_quick_text = 2133131382;
+			public const int tutorial_schedule_quick_title = 2133131383;
+			public const int tutorial_schedule_wotd_text = 2133131384;
+			public const int tutorial_schedule_wotd_title = 2133131385;
+			public const int unit_feet_plural = 2133131386;
+			public const int unit_meters_plural = 2133131387;
+			public const int units_metric = 2133131388;
+			public const int units_standard = 2133131389;
+			public const int update_firmware = 2133131390;
+			public const int you_are_offline = 2133131391;
 		}
 		
 		public partial class Style {
