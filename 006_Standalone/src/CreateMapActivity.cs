@@ -754,7 +754,7 @@ namespace Standalone
 			{
 				digits = 1;
 			}
-			var miles = UnitUtil.EnsureMiles(DistanceUnit.Miles, TotalDistanceMeters, digits) + " mi";
+			var miles = UnitUtil.EnsureMiles(DistanceUnit.M, TotalDistanceMeters, digits) + " mi";
 			var km = "(" + Math.Round(kilometers, digits) + " km)";
 
 			if (_isMetric)

@@ -135,7 +135,7 @@ namespace Standalone
 				// restore them.
 				_passwordEditText.InputType = _isShowPasswordChecked ? (Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationVisiblePassword) : (Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationPassword);
 				_passwordEditText.SetSelection(_passwordEditText.Text.Length);
-				_passwordEditText.SetTypeface(IfitTypeface.Type.Bold);
+				_passwordEditText.SetTypeface(IfitTypeface.Type.ProximaBold);
 				var color = Resources.GetColor(Resource.Color.ifit_grey_shade_1);
 				var whiteColor = Resources.GetColor(Resource.Color.ifit_dark_grey);
 				_passwordEditText.SetTextColor(_isShowPasswordChecked ? whiteColor : color);

@@ -117,15 +117,15 @@ namespace Standalone
 		}
 
 		static readonly ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> Treadmills = new ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> (new List<BleConnectionManager.DeviceData.DeviceType> {
-			BleConnectionManager.DeviceData.DeviceType.Treadmill, BleConnectionManager.DeviceData.DeviceType.TreadmillOptima
+			BleConnectionManager.DeviceData.DeviceType.Treadmill, BleConnectionManager.DeviceData.DeviceType.InclineTrainer
 		});
 
 		static readonly ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> Bikes = new ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> (new List<BleConnectionManager.DeviceData.DeviceType> {
-			BleConnectionManager.DeviceData.DeviceType.Bike, BleConnectionManager.DeviceData.DeviceType.BikeOptima
+			BleConnectionManager.DeviceData.DeviceType.ExerciseBike, BleConnectionManager.DeviceData.DeviceType.SpinBike
 		});
 
 		static readonly ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> Ellipticals = new ReadOnlyCollection<BleConnectionManager.DeviceData.DeviceType> (new List<BleConnectionManager.DeviceData.DeviceType> {
-			BleConnectionManager.DeviceData.DeviceType.Elliptical, BleConnectionManager.DeviceData.DeviceType.EllipticalOptima
+			BleConnectionManager.DeviceData.DeviceType.Elliptical, BleConnectionManager.DeviceData.DeviceType.VerticalElliptical
 		});
 
 		public BleConnectionManager.BleDevice GetBleDevice ()

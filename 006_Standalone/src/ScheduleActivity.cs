@@ -346,13 +346,13 @@ namespace Standalone
 			_wotdDayOfYear = DateTime.Now.DayOfYear;
 
 			var accessToken = string.Copy (IfitAccountManager.AccessToken);
-			var run = NewWorkoutOfTheDayRequest.GetWOTDSync (accessToken, NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.RUNNING);
-			var cycle = NewWorkoutOfTheDayRequest.GetWOTDSync (accessToken, NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.CYCLING);
+			var run = NewWorkoutOfTheDayRequest.GetWOTDSync (accessToken, NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.run);
+			var cycle = NewWorkoutOfTheDayRequest.GetWOTDSync (accessToken, NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.cycle);
 			if (run != null) {
-				GetWOTDWorkout (NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.RUNNING, run.workout_id, 0);
+				GetWOTDWorkout (NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.run, run.workout_id, 0);
 			}
 			if (cycle != null) {
-				GetWOTDWorkout (NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.CYCLING, cycle.workout_id, 0);
+				GetWOTDWorkout (NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.cycle, cycle.workout_id, 0);
 			}
 		}
 
@@ -370,7 +370,7 @@ namespace Standalone
 			}
 			var workout = NewWorkoutsRequest.GetWorkoutSync (IfitAccountManager.AccessToken, id);
 			if (workout != null) {
-				if (type == NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.RUNNING) {
+				if (type == NewWorkoutOfTheDayRequest.WorkoutOfTheDayType.run) {
 					_wotdRun = new WorkoutModel (workout);
 				} else {
 					_wotdCycle = new WorkoutModel (workout);
@@ -390,7 +390,7 @@ namespace Standalone
 			}
 			// Events start from yesterday, so workouts scheduled for the previous day stay on the
 			// list.
-			var events = NewEventsRequest.GetEventsSynchronously (IfitAccountManager.AccessToken, NewEventsRequest.CalenderType.AGENDA, MAX_PER_PAGE, _page, yesterday.ToString ("yyyy-MM-dd"));
+			var events = NewEventsRequest.GetEventsSynchronously (IfitAccountManager.AccessToken, NewEventsRequest.CalenderType.All, MAX_PER_PAGE, _page, yesterday.ToString ("yyyy-MM-dd"));
 
 			RunOnUiThread (IfitToolbar.RefreshButton.Completed);
 

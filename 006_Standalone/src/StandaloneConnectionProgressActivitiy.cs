@@ -31,9 +31,9 @@ namespace Standalone
             // without the extra reads as 0.
             switch ((ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType))
             {
-                case ConnectionProgressHelper.WaitType.OnlyConnection:
-                case ConnectionProgressHelper.WaitType.RestoreWorkoutPause:
                 case ConnectionProgressHelper.WaitType.StartWorkout:
+                case ConnectionProgressHelper.WaitType.ReconnectMidWorkout:
+                case ConnectionProgressHelper.WaitType.StartWorkoutFromMachine:
                     AddDisconnectListener();
                     // Watchdog runs off the UI thread; if the device still cannot communicate
                     // after 15 seconds the activity reports a disconnect and closes.
@@ -51,16 +51,16 @@ namespace Standalone
                     // OnlyConnection and StartWorkout carry a prebuilt workout intent;
                     // RestoreWorkoutPause rebuilds one from the saved configuration instead.
                     if ((ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) ==
-                        ConnectionProgressHelper.WaitType.OnlyConnection ||
+                        ConnectionProgressHelper.WaitType.StartWorkout ||
                         (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) ==
-                        ConnectionProgressHelper.WaitType.StartWorkout)
+                        ConnectionProgressHelper.WaitType.StartWorkoutFromMachine)
                     {
                         startWorkoutIntent = (Intent)Intent.Extras.GetParcelable(ConnectionProgressHelper.ExtraWorkoutIntent);
                         // The class loader must be set before reading the parcelable extra, or the
                         // WorkoutModel cannot be unparceled from the nested intent.
                         startWorkoutIntent.SetExtrasClassLoader(Java.Lang.Class.FromType(typeof(WorkoutModel)).ClassLoader);
                         workoutModel = (WorkoutModel)startWorkoutIntent.GetParcelableExtra(ConsoleIntentHelper.ExtraConfiguration);
-                        workoutStartType = (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) == ConnectionProgressHelper.WaitType.OnlyConnection ? WorkoutStartType.Connect: WorkoutStartType.Manual;
+                        workoutStartType = (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) == ConnectionProgressHelper.WaitType.StartWorkout ? WorkoutStartType.Connect: WorkoutStartType.Manual;
                     }
                     else
                     {
@@ -234,11 +234,11 @@ namespace Standalone
         // wait type becomes StartWorkout.
         public static void StartWorkout(Intent startWorkoutIntent = null)
         {
-            var waitType = ConnectionProgressHelper.WaitType.OnlyConnection;
+            var waitType = ConnectionProgressHelper.WaitType.StartWorkout;
             if (startWorkoutIntent == null)
             {
                 startWorkoutIntent = ConsoleIntentHelper.StartWorkoutFromMachine(Application.Context);
-                waitType = ConnectionProgressHelper.WaitType.StartWorkout;
+                waitType = ConnectionProgressHelper.WaitType.StartWorkoutFromMachine;
             }
             var startConnectionActivityIntent = new Intent(Application.Context, typeof(ConnectionProgressActivity));
             // NewTask is needed because the application context, not an activity, starts this
@@ -261,7 +261,7 @@ namespace Standalone
         {
             var startConnectionActivityIntent = new Intent(Application.Context, typeof(ConnectionProgressActivity));
             startConnectionActivityIntent.AddFlags(ActivityFlags.NewTask);
-            startConnectionActivityIntent.PutExtra(ConnectionProgressHelper.ExtraWaitType, (int)ConnectionProgressHelper.WaitType.RestoreWorkoutPause);
+            startConnectionActivityIntent.PutExtra(ConnectionProgressHelper.ExtraWaitType, (int)ConnectionProgressHelper.WaitType.ReconnectMidWorkout);
             Application.Context.StartActivity(startConnectionActivityIntent);
         }
     }

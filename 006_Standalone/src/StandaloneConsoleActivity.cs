@@ -266,7 +266,7 @@ namespace Standalone
 							// to metres per second for the minimum check, then to kph for the
 							// machine.
 							var mps = PrefHelper.GetMpsValue( v );
-							var speedKph = UnitUtil.EnsureKph(SpeedUnit.Mps, mps);
+							var speedKph = UnitUtil.EnsureKph(SpeedUnit.MPS, mps);
 
 							// Any slider value below the machine's minimum speed, 0 included,
 							// stops the console instead of sending a speed the machine cannot run.

@@ -37,9 +37,9 @@ namespace Standalone
       workoutValue.At = 0;
       workoutValue.Type = "mps";
       if (isMetric)
-        workoutValue.Value = UnitUtil.EnsureMps(SpeedUnit.Kph, DEFAULT_SPEED_KPH);
+        workoutValue.Value = UnitUtil.EnsureMps(SpeedUnit.KPH, DEFAULT_SPEED_KPH);
       else
-        workoutValue.Value = UnitUtil.EnsureMps(SpeedUnit.Mph, DEFAULT_SPEED_MPH);
+        workoutValue.Value = UnitUtil.EnsureMps(SpeedUnit.MPH, DEFAULT_SPEED_MPH);
       control.Add(workoutValue);
 
       for (int i = 0; i < elevation.Count; i++) {
