@@ -203,6 +203,11 @@ namespace Standalone
         }
 
 		#region DeviceDiscoveryCallback
+		public void onDeviceDiscovered(BleConnectionManager.BleDevice device)
+		{
+			_adapter.AddDevice(new PairDeviceModel(device, false));
+		}
+
 		public void onScanEnded()
 		{
 			_busyWheel.Visibility = ViewStates.Gone;
