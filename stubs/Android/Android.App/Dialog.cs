@@ -17,6 +17,7 @@ namespace Android.App
 
         public Context Context { get; private set; }
         public bool IsShowing { get; private set; }
+        public static System.Collections.Generic.IList<Dialog> Showing => ActivityThread.Dialogs;
         public Window Window => _window ?? (_window = new Window(Context));
         public string Title { get; private set; }
         internal Activity OwnerActivity => Context as Activity;

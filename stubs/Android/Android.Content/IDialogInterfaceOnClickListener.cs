@@ -1,7 +1,7 @@
 // Stand-in for Android.Content.IDialogInterfaceOnClickListener: a dialog button's click callback.
 namespace Android.Content
 {
-    public interface IDialogInterfaceOnClickListener
+    public interface IDialogInterfaceOnClickListener : Android.Runtime.IJavaObject
     {
         void OnClick(IDialogInterface dialog, int which);
     }
