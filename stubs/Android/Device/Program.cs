@@ -135,9 +135,11 @@ namespace Device
             {
                 case "screen":
                     Settle(TimeSpan.FromSeconds(2));
+                    ScreenPrinter.DrawPass();
                     ScreenPrinter.Print(Out);
                     break;
                 case "tap":
+                    if (TapAlertButton(Arg(parts, 1))) { Settle(TimeSpan.FromSeconds(2)); break; }
                     Find(Arg(parts, 1)).PerformClick();
                     Settle(TimeSpan.FromSeconds(2));
                     break;
@@ -187,6 +189,17 @@ namespace Device
         {
             if (parts.Length <= i) throw new ArgumentException("missing argument");
             return i == 2 ? parts[2].Split(' ')[0] : parts[i];
+        }
+
+        /// <summary>button1/button2/button3 (positive, negative, neutral) of the top alert dialog.</summary>
+        private static bool TapAlertButton(string idName)
+        {
+            var which = idName == "button1" ? AlertDialog.ButtonPositive : idName == "button2" ? AlertDialog.ButtonNegative : idName == "button3" ? AlertDialog.ButtonNeutral : 0;
+            if (which == 0) return false;
+            var alert = ActivityThread.Dialogs.Reverse().OfType<AlertDialog>().FirstOrDefault(d => d.IsShowing && d.ButtonText(which) != null);
+            if (alert == null) return false;
+            alert.Click(which);
+            return true;
         }
 
         /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>

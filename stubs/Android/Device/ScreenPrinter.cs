@@ -26,7 +26,38 @@ namespace Device
             foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing))
             {
                 w.WriteLine("dialog " + d.GetType().FullName + (d.OwnerFragment != null ? " (" + d.OwnerFragment.GetType().FullName + ")" : "") + (d.Title != null ? " \"" + d.Title + "\"" : ""));
+                if (d is AlertDialog alert)
+                {
+                    // An alert dialog has no layout of its own: its title, message and buttons (tap button1/2/3).
+                    if (alert.Title != null) w.WriteLine("  title \"" + Escape(alert.Title) + "\"");
+                    if (alert.Message != null) w.WriteLine("  message \"" + Escape(alert.Message) + "\"");
+                    var buttons = new[] { AlertDialog.ButtonPositive, AlertDialog.ButtonNegative, AlertDialog.ButtonNeutral };
+                    for (int i = 0; i < buttons.Length; i++)
+                    {
+                        var text = alert.ButtonText(buttons[i]);
+                        if (text != null) w.WriteLine("  button" + (i + 1) + " Button \"" + Escape(text) + "\"");
+                    }
+                }
                 PrintView(w, d.Window.DecorView, 1);
+            }
+        }
+
+        /// <summary>Draws every shown view once (the canvas keeps nothing), as the screen's next frame would, so what a
+        /// view sets while drawing is on the screen too.</summary>
+        public static void DrawPass()
+        {
+            var top = ActivityThread.Top;
+            if (top != null) Draw(top.Window.DecorView);
+            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing)) Draw(d.Window.DecorView);
+        }
+
+        private static void Draw(View v)
+        {
+            if (v.Visibility != ViewStates.Visible) return;
+            try { v.Draw(new Android.Graphics.Canvas()); } catch (Exception) { }
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++) Draw(g.GetChildAt(i));
             }
         }
 
@@ -57,6 +88,7 @@ namespace Device
                     var text = ExtraText(v);
                     if (text != null) sb.Append(' ').Append(text);
                 }
+                if (!(v is TextView) && !string.IsNullOrEmpty(v.ContentDescription)) sb.Append(" desc=\"").Append(Escape(v.ContentDescription)).Append('"');
                 if (v.Visibility != ViewStates.Visible) sb.Append(' ').Append(v.Visibility.ToString().ToLowerInvariant());
                 if (!v.Enabled) sb.Append(" disabled");
                 if (v.IsFocused) sb.Append(" focused");
