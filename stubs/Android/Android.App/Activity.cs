@@ -45,6 +45,18 @@ namespace Android.App
             Window.SetContentView(view);
         }
 
+        public virtual void AddContentView(View view, ViewGroup.LayoutParams lp) => Window.AddContentView(view, lp);
+
+        private ActionBar _actionBar;
+        /// <summary>The platform action bar; none when the activity's theme has no title bar, as with the app's themes.</summary>
+        public virtual ActionBar ActionBar => _actionBar;
+
+        /// <summary>Sends the intent of the sender as StartActivityForResult would.</summary>
+        public void StartIntentSenderForResult(IntentSender intent, int requestCode, Intent fillInIntent, ActivityFlags flagsMask, ActivityFlags flagsValues, int extraFlags)
+        {
+            StartActivityForResult(intent.Intent, requestCode);
+        }
+
         public View FindViewById(int id) => Window.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => Window.FindViewById(id) as T;
 

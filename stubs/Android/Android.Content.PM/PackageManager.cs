@@ -8,7 +8,24 @@ namespace Android.Content.PM
     {
         readonly Context context;
 
+        public const string FeatureBluetoothLe = "android.hardware.bluetooth_le";
+
         public PackageManager(Context context) { this.context = context; }
+
+        /// <summary>The stand-in device has Bluetooth LE (see Android.Bluetooth) and nothing else optional.</summary>
+        public bool HasSystemFeature(string name) => name == FeatureBluetoothLe;
+
+        /// <summary>Only this app is installed, so no other package has a launcher.</summary>
+        public Intent GetLaunchIntentForPackage(string packageName) => null;
+
+        /// <summary>The app's own activity that answers the intent, if any (no other app is installed).</summary>
+        public System.Collections.Generic.IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+        {
+            var list = new System.Collections.Generic.List<ResolveInfo>();
+            var type = Android.App.ActivityThread.Resolve(intent);
+            if (type != null) list.Add(new ResolveInfo(new ActivityInfo(Android.Runtime.ResourceIdManager.PackageName ?? "app", type.FullName)));
+            return list;
+        }
 
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {

@@ -6,6 +6,7 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
+        None = 0,
         NoHistory = 0x40000000,
         SingleTop = 0x20000000,
         NewTask = 0x10000000,

@@ -3,7 +3,7 @@ using System;
 
 namespace Android.Content
 {
-    public class ActivityNotFoundException : Exception
+    public class ActivityNotFoundException : Java.Lang.RuntimeException
     {
         public ActivityNotFoundException() { }
         public ActivityNotFoundException(string message) : base(message) { }

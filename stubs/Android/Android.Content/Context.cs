@@ -3,6 +3,7 @@
 // assets in Assets/ beside the program.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.OS;
 
 namespace Android.Content
@@ -63,6 +64,45 @@ namespace Android.Content
         }
 
 
+        public virtual ContentResolver ContentResolver => ContentResolver.Instance;
+
+        /// <summary>The app's private files: files/ in its data folder.</summary>
+        public virtual Java.IO.File FilesDir { get { var d = System.IO.Path.Combine(DataDir, "files"); System.IO.Directory.CreateDirectory(d); return new Java.IO.File(d); } }
+        public virtual Java.IO.File CacheDir { get { var d = System.IO.Path.Combine(DataDir, "cache"); System.IO.Directory.CreateDirectory(d); return new Java.IO.File(d); } }
+
+        /// <summary>The app's folder in shared storage: Android/data/PACKAGE/files[/type].</summary>
+        public virtual Java.IO.File GetExternalFilesDir(string type)
+        {
+            var d = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Android", "data", string.IsNullOrEmpty(Android.Runtime.ResourceIdManager.PackageName) ? "app" : Android.Runtime.ResourceIdManager.PackageName, "files");
+            if (!string.IsNullOrEmpty(type)) d = System.IO.Path.Combine(d, type);
+            System.IO.Directory.CreateDirectory(d);
+            return new Java.IO.File(d);
+        }
+
+        public virtual System.IO.Stream OpenFileOutput(string name, FileCreationMode mode)
+        {
+            if (name.Contains("/")) throw new Java.Lang.IllegalArgumentException("File " + name + " contains a path separator");
+            var path = System.IO.Path.Combine(FilesDir.Path, name);
+            return new System.IO.FileStream(path, (mode & FileCreationMode.Append) != 0 ? System.IO.FileMode.Append : System.IO.FileMode.Create, System.IO.FileAccess.Write);
+        }
+
+        public virtual System.IO.Stream OpenFileInput(string name)
+        {
+            var path = System.IO.Path.Combine(FilesDir.Path, name);
+            if (!System.IO.File.Exists(path)) throw new Java.IO.FileNotFoundException(path + ": open failed: ENOENT (No such file or directory)");
+            return System.IO.File.OpenRead(path);
+        }
+
+        public virtual string[] FileList() => System.IO.Directory.GetFiles(FilesDir.Path).Select(System.IO.Path.GetFileName).ToArray();
+
+        public virtual bool DeleteFile(string name)
+        {
+            var path = System.IO.Path.Combine(FilesDir.Path, name);
+            if (!System.IO.File.Exists(path)) return false;
+            System.IO.File.Delete(path);
+            return true;
+        }
+
         public Android.Content.Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs) => new Android.Content.Res.TypedArray(Resources, set, attrs);
 
         public string GetString(int resId) => Resources.GetString(resId);
@@ -73,6 +113,7 @@ namespace Android.Content
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
             if (name == DownloadService) return Android.App.DownloadManager.Instance;
             if (name == NotificationService) return Android.App.NotificationManager.Instance;
+            if (name == ConnectivityService) return Android.Net.ConnectivityManager.Instance;
             if (name == InputMethodService)
             {
                 lock (SystemServices) return _inputMethodManager ?? (_inputMethodManager = new Android.Views.InputMethods.InputMethodManager());

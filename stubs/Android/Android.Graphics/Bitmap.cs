@@ -18,6 +18,8 @@ namespace Android.Graphics
         public bool IsRecycled { get; private set; }
 
         public void Recycle() => IsRecycled = true;
+        public Config GetConfig() => BitmapConfig;
+        public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height, config);
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
 

@@ -84,6 +84,8 @@ namespace Android.Graphics
             public bool InScaled { get; set; } = true;
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
+            public Bitmap.Config InPreferredConfig { get; set; } = Bitmap.Config.Argb8888;
+            public bool InPreferQualityOverSpeed { get; set; }
         }
     }
 }

@@ -27,6 +27,10 @@ namespace Android.Graphics
         public bool ClipRect(RectF rect) => !rect.IsEmpty;
 
         public void DrawColor(Color color) { }
+        public void DrawColor(Color color, PorterDuff.Mode mode) { }
+        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
+        public void DrawRect(RectF rect, Paint paint) { }
+        public void DrawRect(Rect r, Paint paint) { }
         public void DrawARGB(int a, int r, int g, int b) { }
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }

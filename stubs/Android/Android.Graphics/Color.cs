@@ -38,6 +38,7 @@ namespace Android.Graphics
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color LightGray => new Color(unchecked((int)0xFFCCCCCC));
+        public static Color Gray => new Color(unchecked((int)0xFF888888));
 
         public override bool Equals(object obj) => obj is Color c && c.argb == argb;
         public override int GetHashCode() => argb;

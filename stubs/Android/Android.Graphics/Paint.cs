@@ -20,7 +20,19 @@ namespace Android.Graphics
         public Typeface Typeface { get; private set; }
         public Xfermode Xfermode { get; private set; }
 
+        public Cap StrokeCap { get; set; } = Cap.Butt;
+        public PathEffect PathEffect { get; private set; }
+        public ColorFilter ColorFilter { get; private set; }
+
         public void SetStyle(Style style) => PaintStyle = style;
+        public PathEffect SetPathEffect(PathEffect effect) { PathEffect = effect; return effect; }
+        public ColorFilter SetColorFilter(ColorFilter filter) { ColorFilter = filter; return filter; }
+
+        /// <summary>The box of the text from start to end at this size (widths as MeasureText gives them).</summary>
+        public void GetTextBounds(string text, int start, int end, Rect bounds)
+        {
+            bounds.Set(0, (int)-System.Math.Round(TextSize * 0.75f), (int)System.Math.Round(MeasureText(text, start, end)), (int)System.Math.Round(TextSize * 0.25f));
+        }
         public void SetARGB(int a, int r, int g, int b) => Color = new Color(r, g, b, a);
         public Typeface SetTypeface(Typeface typeface) { Typeface = typeface; return typeface; }
         public Xfermode SetXfermode(Xfermode xfermode) { Xfermode = xfermode; return xfermode; }
@@ -41,6 +53,16 @@ namespace Android.Graphics
             public static readonly Style Fill = new Style("FILL");
             public static readonly Style Stroke = new Style("STROKE");
             public static readonly Style FillAndStroke = new Style("FILL_AND_STROKE");
+            public override string ToString() => name;
+        }
+
+        public sealed class Cap : Java.Lang.Object
+        {
+            Cap(string name) { this.name = name; }
+            readonly string name;
+            public static readonly Cap Butt = new Cap("BUTT");
+            public static readonly Cap Round = new Cap("ROUND");
+            public static readonly Cap Square = new Cap("SQUARE");
             public override string ToString() => name;
         }
 

@@ -8,6 +8,8 @@ namespace Android.Graphics
             Mode(string name) { this.name = name; }
             readonly string name;
             public static readonly Mode SrcIn = new Mode("SRC_IN");
+            public static readonly Mode Clear = new Mode("CLEAR");
+            public static readonly Mode SrcAtop = new Mode("SRC_ATOP");
             public static readonly Mode DstIn = new Mode("DST_IN");
             public override string ToString() => name;
         }

@@ -9,6 +9,7 @@ namespace Android.Graphics
         public RectF(float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
 
         public bool IsEmpty => Left >= Right || Top >= Bottom;
+        public void Set(float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
         public float Width() => Right - Left;
         public float Height() => Bottom - Top;
     }

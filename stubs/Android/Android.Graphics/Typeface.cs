@@ -10,6 +10,13 @@ namespace Android.Graphics
         public static readonly Typeface Default = new Typeface("sans-serif");
         public static readonly Typeface DefaultBold = new Typeface("sans-serif-bold");
 
+        /// <summary>A font file; the platform fails the same way when it is missing.</summary>
+        public static Typeface CreateFromFile(string path)
+        {
+            if (!System.IO.File.Exists(path)) throw new Java.Lang.RuntimeException("Font not found " + path);
+            return new Typeface(path);
+        }
+
         /// <summary>A font file from the app's assets; the platform fails the same way when it is missing.</summary>
         public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path)
         {

@@ -4,6 +4,8 @@ namespace Android.Net
     public abstract class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         public static Uri Parse(string uriString) => new StringUri(uriString);
+        public static Uri FromParts(string scheme, string ssp, string fragment) =>
+            new StringUri(scheme + ":" + System.Uri.EscapeDataString(ssp ?? "").Replace("%40", "@") + (fragment == null ? "" : "#" + System.Uri.EscapeDataString(fragment)));
         public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
 
         public abstract string Scheme { get; }

@@ -9,6 +9,7 @@ namespace Android.OS
         private readonly Looper _looper;
         private readonly List<Action> _posted = new List<Action>();
         private readonly Dictionary<Java.Lang.IRunnable, Action> _runnables = new Dictionary<Java.Lang.IRunnable, Action>();
+        private readonly List<KeyValuePair<Action, Action>> _actions = new List<KeyValuePair<Action, Action>>();
 
         public Handler() : this(Looper.MyLooper() ?? Looper.MainLooper) { }
         public Handler(Looper looper) { _looper = looper ?? Looper.MainLooper; }
@@ -20,8 +21,8 @@ namespace Android.OS
         public bool PostDelayed(Action action, long delayMillis)
         {
             Action wrapped = null;
-            wrapped = () => { lock (_posted) _posted.Remove(wrapped); action(); };
-            lock (_posted) _posted.Add(wrapped);
+            wrapped = () => { lock (_posted) { _posted.Remove(wrapped); _actions.RemoveAll(p => p.Value == wrapped); } action(); };
+            lock (_posted) { _posted.Add(wrapped); _actions.Add(new KeyValuePair<Action, Action>(action, wrapped)); }
             _looper.Enqueue(wrapped, delayMillis);
             return true;
         }
@@ -50,10 +51,23 @@ namespace Android.OS
             _looper.Remove(wrapped);
         }
 
+        /// <summary>Takes back every pending post of this action.</summary>
+        public void RemoveCallbacks(Action action)
+        {
+            List<Action> removed;
+            lock (_posted)
+            {
+                removed = _actions.FindAll(p => p.Key == action).ConvertAll(p => p.Value);
+                _actions.RemoveAll(p => p.Key == action);
+                foreach (var w in removed) _posted.Remove(w);
+            }
+            foreach (var w in removed) _looper.Remove(w);
+        }
+
         public void RemoveCallbacksAndMessages(Java.Lang.Object token)
         {
             List<Action> all;
-            lock (_posted) { all = new List<Action>(_posted); _posted.Clear(); _runnables.Clear(); }
+            lock (_posted) { all = new List<Action>(_posted); _posted.Clear(); _runnables.Clear(); _actions.Clear(); }
             foreach (var a in all) _looper.Remove(a);
         }
     }

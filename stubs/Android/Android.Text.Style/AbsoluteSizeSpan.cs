@@ -3,6 +3,7 @@ namespace Android.Text.Style
 {
     public class AbsoluteSizeSpan : Java.Lang.Object
     {
+        public AbsoluteSizeSpan(int size) : this(size, false) { }
         public AbsoluteSizeSpan(int size, bool dip) { Size = size; Dip = dip; }
 
         public int Size { get; }

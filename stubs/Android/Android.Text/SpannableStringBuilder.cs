@@ -15,6 +15,16 @@ namespace Android.Text
         public int Length() => text.Length;
         public override string ToString() => text.ToString();
 
+        public SpannableStringBuilder() { }
+
+        public SpannableStringBuilder Append(string text) => Append(new Java.Lang.String(text));
+
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
+        {
+            if (start < 0 || end > text.Length || start > end) throw new Java.Lang.IndexOutOfBoundsException("setSpan (" + start + " ... " + end + ") ends beyond length " + text.Length);
+            spans.Add(new SpannableString.Span(what, start, end, flags));
+        }
+
         public SpannableStringBuilder Append(Java.Lang.ICharSequence text)
         {
             int offset = this.text.Length;

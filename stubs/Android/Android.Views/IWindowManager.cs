@@ -3,5 +3,6 @@ namespace Android.Views
 {
     public interface IWindowManager
     {
+        Display DefaultDisplay { get; }
     }
 }

@@ -8,6 +8,8 @@ namespace Android.Views
         public MotionEventActions Action { get; private set; }
         public float RawX { get; private set; }
         public float RawY { get; private set; }
+        public float GetX() => RawX;
+        public float GetY() => RawY;
 
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) =>
             new MotionEvent { Action = action, RawX = x, RawY = y };

@@ -26,11 +26,20 @@ namespace Android.Views
 
         public View FindViewById(int id) => _decor.FindViewById(id);
 
+        /// <summary>Adds a view beside the content view (as Activity.AddContentView does).</summary>
+        public void AddContentView(View view, ViewGroup.LayoutParams lp) { _decor.AddView(view, lp); }
+
         public bool RequestFeature(WindowFeatures feature) => true;
         public void SetLayout(int width, int height) { }
+        public GravityFlags Gravity { get; private set; }
+        public WindowManagerFlags Flags { get; private set; }
+        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
+        public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
+        public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
         public void SetBackgroundDrawableResource(int resId) { }
         public void SetSoftInputMode(SoftInput mode) { SoftInputMode = mode; }
 
-        private class WindowManagerImpl : Java.Lang.Object, IWindowManager { }
+        private class WindowManagerImpl : Java.Lang.Object, IWindowManager { public Display DefaultDisplay { get; } = new Display(); }
     }
 }

@@ -22,6 +22,11 @@ namespace Android.Widget
         public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
         public virtual void SetImageResource(int resId) { ImageResourceId = resId; Drawable = null; }
         public int ImageResourceId { get; private set; }
+        public ColorFilter ColorFilter { get; private set; }
+        public void SetColorFilter(ColorFilter cf) { ColorFilter = cf; }
+        public void SetColorFilter(Color color) { ColorFilter = new PorterDuffColorFilter(color, PorterDuff.Mode.SrcAtop); }
+        public void SetColorFilter(int color) { SetColorFilter(new Color(color)); }
+        public void ClearColorFilter() { ColorFilter = null; }
         public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
     }
 }

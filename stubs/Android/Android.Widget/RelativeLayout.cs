@@ -18,11 +18,16 @@ namespace Android.Widget
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
-        public new class LayoutParams : ViewGroup.LayoutParams
+        public GravityFlags Gravity { get; private set; }
+
+        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
+
+        public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             readonly Dictionary<LayoutRules, int> rules = new Dictionary<LayoutRules, int>();
 
             public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
 
             public void AddRule(LayoutRules verb) => rules[verb] = -1;
             public void AddRule(LayoutRules verb, int subject) => rules[verb] = subject;

@@ -58,6 +58,16 @@ namespace Android.Widget
         public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
         public bool IsSingleLine { get; private set; }
 
+        readonly Android.Graphics.Drawables.Drawable[] compoundDrawables = new Android.Graphics.Drawables.Drawable[4];
+        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
+
+        public void SetCompoundDrawablesWithIntrinsicBounds(Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom)
+        {
+            compoundDrawables[0] = left; compoundDrawables[1] = top; compoundDrawables[2] = right; compoundDrawables[3] = bottom;
+        }
+
+        public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
+
         public void SetText(string value) { Text = value; }
         public void SetText(int resId) { Text = Resources.GetString(resId); }
         public void SetHint(int resId) { Hint = Resources.GetString(resId); }

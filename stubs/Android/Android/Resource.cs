@@ -18,6 +18,24 @@ namespace Android
             public const int Home = 16908332;
         }
 
+        public sealed class Animation
+        {
+            public const int FadeIn = 17432576;
+            public const int FadeOut = 17432577;
+            public const int SlideInLeft = 17432578;
+            public const int SlideOutRight = 17432579;
+        }
+
+        public sealed class Attribute
+        {
+            public const int StateChecked = 16842912;
+        }
+
+        public sealed class Color
+        {
+            public const int Transparent = 17170445;
+        }
+
         public sealed class Layout
         {
             public const int SimpleListItem1 = 17367043;

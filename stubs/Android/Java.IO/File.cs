@@ -23,6 +23,15 @@ namespace Java.IO
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;
 
+        /// <summary>Makes the file if it is not there; true when it was made.</summary>
+        public bool CreateNewFile()
+        {
+            if (Exists()) return false;
+            if (Parent != null && !Directory.Exists(Parent)) throw new IOException("No such file or directory");
+            System.IO.File.Create(Path).Dispose();
+            return true;
+        }
+
         public bool Mkdirs()
         {
             if (Directory.Exists(Path)) return false;

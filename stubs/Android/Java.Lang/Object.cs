@@ -24,6 +24,12 @@ namespace Java.Lang
         public static implicit operator Object(string value) => value == null ? null : new String(value);
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+
+        // Boxing conversions, as Mono.Android has them.
+        public static implicit operator Object(int value) => new Integer(value);
+        public static implicit operator Object(long value) => new Long(value);
+        public static implicit operator Object(double value) => new Double(value);
+
         protected virtual void Dispose(bool disposing) { }
     }
 }
