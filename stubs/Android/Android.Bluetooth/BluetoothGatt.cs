@@ -55,6 +55,14 @@ namespace Android.Bluetooth
             });
         }
 
+        /// <summary>Opens the link again after a disconnect; the callback hears the new state.</summary>
+        public bool Connect()
+        {
+            if (closed) return false;
+            Open();
+            return true;
+        }
+
         public bool DiscoverServices()
         {
             if (!connected)

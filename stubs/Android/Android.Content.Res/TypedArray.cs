@@ -78,13 +78,13 @@ namespace Android.Content.Res
             return v != null && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out f) ? f : defValue;
         }
 
-        public int GetColor(int index, int defValue)
+        public Android.Graphics.Color GetColor(int index, int defValue)
         {
             var v = Value(index);
-            if (v == null) return defValue;
+            if (v == null) return new Android.Graphics.Color(defValue);
             var id = Reference(v);
-            if (id != 0) return _resources.GetColorArgb(id);
-            return v.StartsWith("#", StringComparison.Ordinal) ? Android.Graphics.Color.ParseColor(v).ToArgb() : defValue;
+            if (id != 0) return new Android.Graphics.Color(_resources.GetColorArgb(id));
+            return v.StartsWith("#", StringComparison.Ordinal) ? Android.Graphics.Color.ParseColor(v) : new Android.Graphics.Color(defValue);
         }
 
         public float GetDimension(int index, float defValue)
