@@ -1,13 +1,12 @@
-// Stand-in for Java.Lang.JavaSystem (Mono.Android): java.lang.System, here the wall clock.
+// Stands in for Java.Lang.JavaSystem (Mono.Android): java.lang.System.
 using System;
 
 namespace Java.Lang
 {
-    public sealed class JavaSystem : Object
+    public static class JavaSystem
     {
-        static readonly DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-        // Milliseconds since 1970-01-01 UTC.
-        public static long CurrentTimeMillis() => (long) (DateTime.UtcNow - epoch).TotalMilliseconds;
+        public static long CurrentTimeMillis() => (long)(DateTime.UtcNow - Epoch).TotalMilliseconds;
     }
 }
