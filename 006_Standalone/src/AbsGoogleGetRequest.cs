@@ -4,7 +4,6 @@ using Android.Net;
 using Android.Util;
 using RestSharp;
 using System.Security.Cryptography;
-using Java.Util.Logging;
 using System.Text;
 using Android.Content.Res;
 using Android.OS;

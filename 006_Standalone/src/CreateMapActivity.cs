@@ -17,7 +17,6 @@ using Android.Support.V7.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
-using Android.Hardware;
 using Android.Views;
 using Android.Views.InputMethods;
 

@@ -4,7 +4,6 @@ namespace Standalone
     using Android.Widget;
     using DrateNex;
     using Android.Support.V4.App;
-    using FitPro;
 
     /// <summary>
     /// Two-button dialog whose texts are set through properties before it is shown; both buttons

@@ -179,9 +179,9 @@ namespace Standalone
 
         public static void StartActivity()
         {
-            var startFirmwareUpdateActivityIntent = new Intent(Application.Context, typeof(FirmwareUpdateActivity));
+            var startFirmwareUpdateActivityIntent = new Intent(Android.App.Application.Context, typeof(FirmwareUpdateActivity));
             startFirmwareUpdateActivityIntent.AddFlags(ActivityFlags.NewTask);
-            Application.Context.StartActivity(startFirmwareUpdateActivityIntent);
+            Android.App.Application.Context.StartActivity(startFirmwareUpdateActivityIntent);
         }
 
         protected override void OnResume()

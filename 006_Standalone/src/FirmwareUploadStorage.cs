@@ -3,7 +3,6 @@ namespace Standalone
     using System.IO;
     using xamarinvelrenia;
     using DrateNex;
-    using FitPro;
     using Android.Support.V4.App;
     using Android.Content;
 

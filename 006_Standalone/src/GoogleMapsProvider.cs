@@ -1,11 +1,9 @@
 using System;
 using Android.Util;
-using Org.Json;
 using xamarinvelrenia;
 using System.Security.Cryptography;
 using Android.Net;
 using Android.Gms.Maps.Model;
-using Java.Security;
 using Javax.Crypto.Spec;
 using Javax.Crypto;
 

@@ -5,10 +5,8 @@ namespace Standalone
     using Android.OS;
     using Android.Views;
     using DrateNex;
-    using FitPro;
     using xamarinvelrenia;
     using BleConnectionManager;
-    using xamarinvelrenia.Model;
     using Equipment;
 
     public class MachineInfoDialog : DialogFragment

@@ -7,7 +7,6 @@ using Android.Widget;
 
 namespace Standalone
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
     public partial class Resource
     {
         public partial class Dimension

@@ -9,7 +9,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Widget;
 using Java.Lang;
-using CombinedPlatformDLL;
 using Android.OS;
 using Logger = xamarinvelrenia.Logger;
 using Color = Android.Graphics.Color;

@@ -59,7 +59,7 @@ namespace Standalone
                         // The class loader must be set before reading the parcelable extra, or the
                         // WorkoutModel cannot be unparceled from the nested intent.
                         startWorkoutIntent.SetExtrasClassLoader(Java.Lang.Class.FromType(typeof(WorkoutModel)).ClassLoader);
-                        workoutModel = (WorkoutModel)startWorkoutIntent.GetParcelableExtra(ConsoleIntentHelper.ExtraConfiguration);
+                        workoutModel = (WorkoutModel)startWorkoutIntent.GetParcelableExtra(ConsoleIntentHelper.EXTRA_CONFIG);
                         workoutStartType = (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) == ConnectionProgressHelper.WaitType.StartWorkout ? WorkoutStartType.Connect: WorkoutStartType.Manual;
                     }
                     else

@@ -4,6 +4,7 @@ namespace Standalone
     using System.Collections.Generic;
     using System.Linq;
     using Android.App;
+    using Android.Content;
     using Android.OS;
     using Android.Views;
     using Android.Widget;

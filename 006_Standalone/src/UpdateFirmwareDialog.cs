@@ -4,7 +4,6 @@ namespace Standalone
     using Android.Views;
     using Android.Widget;
     using Android.App;
-    using FitPro;
 
     /// <summary>
     /// Asks the user to confirm a firmware update, using the shared alert layout.

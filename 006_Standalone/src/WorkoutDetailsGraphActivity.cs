@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using CombinedPlatformDLL;
 using Android.Views;
 using Android.OS;
 using Android.Widget;

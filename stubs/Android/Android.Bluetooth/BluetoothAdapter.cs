@@ -42,6 +42,23 @@ namespace Android.Bluetooth
 
         readonly Dictionary<ILeScanCallback, UUID[]> scanFilters = new Dictionary<ILeScanCallback, UUID[]>();
 
+        /// <summary>Classic discovery: each device the adapter holds is announced by an ActionFound broadcast
+        /// (with ExtraDevice) to the app.</summary>
+        public bool StartDiscovery()
+        {
+            if (State != State.On) return false;
+            List<BluetoothDevice> found;
+            lock (SimulatedDevices) found = SimulatedDevices.ToList();
+            var context = Android.App.Application.Context;
+            foreach (var device in found)
+            {
+                var intent = new Android.Content.Intent(BluetoothDevice.ActionFound);
+                intent.PutExtra(BluetoothDevice.ExtraDevice, device);
+                context.SendBroadcast(intent);
+            }
+            return true;
+        }
+
         /// <summary>Only classic discovery is cancelled; LE scans go on.</summary>
         public bool CancelDiscovery() => State == State.On;
 

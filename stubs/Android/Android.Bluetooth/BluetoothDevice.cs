@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Bluetooth
 {
     [Register("android/bluetooth/BluetoothDevice", DoNotGenerateAcw = true)]
-    public sealed class BluetoothDevice : Java.Lang.Object
+    public sealed class BluetoothDevice : Java.Lang.Object, Android.OS.IParcelable
     {
         static BluetoothDevice()
         {
@@ -18,6 +18,9 @@ namespace Android.Bluetooth
             Address = address;
             Peripheral = peripheral;
         }
+
+        public const string ActionFound = "android.bluetooth.device.action.FOUND";
+        public const string ExtraDevice = "android.bluetooth.device.extra.DEVICE";
 
         public string Address { get; }
 

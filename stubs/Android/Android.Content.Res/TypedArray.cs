@@ -50,6 +50,8 @@ namespace Android.Content.Res
             return id != 0 ? _resources.GetString(id) : v;
         }
 
+        public string GetText(int index) => GetString(index);
+
         public bool GetBoolean(int index, bool defValue)
         {
             var v = Value(index);

@@ -114,6 +114,7 @@ namespace Android.Content
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             if (name == LayoutInflaterService) return Android.Views.LayoutInflater.From(this);
+            if (name == LocationService) return new Android.Locations.LocationManager();
             if (name == DownloadService) return Android.App.DownloadManager.Instance;
             if (name == NotificationService) return Android.App.NotificationManager.Instance;
             if (name == ConnectivityService) return Android.Net.ConnectivityManager.Instance;

@@ -49,6 +49,7 @@ namespace Android.Content
 
         private Bundle E => _extras ?? (_extras = new Bundle());
 
+        public void SetExtrasClassLoader(Java.Lang.ClassLoader loader) { }
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetPackage(string package) { Package = package; return this; }

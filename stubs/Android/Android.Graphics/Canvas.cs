@@ -21,6 +21,12 @@ namespace Android.Graphics
             saves.Pop();
         }
 
+        public void RestoreToCount(int saveCount)
+        {
+            if (saveCount < 1) throw new Java.Lang.IllegalArgumentException("Underflow in restoreToCount - more restores than saves");
+            while (saves.Count >= saveCount) saves.Pop();
+        }
+
         public void Scale(float sx, float sy) { }
         public void Scale(float sx, float sy, float px, float py) { }
         public void Translate(float dx, float dy) { }
@@ -36,6 +42,7 @@ namespace Android.Graphics
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
         public void DrawPath(Path path, Paint paint) { }
+        public bool ClipPath(Path path, Region.Op op) => true;
         public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
         public void DrawOval(RectF oval, Paint paint) { }
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }

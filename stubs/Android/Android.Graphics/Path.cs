@@ -12,9 +12,16 @@ namespace Android.Graphics
         public void MoveTo(float x, float y) => ops.Add($"M {x} {y}");
         public void LineTo(float x, float y) => ops.Add($"L {x} {y}");
         public void AddArc(RectF oval, float startAngle, float sweepAngle) => ops.Add($"A {oval.Left} {oval.Top} {oval.Right} {oval.Bottom} {startAngle} {sweepAngle}");
+        public void AddCircle(float x, float y, float radius, Direction dir) => ops.Add($"C {x} {y} {radius} {dir}");
         public void Close() => ops.Add("Z");
         public void Reset() => ops.Clear();
 
         public override string ToString() => string.Join(" ", ops);
+
+        public enum Direction
+        {
+            Cw = 0,
+            Ccw = 1,
+        }
     }
 }

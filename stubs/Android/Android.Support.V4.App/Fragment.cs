@@ -41,6 +41,7 @@ namespace Android.Support.V4.App
         public void SetHasOptionsMenu(bool hasMenu) { }
 
         public virtual void OnAttach(Android.App.Activity activity) { }
+        public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
         public virtual void OnViewCreated(Android.Views.View view, Bundle savedInstanceState) { }

@@ -62,6 +62,7 @@ namespace Android.Support.V4.App
             _added.Add(fragment);
             fragment.Activity = Host;
             fragment.OnAttach(Host);
+            fragment.OnAttach((Android.Content.Context)Host);
             fragment.OnCreate(null);
             if (fragment is DialogFragment shown) shown.CreateDialog();
             var container = FindContainer(containerId);

@@ -7,5 +7,13 @@ namespace Android.Views.InputMethods
         public bool IsAcceptingText { get; private set; }
 
         public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => IsAcceptingText = !IsAcceptingText;
+
+        /// <summary>Hides the keyboard if it is shown; true when it was.</summary>
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags)
+        {
+            var wasShown = IsAcceptingText;
+            IsAcceptingText = false;
+            return wasShown;
+        }
     }
 }

@@ -236,7 +236,7 @@ namespace Android.Views
             public string GetAttributeValue(int index) => _attrs[index].Value;
 
             private XAttribute Find(string ns, string name) =>
-                _attrs.FirstOrDefault(a => a.Name.LocalName == name && (ns == null || a.Name.NamespaceName == ns || ns.StartsWith("http://schemas.android.com/apk/res") && a.Name.NamespaceName.StartsWith("http://schemas.android.com/apk/res")));
+                _attrs.FirstOrDefault(a => string.Equals(a.Name.LocalName, name, StringComparison.OrdinalIgnoreCase) && (ns == null || a.Name.NamespaceName == ns || ns.StartsWith("http://schemas.android.com/apk/res") && a.Name.NamespaceName.StartsWith("http://schemas.android.com/apk/res")));
 
             public string GetAttributeValue(string namespaceUri, string name) => Find(namespaceUri, name)?.Value;
 

@@ -19,6 +19,9 @@ namespace Android.Views
 
         IViewParent IViewParent.Parent => Parent;
 
+        private Android.OS.Binder _token;
+        internal Android.OS.IBinder Token => _token ?? (_token = new Android.OS.Binder());
+
         public virtual int ChildCount => _children.Count;
         public DescendantFocusability DescendantFocusability { get; set; }
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;

@@ -38,6 +38,7 @@ namespace Android.Views
         public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
         public void SetBackgroundDrawableResource(int resId) { }
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable drawable) { }
         public void SetSoftInputMode(SoftInput mode) { SoftInputMode = mode; }
 
         private class WindowManagerImpl : Java.Lang.Object, IWindowManager { public Display DefaultDisplay { get; } = new Display(); }

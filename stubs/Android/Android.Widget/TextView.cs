@@ -68,6 +68,38 @@ namespace Android.Widget
 
         public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
 
+        public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+        public InputTypes InputType { get; set; } = InputTypes.ClassText;
+
+        private IOnEditorActionListener _editorActionListener;
+        public event EventHandler<EditorActionEventArgs> EditorAction;
+        public void SetOnEditorActionListener(IOnEditorActionListener listener) { _editorActionListener = listener; }
+
+        /// <summary>The keyboard's action key (Done, Go, Search...) pressed in this field.</summary>
+        public bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode)
+        {
+            if (EditorAction != null)
+            {
+                var args = new EditorActionEventArgs(true, actionCode, null);
+                EditorAction(this, args);
+                return args.Handled;
+            }
+            return _editorActionListener != null && _editorActionListener.OnEditorAction(this, actionCode, null);
+        }
+
+        public interface IOnEditorActionListener : IJavaObject
+        {
+            bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e);
+        }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
+            public bool Handled { get; set; }
+            public Android.Views.InputMethods.ImeAction ActionId { get; }
+            public KeyEvent Event { get; }
+        }
+
         public void SetText(string value) { Text = value; }
         public void SetText(int resId) { Text = Resources.GetString(resId); }
         public void SetHint(int resId) { Hint = Resources.GetString(resId); }

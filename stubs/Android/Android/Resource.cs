@@ -30,6 +30,7 @@ namespace Android
         public sealed class Attribute
         {
             public const int StateChecked = 16842912;
+            public const int Hint = 16843088;
         }
 
         public sealed class Color

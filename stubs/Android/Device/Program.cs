@@ -140,7 +140,10 @@ namespace Device
                     break;
                 case "tap":
                     if (TapAlertButton(Arg(parts, 1))) { Settle(TimeSpan.FromSeconds(2)); break; }
-                    Find(Arg(parts, 1)).PerformClick();
+                    var tapped = Find(Arg(parts, 1));
+                    // A disabled view takes no touches.
+                    if (!tapped.Enabled || !tapped.IsShown) throw new ArgumentException(parts[1] + " is " + (tapped.Enabled ? "not shown" : "disabled"));
+                    tapped.PerformClick();
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 case "type":

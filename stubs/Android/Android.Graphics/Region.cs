@@ -1,0 +1,16 @@
+// Stand-in for Android.Graphics.Region (Mono.Android): an area of the screen; here only its combining operations.
+namespace Android.Graphics
+{
+    public class Region : Java.Lang.Object
+    {
+        public enum Op
+        {
+            Difference = 0,
+            Intersect = 1,
+            Union = 2,
+            Xor = 3,
+            ReverseDifference = 4,
+            Replace = 5,
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Android.Text.Method.LinkMovementMethod (Mono.Android): lets a text view's link spans take taps.
+namespace Android.Text.Method
+{
+    public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Java.Security.IKey (Mono.Android): a cryptographic key.
+namespace Java.Security
+{
+    public interface IKey : Android.Runtime.IJavaObject
+    {
+        string Algorithm { get; }
+        byte[] GetEncoded();
+    }
+}
