@@ -27,10 +27,18 @@ namespace Android.Content.PM
             return list;
         }
 
+        /// <summary>The running app is the only package installed on the device; any other name is not found.</summary>
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
+            var installed = Android.App.Application.Context.PackageName;
+            if (!string.IsNullOrEmpty(installed) && packageName != installed) throw new NameNotFoundException(packageName);
             var version = Android.App.Application.Context.GetType().Assembly.GetName().Version;
             return new PackageInfo { PackageName = packageName, VersionName = version.ToString(), VersionCode = version.Major };
+        }
+
+        public class NameNotFoundException : Android.Util.AndroidException
+        {
+            public NameNotFoundException(string name) : base(name) { }
         }
     }
 }

@@ -118,6 +118,7 @@ namespace Device
                     new Handler(Looper.MainLooper).Post(() =>
                     {
                         try { Run(command); }
+                        catch (ArgumentException e) { Out.WriteLine("! " + e.Message); }
                         catch (Exception e) { Out.WriteLine("! " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e)); }
                         finally { Out.WriteLine("ok"); Out.Flush(); done.Set(); }
                     });
