@@ -18,7 +18,7 @@ namespace Device
         public static HostMap FromSettings()
         {
             var map = new HostMap();
-            var list = Environment.GetEnvironmentVariable("DEVICE_HOSTS");
+            var list = System.Environment.GetEnvironmentVariable("DEVICE_HOSTS");
             if (!string.IsNullOrEmpty(list))
             {
                 foreach (var pair in list.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
@@ -27,7 +27,7 @@ namespace Device
                     if (kv.Length == 2) map._map[kv[0].Trim()] = kv[1].Trim();
                 }
             }
-            var file = Environment.GetEnvironmentVariable("DEVICE_HOSTS_FILE");
+            var file = System.Environment.GetEnvironmentVariable("DEVICE_HOSTS_FILE");
             if (!string.IsNullOrEmpty(file) && File.Exists(file))
             {
                 foreach (var line in File.ReadAllLines(file))

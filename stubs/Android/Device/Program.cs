@@ -2,6 +2,8 @@
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
 // input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
+// default "I_TL Treadmill"; "none" for no console).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 using System;
 using System.Collections.Generic;
@@ -62,6 +64,15 @@ namespace Device
             ResourceIdManager.AppResource = ActivityThread.SafeTypes(app).FirstOrDefault(t => t.Name == "Resource" && !t.IsNested && t.Namespace == app.GetName().Name)
                 ?? ActivityThread.SafeTypes(app).FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
             ResourceIdManager.UpdateIdValues();
+
+            var consoleName = System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE");
+            if (string.IsNullOrEmpty(consoleName)) consoleName = "I_TL Treadmill";
+            if (consoleName != "none")
+            {
+                var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
+                Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
+            }
 
             var hosts = HostMap.FromSettings();
             hosts.Register();
