@@ -61,12 +61,12 @@ namespace Standalone
             // Any earlier connection is dropped first, so it is never reused. Only the wearable
             // and mock device types create a new connection here.
             BleModel.Instance.BleConnection = null;
-            if (device.DeviceType == BleDeviceType.eCmp25Wearable)
+            if (device.DeviceType == BleDeviceType.Wearable)
 			{
                 BleModel.Instance.BleConnection = new BleConnectionWearable(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}
-			else if(device.DeviceType == BleDeviceType.eMockWearable ||
-                device.DeviceType == BleDeviceType.eCmp25Mock)
+			else if(device.DeviceType == BleDeviceType.Mock_ConsoleMachine ||
+                device.DeviceType == BleDeviceType.Mock_TreadmillGps)
 			{
 				BleModel.Instance.BleConnection = new BleConnectionMockConsole(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}
