@@ -162,6 +162,7 @@ namespace Android.App
 
         private static void Destroy(Activity a, bool stop)
         {
+            if (a.IsDestroyed) return;
             a.IsFinishing = true;
             if (a.IsResumed) Pause(a);
             if (stop) { a.PerformStop(); ForEachCallback(c => c.OnActivityStopped(a)); }
@@ -172,7 +173,9 @@ namespace Android.App
             Log("Destroy " + a.GetType().FullName);
         }
 
-        /// <summary>Finishes the activity on the main looper; the one below it comes back and gets its result.</summary>
+        /// <summary>Finishes the activity on the main looper: it pauses and leaves the back stack at once (the one below
+        /// comes back and gets its result); as on the platform, its stop and destroy follow a little later, once the
+        /// next screen is up.</summary>
         public static void Finish(Activity activity)
         {
             if (activity.IsFinishing) return;
@@ -181,12 +184,17 @@ namespace Android.App
             {
                 bool wasTop = activity == Top;
                 if (!_stack.Contains(activity)) return;
-                Destroy(activity, true);
+                if (activity.IsResumed) Pause(activity);
+                lock (_stack) _stack.Remove(activity);
                 if (activity.Caller != null && activity.RequestCode >= 0 && _stack.Contains(activity.Caller))
                     activity.Caller.PerformActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
                 if (wasTop) ResumeTop();
+                new Handler(Looper.MainLooper).PostDelayed(() => Destroy(activity, true), FinishedDestroyDelayMillis);
             });
         }
+
+        /// <summary>How long a finished activity waits for its stop and destroy.</summary>
+        public static int FinishedDestroyDelayMillis = 500;
 
         private static void ResumeTop()
         {
