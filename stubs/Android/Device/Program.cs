@@ -93,6 +93,8 @@ namespace Device
             input.Start();
             while (!_quit) Looper.MainLooper.RunPending(TimeSpan.FromMilliseconds(100));
             Out.Flush();
+            // The app's own threads (connection, requests) end with its process, as on the phone.
+            System.Environment.Exit(0);
             return 0;
         }
 

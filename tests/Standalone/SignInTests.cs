@@ -1,0 +1,65 @@
+using System.Net;
+using ReplacementServer;
+using Xunit;
+
+namespace Tests.Standalone
+{
+    public class SignInTests
+    {
+        static readonly string[] SignIn =
+        {
+            "type etUsername walker",
+            "type etPassword walk-2-work",
+            "wait 2",
+            "tap btnLogin",
+            "wait 5",
+        };
+
+        [Fact]
+        public void An_unpaid_account_gets_the_membership_dialog_and_stays_on_the_login_form()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, Concat(SignIn, "screen"));
+
+                Assert.Contains("title \"Membership required\"", output);
+                Assert.DoesNotContain("# Start Standalone.FirstBleConnectionActivity", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void A_paid_account_connects_the_console_and_sees_its_schedule()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                using (var web = new WebClient())
+                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
+
+                string output = DeviceSession.Run(server, Concat(SignIn, "wait 2", "screen", "tap firstible_connect", "wait 8", "screen"));
+
+                Assert.Contains("firstible_connect IfitTextView \"Connect\"", output);
+                Assert.Contains("activity Standalone.ScheduleActivity", output);
+                // The queue lists the account's scheduled workouts from the server.
+                Assert.Contains("title IfitAutoTextView \"Canal loop\"", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        static string[] Concat(string[] first, params string[] rest)
+        {
+            var all = new string[first.Length + rest.Length];
+            first.CopyTo(all, 0);
+            rest.CopyTo(all, first.Length);
+            return all;
+        }
+    }
+}
