@@ -133,6 +133,12 @@ namespace DrateNex
         public WorkoutServiceClient WorkoutServiceClient { get; set; }
 
         /// <summary>
+        /// The BLE heart-rate strap; it reports to the running workout, so it listens from the
+        /// first workout client to its removal.
+        /// </summary>
+        protected readonly BasicHeartRateProvider HeartRateProvider = new BasicHeartRateProvider();
+
+        /// <summary>
         /// A client is registered under the first role it implements, checked as workout, then
         /// read, then machine info. A new workout client replaces the previous one.
         /// </summary>
@@ -141,7 +147,10 @@ namespace DrateNex
             var workoutClient = client as IWorkoutClient;
             if (workoutClient != null)
             {
+                var starting = WorkoutServiceClient == null;
                 WorkoutServiceClient = new WorkoutServiceClient(workoutClient, this);
+                if (starting)
+                    HeartRateProvider.Start(this);
                 return;
             }
 
@@ -170,6 +179,7 @@ namespace DrateNex
             if (client is WorkoutServiceClient)
             {
                 WorkoutServiceClient = null;
+                HeartRateProvider.Stop();
                 return;
             }
 
