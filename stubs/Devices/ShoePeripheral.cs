@@ -22,7 +22,7 @@ namespace SimulatedDevices
 
         readonly bool right;
         BluetoothGattCharacteristic accelerometer, single, paired1, paired2;
-        Timer stream;
+        System.Threading.Timer stream;
         int counter;
 
         /// <param name="name">The app tells the foot by the name's last letter, L or R.</param>
@@ -49,7 +49,7 @@ namespace SimulatedDevices
         protected override void OnConnected(BluetoothGatt gatt)
         {
             base.OnConnected(gatt);
-            stream = new Timer(_ => Stream(gatt), null, StreamIntervalMs, StreamIntervalMs);
+            stream = new System.Threading.Timer(_ => Stream(gatt), null, StreamIntervalMs, StreamIntervalMs);
         }
 
         protected override void OnDisconnected(BluetoothGatt gatt)

@@ -100,7 +100,7 @@ namespace BleConnectionManager.Tests
             }
             Device.DropLink();
             // The console cache that CydaTor saves for this link.
-            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ble_" + Device.Device.Address + ".json"));
+            System.IO.File.Delete(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "ble_" + Device.Device.Address + ".json"));
         }
 
         internal sealed class Discovery : DeviceDiscoveryCallback
