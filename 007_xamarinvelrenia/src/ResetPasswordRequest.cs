@@ -5,26 +5,35 @@ using xamarinvelrenia;
 namespace IfitCoreShared
 {
 	/// <summary>
-	/// Asks the server to send a password-reset mail to the account with the given email. Needs
-	/// no signed-in user.
+	/// Asks the server to send a password reset to the account with this e-mail address. Nobody is
+	/// signed in, so the app's client credentials go in the Authorization header, as for
+	/// registration.
 	/// </summary>
-	public class ResetPasswordRequest : NewPostRequest
+	public class ResetPasswordRequest : FenrevioPostRequest
 	{
-		public ResetPasswordRequest(string email) : base(null, "v1/password_reset")
+		private const string BASIC_CLIENT_AUTH = "YOUR_BASIC_CLIENT_AUTH";
+
+		public ResetPasswordRequest(string email) : base("v1/password_reset")
 		{
-			AddParameter("email", email);
+			Timeout = 30000;
+			RequestFormat = DataFormat.Json;
+			AddHeader("Accept", "*/*");
+			AddHeader("Authorization", "Basic " + BASIC_CLIENT_AUTH);
+			AddBody(new { email });
 		}
 
+		/// <summary>
+		/// The reply carries success: false when no account has the address.
+		/// </summary>
 		public void Execute(Action<FenrevioResponse> callback)
 		{
 			Execute<FenrevioResponse>(response =>
+			{
+				if (callback != null)
 				{
-					var handler = callback;
-					if (handler != null)
-					{
-						handler(response);
-					}
-				});
+					callback(response);
+				}
+			});
 		}
 	}
 }

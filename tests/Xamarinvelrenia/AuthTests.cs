@@ -44,6 +44,23 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
+        public void TheApiIsReachedByItsOwnHostNameThroughTheHostMapping()
+        {
+            var s = Api.Server;
+            string token = Api.SignIn();
+            CrossPrefs.clearPrefForKey("api:baseUrl");
+            try
+            {
+                Assert.StartsWith("https://api.service.example/", BaseRestRequest.DefaultFenrevioUrl);
+                Assert.Equal("walker", Api.Call<NewMeResponse>(cb => new NewMeRequest(token).Execute(cb)).username);
+            }
+            finally
+            {
+                BaseRestRequest.DefaultFenrevioUrl = s.BaseUrl;
+            }
+        }
+
+        [Fact]
         public void UserExistsAnswersBothWays()
         {
             var s = Api.Server;
@@ -62,6 +79,14 @@ namespace Tests.Xamarinvelrenia
             Assert.Equal(name, me.username);
             Assert.True(new NewUserExistsRequest(name + "@example.com").ExecuteSynchronously());
             Assert.NotNull(Api.SignIn(name, "pace-5-min"));
+        }
+
+        [Fact]
+        public void PasswordResetIsAcceptedOnlyForAKnownAddress()
+        {
+            var s = Api.Server;
+            Assert.True(Api.Call<FenrevioResponse>(cb => new IfitCoreShared.ResetPasswordRequest("walker@example.com").Execute(cb)).success);
+            Assert.False(Api.Call<FenrevioResponse>(cb => new IfitCoreShared.ResetPasswordRequest("nobody@example.com").Execute(cb)).success);
         }
 
         [Fact]

@@ -30,8 +30,6 @@ namespace Android.Widget
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
 
             public void AddRule(LayoutRules verb) => rules[verb] = -1;
-            public void AddRule(LayoutRules verb, int subject) => rules[verb] = subject;
-            public bool HasRule(LayoutRules verb) => rules.ContainsKey(verb);
         }
     }
 }
