@@ -7,6 +7,7 @@ namespace Android
         {
             public const int Background = 16908288;
             public const int Content = 16908290;
+            public const int Edit = 16908291;
             public const int Empty = 16908292;
             public const int Icon = 16908294;
             public const int List = 16908298;
@@ -29,11 +30,14 @@ namespace Android
         public sealed class Attribute
         {
             public const int StateChecked = 16842912;
+            public const int Hint = 16843088;
         }
 
         public sealed class Color
         {
+            public const int Black = 17170444;
             public const int Transparent = 17170445;
+            public const int White = 17170443;
         }
 
         public sealed class Layout
