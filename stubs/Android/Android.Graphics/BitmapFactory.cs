@@ -16,8 +16,14 @@ namespace Android.Graphics
 
         public static Bitmap DecodeResource(Resources res, int id) => DecodeResource(res, id, null);
 
-        /// <summary>No drawable resources are packaged here, so no id decodes.</summary>
-        public static Bitmap DecodeResource(Resources res, int id, Options opts) => null;
+        /// <summary>The app's res/drawable/NAME.png (or .jpg) of the id; null when the app ships no image for it.</summary>
+        public static Bitmap DecodeResource(Resources res, int id, Options opts)
+        {
+            string kind, name;
+            if (!Android.Runtime.ResourceIdManager.TryGetName(id, out kind, out name)) return null;
+            var file = Resources.FindFile("drawable", name, ".png") ?? Resources.FindFile("drawable", name, ".jpg");
+            return file == null ? null : DecodeFile(file, opts);
+        }
 
         public static Bitmap DecodeStream(Stream stream) => DecodeStream(stream, null, null);
 
