@@ -103,9 +103,11 @@ namespace Tests.DrateNex
         /// <summary>A temporary app data folder, the replacement server for the web API, and a main looper that runs.</summary>
         public static void Device()
         {
-            Tests.Xamarinvelrenia.Api.UseTestDataFolder();
-            var server = Tests.Xamarinvelrenia.Api.Server;
+            // The main looper's pump comes with a server of its own; the outside hosts are then mapped
+            // back to the web API's server, which the other parts' tests sign in against.
             global::BleConnectionManager.Tests.BleRig.EnsureMainLooper();
+            Tests.Xamarinvelrenia.Api.UseTestDataFolder();
+            ReplacementServer.HostMap.Install(Tests.Xamarinvelrenia.Api.Server);
         }
 
         /// <summary>Signs in through the app's business layer, as the login screen does; true when it succeeded.</summary>
