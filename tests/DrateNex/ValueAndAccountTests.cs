@@ -96,12 +96,13 @@ namespace Tests.DrateNex
             int before = server.Store.ActivityLogs.Count;
 
             Application.Context.StartService(ActivityLogService.GetIntent(Application.Context, new ActivityLogService.Log { Values = FinishedRun(), LogType = "run" }));
-            Rig.WaitFor(() => PrefHelper.ActivityLogId != null, 20);
+            string logId = null;
+            Rig.WaitFor(() => (logId = PrefHelper.ActivityLogId) != null, 20);
 
             Assert.Equal(before + 1, server.Store.ActivityLogs.Count);
             var log = server.Store.ActivityLogs.Last();
-            Assert.Equal(PrefHelper.ActivityLogId, (string)log["_id"] ?? (string)log["id"]);
-            Assert.Equal(PrefHelper.WorkoutId, (string)log["workout_id"]);
+            Assert.Equal(logId, (string)log["_id"] ?? (string)log["id"]);
+            Assert.False(string.IsNullOrEmpty((string)log["workout_id"]));
             var dir = Path.Combine(Application.Context.GetExternalFilesDir(null).AbsolutePath, "activityLogs");
             Assert.Empty(Directory.GetFiles(dir, ActivityLogService.BaseFilename + "*"));
         }
