@@ -33,7 +33,7 @@ namespace BleConnectionManager.Tests
             }
         }
 
-        static void EnsureMainLooper()
+        internal static void EnsureMainLooper()
         {
             lock (gate)
             {
@@ -41,6 +41,9 @@ namespace BleConnectionManager.Tests
                 {
                     return;
                 }
+                // The FitPro command handlers and timers block pool threads while they wait for
+                // replies; enough of them keep one test's leftovers from starving the next.
+                ThreadPool.SetMinThreads(64, 64);
                 var main = Looper.MainLooper;
                 new Thread(() => { while (true) main.RunPending(TimeSpan.FromMilliseconds(50)); }) { IsBackground = true, Name = "MainLooperPump" }.Start();
                 // The outside hosts of the code (firmware list, device catalog) go to a local server.
