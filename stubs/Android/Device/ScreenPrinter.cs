@@ -64,7 +64,8 @@ namespace Device
         public static string IdName(int id)
         {
             if (id == -1 || id == 0) return null;
-            if (id == Android.Resource.Id.Content) return "android:content";
+            var platform = typeof(Android.Resource.Id).GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id);
+            if (platform != null) return "android:" + platform.Name.ToLowerInvariant();
             string kind, name;
             return ResourceIdManager.TryGetName(id, out kind, out name) && kind == "Id" ? name : "#" + id;
         }
@@ -82,6 +83,7 @@ namespace Device
                     sb.Append(" \"").Append(Escape(tv.Text)).Append('"');
                     if (!string.IsNullOrEmpty(tv.Hint)) sb.Append(" hint=\"").Append(Escape(tv.Hint)).Append('"');
                     if (!string.IsNullOrEmpty(tv.Error)) sb.Append(" error=\"").Append(Escape(tv.Error)).Append('"');
+                    if (v is Android.Widget.ICheckable c && c.Checked) sb.Append(" checked");
                 }
                 else
                 {
