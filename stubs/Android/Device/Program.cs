@@ -213,7 +213,7 @@ namespace Device
         {
             var which = idName == "button1" ? AlertDialog.ButtonPositive : idName == "button2" ? AlertDialog.ButtonNegative : idName == "button3" ? AlertDialog.ButtonNeutral : 0;
             if (which == 0) return false;
-            var alert = ActivityThread.Dialogs.Reverse().OfType<AlertDialog>().FirstOrDefault(d => d.IsShowing && d.ButtonText(which) != null);
+            var alert = ScreenPrinter.ShownDialogs().Reverse().OfType<AlertDialog>().FirstOrDefault(d => d.ButtonText(which) != null);
             if (alert == null) return false;
             alert.Click(which);
             return true;
@@ -225,7 +225,7 @@ namespace Device
             int id = ResourceIdManager.GetId("id", idName);
             if (id == 0) throw new ArgumentException("no Resource.Id." + idName);
             var top = ActivityThread.Top;
-            foreach (var d in ActivityThread.Dialogs.Reverse().Where(d => d.IsShowing))
+            foreach (var d in ScreenPrinter.ShownDialogs().Reverse())
             {
                 var v = d.FindViewById(id);
                 if (v != null) return v;
@@ -247,7 +247,23 @@ namespace Device
                 return;
             }
             if (row == null) throw new ArgumentException("row " + n + " is not shown");
-            row.PerformClick();
+            // A tap on the row lands on the row, or else on the first clickable view inside it.
+            (ClickTarget(row) ?? row).PerformClick();
+        }
+
+        private static View ClickTarget(View v)
+        {
+            if (v.Visibility != ViewStates.Visible) return null;
+            if (v.HasClickHandlers) return v;
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++)
+                {
+                    var t = ClickTarget(g.GetChildAt(i));
+                    if (t != null) return t;
+                }
+            }
+            return null;
         }
 
         private static void Start(string[] args)

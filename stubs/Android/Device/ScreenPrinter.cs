@@ -23,7 +23,7 @@ namespace Device
             }
             w.WriteLine("activity " + top.GetType().FullName + (string.IsNullOrEmpty(top.Title) ? "" : " \"" + top.Title + "\""));
             PrintView(w, top.Window.DecorView, 1);
-            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing))
+            foreach (var d in ShownDialogs())
             {
                 w.WriteLine("dialog " + d.GetType().FullName + (d.OwnerFragment != null ? " (" + d.OwnerFragment.GetType().FullName + ")" : "") + (d.Title != null ? " \"" + d.Title + "\"" : ""));
                 if (d is AlertDialog alert)
@@ -48,7 +48,7 @@ namespace Device
         {
             var top = ActivityThread.Top;
             if (top != null) Draw(top.Window.DecorView);
-            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing)) Draw(d.Window.DecorView);
+            foreach (var d in ShownDialogs()) Draw(d.Window.DecorView);
         }
 
         private static void Draw(View v)
@@ -59,6 +59,13 @@ namespace Device
             {
                 for (int i = 0; i < g.ChildCount; i++) Draw(g.GetChildAt(i));
             }
+        }
+
+        /// <summary>The dialogs shown over the top activity (a dialog of an activity below it is behind it).</summary>
+        public static System.Collections.Generic.IEnumerable<Dialog> ShownDialogs()
+        {
+            var top = ActivityThread.Top;
+            return ActivityThread.Dialogs.Where(d => d.IsShowing && (d.OwnerActivity == null || d.OwnerActivity == top));
         }
 
         public static string IdName(int id)
