@@ -54,6 +54,27 @@ namespace Tests.Standalone
             }
         }
 
+        [Fact]
+        public void Forgot_password_sends_the_reset_request_and_shows_the_answer()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server,
+                    "tap tvForgotPassword",
+                    "type etEmail walker@example.com",
+                    "tap btnResetPassword",
+                    "wait 4");
+
+                Assert.Contains("toast \"We sent you an email to reset your password.\"", output);
+                Assert.Single(server.Store.PasswordResets);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         static string[] Concat(string[] first, params string[] rest)
         {
             var all = new string[first.Length + rest.Length];
