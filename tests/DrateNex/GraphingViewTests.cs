@@ -12,32 +12,11 @@ namespace Tests.DrateNex
 {
     public class GraphingViewTests
     {
-        static readonly object gate = new object();
-        static bool fontsReady;
-
-        /// <summary>The app's fonts are raw resources the tree does not hold; blank stand-ins in a resource folder
-        /// of the test's own are enough for IfitTypeface to load.</summary>
-        static void Fonts()
-        {
-            lock (gate)
-            {
-                if (fontsReady) return;
-                var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dratenex-res-" + System.Diagnostics.Process.GetCurrentProcess().Id);
-                Directory.CreateDirectory(System.IO.Path.Combine(dir, "raw"));
-                foreach (var name in new[] { "proxima_regular", "proxima_bold", "proxima_extra_bold", "proxima_light_italic", "roboto_regular", "proxima_semibold", "proxima_black", "proxima_thin", "proxima_light", "georgia_regular", "martines" })
-                    File.WriteAllBytes(System.IO.Path.Combine(dir, "raw", name + ".ttf"), new byte[0]);
-                if (Resources.Directories.Count == 0) Resources.Directories.AddRange(Resources.SearchDirectories.ToList());
-                Resources.Directories.Add(dir);
-                IfitTypeface.Init(Application.Context);
-                fontsReady = true;
-            }
-        }
-
         [Fact]
         public void GraphPointsAndRowsComeFromTheWorkout()
         {
             Rig.Device();
-            Fonts();
+            Rig.Fonts();
             var activity = new Activity();
             var speed = new GraphItem(activity, new List<WorkoutValue> { new WorkoutValue(2.5, 0, "mps"), new WorkoutValue(3.5, 300, "mps"), new WorkoutValue(3.5, 600, "mps") });
             var incline = new GraphItem(activity, new List<WorkoutValue> { new WorkoutValue(0, 0, "incline"), new WorkoutValue(4, 300, "incline"), new WorkoutValue(1, 450, "incline"), new WorkoutValue(1, 600, "incline") });

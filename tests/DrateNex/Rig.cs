@@ -120,6 +120,27 @@ namespace Tests.DrateNex
             return result.Value;
         }
 
+        static readonly object gate = new object();
+        static bool fontsReady;
+
+        /// <summary>The app's fonts are raw resources the tree does not hold; blank stand-ins in a resource folder
+        /// of the test's own are enough for IfitTypeface to load.</summary>
+        public static void Fonts()
+        {
+            lock (gate)
+            {
+                if (fontsReady) return;
+                var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dratenex-res-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "raw"));
+                foreach (var name in new[] { "proxima_regular", "proxima_bold", "proxima_extra_bold", "proxima_light_italic", "roboto_regular", "proxima_semibold", "proxima_black", "proxima_thin", "proxima_light", "georgia_regular", "martines" })
+                    System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, "raw", name + ".ttf"), new byte[0]);
+                if (Android.Content.Res.Resources.Directories.Count == 0) Android.Content.Res.Resources.Directories.AddRange(Android.Content.Res.Resources.SearchDirectories);
+                Android.Content.Res.Resources.Directories.Add(dir);
+                IfitTypeface.Init(Android.App.Application.Context);
+                fontsReady = true;
+            }
+        }
+
         public static ConsoleBasicInfo Reading(ConsoleState state, double seconds = 0, double meters = 0, double kph = 0, double grade = 0, double calories = 0) =>
             new ConsoleBasicInfo { CurrentState = state, TimeSeconds = seconds, DistanceMeters = meters, Kph = kph, Grade = grade, Calories = calories };
 
