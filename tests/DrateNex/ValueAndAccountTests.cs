@@ -103,8 +103,9 @@ namespace Tests.DrateNex
             var log = server.Store.ActivityLogs.Last();
             Assert.Equal(logId, (string)log["_id"] ?? (string)log["id"]);
             Assert.False(string.IsNullOrEmpty((string)log["workout_id"]));
+            // The uploaded log's file is removed right after the ids are stored.
             var dir = Path.Combine(Application.Context.GetExternalFilesDir(null).AbsolutePath, "activityLogs");
-            Assert.Empty(Directory.GetFiles(dir, ActivityLogService.BaseFilename + "*"));
+            Rig.WaitFor(() => Directory.GetFiles(dir, ActivityLogService.BaseFilename + "*").Length == 0);
         }
 
         [Fact]
