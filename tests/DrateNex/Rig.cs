@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
-using Android.OS;
+using Android.Content.Res;
 using BleConnectionManager;
 using DrateNex;
 using Equipment;
@@ -14,11 +15,11 @@ namespace Tests.DrateNex
     {
         public readonly ConsoleInfo Info = new ConsoleInfo
         {
-            UniqueId = "console-1", ModelNumber = 1, PartNumber = 396511, SoftwareVersion = 80, MachineType = DranoVo.ConsoleType.Treadmill,
-            CanSetKph = true, CanSetIncline = true, MinKph = 0.8, MaxKph = 20, MinIncline = -3, MaxIncline = 15,
-            WarmUpTimeoutSeconds = 60, CoolDownTimeoutSeconds = 60, PauseTimeoutSeconds = 60,
+            UniqueId = "console-1", PartNumber = 396511, SoftwareVersion = 80, MachineType = DranoVo.ConsoleType.Treadmill, CanSetKph = true, CanSetIncline = true,
+            MinKph = 0.8, MaxKph = 20, MinIncline = -3, MaxIncline = 15, WarmUpTimeoutSeconds = 60, CoolDownTimeoutSeconds = 60, PauseTimeoutSeconds = 60,
         };
         public readonly ConcurrentQueue<string> Commands = new ConcurrentQueue<string>();
+        void Note(string command) => Commands.Enqueue(command);
 
         public void AddConsoleCallback(INewConsoleCallback callback) { }
         public void RemoveConsoleCallback(INewConsoleCallback callback) { }
@@ -28,23 +29,23 @@ namespace Tests.DrateNex
         public void GetBasicInfo() { }
         public ConsoleInfo GetConsoleInfo() => Info;
         public ConsoleBasicInfo GetLastInfo() => null;
-        public void SetPreWorkoutInfo(bool isMetric, double weightKgs, int targetValue, WorkoutGoalType targetType) => Commands.Enqueue("pre " + targetValue + (targetType == WorkoutGoalType.Seconds ? " seconds" : " meters"));
-        public void StartWarmUp(double startKph, double startIncline) => Commands.Enqueue("warmup " + startKph);
-        public void StartWorkout(double startKph, double startIncline) => Commands.Enqueue("workout " + startKph);
-        public void StartCoolDown(double startKph, double startIncline) => Commands.Enqueue("cooldown");
-        public void PauseWorkout() => Commands.Enqueue("pause");
-        public void ResumeWorkout() => Commands.Enqueue("resume");
-        public void StopWorkout() => Commands.Enqueue("stop");
-        public void CleanUpWorkout() => Commands.Enqueue("cleanup");
-        public void SetKph(double kph) => Commands.Enqueue("kph " + kph.ToString("0.##"));
-        public void SetIncline(double incline) => Commands.Enqueue("incline " + incline.ToString("0.##"));
-        public void SetResistance(double resistance) => Commands.Enqueue("resistance " + resistance);
+        public void SetPreWorkoutInfo(bool isMetric, double weightKgs, int targetValue, WorkoutGoalType targetType) => Note("pre " + targetValue + (targetType == WorkoutGoalType.Seconds ? " seconds" : " meters"));
+        public void StartWarmUp(double startKph, double startIncline) => Note("warmup " + startKph);
+        public void StartWorkout(double startKph, double startIncline) => Note("workout " + startKph);
+        public void StartCoolDown(double startKph, double startIncline) => Note("cooldown");
+        public void PauseWorkout() => Note("pause");
+        public void ResumeWorkout() => Note("resume");
+        public void StopWorkout() => Note("stop");
+        public void CleanUpWorkout() => Note("cleanup");
+        public void SetKph(double kph) => Note("kph " + kph.ToString("0.##"));
+        public void SetIncline(double incline) => Note("incline " + incline.ToString("0.##"));
+        public void SetResistance(double resistance) => Note("resistance " + resistance);
         public void SetStrapPulse(int bpm) { }
         public void SetValues(double? kph = null, double? incline = null, double? resistance = null, int? strapPulse = null, ConsoleState? mode = null)
         {
             if (kph.HasValue) SetKph(kph.Value);
             if (incline.HasValue) SetIncline(incline.Value);
-            if (mode.HasValue) Commands.Enqueue("mode " + mode.Value);
+            if (mode.HasValue) Note("mode " + mode.Value);
         }
         public void OnDeviceDisconnected() { }
     }
@@ -100,11 +101,13 @@ namespace Tests.DrateNex
 
     static class Rig
     {
-        /// <summary>A temporary app data folder, the replacement server for the web API, and a main looper that runs.</summary>
+        static readonly object gate = new object();
+        static bool fontsReady;
+
+        /// <summary>A temporary app data folder, a main looper that runs, and the outside hosts mapped to the web
+        /// API's server (the looper pump comes with a server of its own, so the web API's mapping goes last).</summary>
         public static void Device()
         {
-            // The main looper's pump comes with a server of its own; the outside hosts are then mapped
-            // back to the web API's server, which the other parts' tests sign in against.
             global::BleConnectionManager.Tests.BleRig.EnsureMainLooper();
             Tests.Xamarinvelrenia.Api.UseTestDataFolder();
             ReplacementServer.HostMap.Install(Tests.Xamarinvelrenia.Api.Server);
@@ -120,9 +123,6 @@ namespace Tests.DrateNex
             return result.Value;
         }
 
-        static readonly object gate = new object();
-        static bool fontsReady;
-
         /// <summary>The app's fonts are raw resources the tree does not hold; blank stand-ins in a resource folder
         /// of the test's own are enough for IfitTypeface to load.</summary>
         public static void Fonts()
@@ -130,12 +130,12 @@ namespace Tests.DrateNex
             lock (gate)
             {
                 if (fontsReady) return;
-                var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dratenex-res-" + System.Diagnostics.Process.GetCurrentProcess().Id);
-                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "raw"));
-                foreach (var name in new[] { "proxima_regular", "proxima_bold", "proxima_extra_bold", "proxima_light_italic", "roboto_regular", "proxima_semibold", "proxima_black", "proxima_thin", "proxima_light", "georgia_regular", "martines" })
-                    System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, "raw", name + ".ttf"), new byte[0]);
-                if (Android.Content.Res.Resources.Directories.Count == 0) Android.Content.Res.Resources.Directories.AddRange(Android.Content.Res.Resources.SearchDirectories);
-                Android.Content.Res.Resources.Directories.Add(dir);
+                var raw = Path.Combine(Path.GetTempPath(), "dratenex-res-" + System.Diagnostics.Process.GetCurrentProcess().Id, "raw");
+                Directory.CreateDirectory(raw);
+                foreach (var name in Enum.GetNames(typeof(IfitTypeface.Type)))
+                    File.WriteAllBytes(Path.Combine(raw, string.Join("_", System.Text.RegularExpressions.Regex.Split(name, "(?<=[a-z])(?=[A-Z])")).ToLowerInvariant() + ".ttf"), new byte[0]);
+                if (Resources.Directories.Count == 0) Resources.Directories.AddRange(Resources.SearchDirectories);
+                Resources.Directories.Add(Path.GetDirectoryName(raw));
                 IfitTypeface.Init(Android.App.Application.Context);
                 fontsReady = true;
             }
