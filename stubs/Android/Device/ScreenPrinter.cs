@@ -23,7 +23,7 @@ namespace Device
             }
             w.WriteLine("activity " + top.GetType().FullName + (string.IsNullOrEmpty(top.Title) ? "" : " \"" + top.Title + "\""));
             PrintView(w, top.Window.DecorView, 1);
-            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing))
+            foreach (var d in ShownDialogs())
             {
                 w.WriteLine("dialog " + d.GetType().FullName + (d.OwnerFragment != null ? " (" + d.OwnerFragment.GetType().FullName + ")" : "") + (d.Title != null ? " \"" + d.Title + "\"" : ""));
                 if (d is AlertDialog alert)
@@ -48,7 +48,7 @@ namespace Device
         {
             var top = ActivityThread.Top;
             if (top != null) Draw(top.Window.DecorView);
-            foreach (var d in ActivityThread.Dialogs.Where(d => d.IsShowing)) Draw(d.Window.DecorView);
+            foreach (var d in ShownDialogs()) Draw(d.Window.DecorView);
         }
 
         private static void Draw(View v)
@@ -61,10 +61,18 @@ namespace Device
             }
         }
 
+        /// <summary>The dialogs shown over the top activity (a dialog of an activity below it is behind it).</summary>
+        public static System.Collections.Generic.IEnumerable<Dialog> ShownDialogs()
+        {
+            var top = ActivityThread.Top;
+            return ActivityThread.Dialogs.Where(d => d.IsShowing && (d.OwnerActivity == null || d.OwnerActivity == top));
+        }
+
         public static string IdName(int id)
         {
             if (id == -1 || id == 0) return null;
-            if (id == Android.Resource.Id.Content) return "android:content";
+            var platform = typeof(Android.Resource.Id).GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id);
+            if (platform != null) return "android:" + platform.Name.ToLowerInvariant();
             string kind, name;
             return ResourceIdManager.TryGetName(id, out kind, out name) && kind == "Id" ? name : "#" + id;
         }
@@ -82,6 +90,7 @@ namespace Device
                     sb.Append(" \"").Append(Escape(tv.Text)).Append('"');
                     if (!string.IsNullOrEmpty(tv.Hint)) sb.Append(" hint=\"").Append(Escape(tv.Hint)).Append('"');
                     if (!string.IsNullOrEmpty(tv.Error)) sb.Append(" error=\"").Append(Escape(tv.Error)).Append('"');
+                    if (v is Android.Widget.ICheckable c && c.Checked) sb.Append(" checked");
                 }
                 else
                 {
