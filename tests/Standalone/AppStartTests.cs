@@ -30,5 +30,27 @@ namespace Tests.Standalone
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void Started_by_name_each_screen_shows_its_views()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server,
+                    "start FirstBleConnectionActivity", "screen",
+                    "start CreateMapActivity", "screen",
+                    "start FirmwareUpdateActivity", "screen");
+
+                Assert.Contains("scanning_view FirstBleScanningView", output);
+                Assert.Contains("map_save_btn IfitTextView \"Save\"", output);
+                Assert.Contains("text_connected_machine_value IfitTextView \"No console connected.\"", output);
+                Assert.DoesNotContain("Uncaught exception", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }
