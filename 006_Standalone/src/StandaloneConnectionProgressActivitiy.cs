@@ -60,7 +60,7 @@ namespace Standalone
                         // WorkoutModel cannot be unparceled from the nested intent.
                         startWorkoutIntent.SetExtrasClassLoader(Java.Lang.Class.FromType(typeof(WorkoutModel)).ClassLoader);
                         workoutModel = (WorkoutModel)startWorkoutIntent.GetParcelableExtra(ConsoleIntentHelper.EXTRA_CONFIG);
-                        workoutStartType = (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) == ConnectionProgressHelper.WaitType.StartWorkout ? WorkoutStartType.Connect: WorkoutStartType.Manual;
+                        workoutStartType = (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) == ConnectionProgressHelper.WaitType.StartWorkout ? WorkoutStartType.Start: WorkoutStartType.StartFromMachine;
                     }
                     else
                     {
@@ -69,14 +69,14 @@ namespace Standalone
                         workoutModel = new WorkoutModel(WorkoutConfigType.Quick, PrefHelper.IsMetric, true);
                         try {
                             workoutModel = JsonHelper.FromJson<WorkoutModel>(PrefHelper.WorkoutConfig);
-                            workoutStartType = WorkoutStartType.ResumeWorkout;
+                            workoutStartType = WorkoutStartType.Restore;
                             waitingView.SetText(Resource.String.js_waiting_resuming_workout);
                         } catch {
                             // A broken saved configuration is overwritten with the fallback, so
                             // the next restore starts from a parseable value and runs as a manual
                             // start.
                             PrefHelper.WorkoutConfig = JsonHelper.ToJson(workoutModel);
-                            workoutStartType = WorkoutStartType.Manual;    
+                            workoutStartType = WorkoutStartType.StartFromMachine;    
                         }
                         startWorkoutIntent = ConsoleIntentHelper.SaveDataAndGetWorkoutIntent(this, workoutModel);
                     }
