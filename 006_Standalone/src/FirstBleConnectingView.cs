@@ -15,9 +15,9 @@ namespace Standalone
 {
 	public class FirstBleConnectingView : LinearLayout
 	{
-		private FenrevioTextView Title{get;set;}
-		private FenrevioTextView SignalStrength{get;set;}
-		private FenrevioTextView PairKey{get;set;}
+		private IfitTextView Title{get;set;}
+		private IfitTextView SignalStrength{get;set;}
+		private IfitTextView PairKey{get;set;}
 
 		public FirstBleConnectingView(Context context) : 
 		base(context) {
@@ -38,9 +38,9 @@ namespace Standalone
 		{
 			LayoutInflater.From(context).Inflate(Resource.Layout.FirstBleConnect, this, true);
 
-			Title = this.FindViewById<FenrevioTextView>(Resource.Id.title);
-			SignalStrength = this.FindViewById<FenrevioTextView>(Resource.Id.signal_strength);
-			PairKey = this.FindViewById<FenrevioTextView>(Resource.Id.pairing_key);
+			Title = this.FindViewById<IfitTextView>(Resource.Id.title);
+			SignalStrength = this.FindViewById<IfitTextView>(Resource.Id.signal_strength);
+			PairKey = this.FindViewById<IfitTextView>(Resource.Id.pairing_key);
 		}
 
         /**
@@ -61,12 +61,12 @@ namespace Standalone
             // Any earlier connection is dropped first, so it is never reused. Only the wearable
             // and mock device types create a new connection here.
             BleModel.Instance.BleConnection = null;
-            if (device.DeviceType == BleDeviceType.eCmp25Wearable)
+            if (device.DeviceType == BleDeviceType.Wearable)
 			{
                 BleModel.Instance.BleConnection = new BleConnectionWearable(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}
-			else if(device.DeviceType == BleDeviceType.eMockWearable ||
-                device.DeviceType == BleDeviceType.eCmp25Mock)
+			else if(device.DeviceType == BleDeviceType.Mock_ConsoleMachine ||
+                device.DeviceType == BleDeviceType.Mock_TreadmillGps)
 			{
 				BleModel.Instance.BleConnection = new BleConnectionMockConsole(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}

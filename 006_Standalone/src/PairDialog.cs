@@ -4,8 +4,7 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Beetle.SDK.Helpers;
-using CombinedPlatformDLL;
+using DrateNex;
 using Java.Lang;
 using Debug = System.Diagnostics.Debug;
 using IfitTextView = DrateNex.IfitTextView;
@@ -203,6 +202,11 @@ namespace Standalone
         }
 
 		#region DeviceDiscoveryCallback
+		public void onDeviceDiscovered(BleConnectionManager.BleDevice device)
+		{
+			_adapter.AddDevice(new PairDeviceModel(device, false));
+		}
+
 		public void onScanEnded()
 		{
 			_busyWheel.Visibility = ViewStates.Gone;

@@ -18,6 +18,8 @@ namespace Android.Graphics
         public bool IsRecycled { get; private set; }
 
         public void Recycle() => IsRecycled = true;
+        public Config GetConfig() => BitmapConfig;
+        public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height, config);
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
 
@@ -96,6 +98,7 @@ namespace Android.Graphics
             Config(string name) { this.name = name; }
             readonly string name;
             public static readonly Config Argb8888 = new Config("ARGB_8888");
+            public static readonly Config Rgb565 = new Config("RGB_565");
             public override string ToString() => name;
         }
     }

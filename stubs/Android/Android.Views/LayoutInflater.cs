@@ -90,12 +90,8 @@ namespace Android.Views
                 var fragment = Activator.CreateInstance(type) as Android.App.Fragment;
                 if (fragment != null)
                 {
-                    // The fragment's view goes into the holder once the holder is in the activity's tree.
-                    holder.Post(() =>
-                    {
-                        var manager = FragmentManagerFor(activity, fragment);
-                        manager.AddFragment(fragment, holder.Id, (string)e.Attribute(AndroidNs + "tag"));
-                    });
+                    // Added at once, as the platform does, so FindFragmentById finds it right after SetContentView.
+                    FragmentManagerFor(activity, fragment).AddFragment(fragment, holder.Id, (string)e.Attribute(AndroidNs + "tag"), holder);
                 }
             }
             return holder;
@@ -240,7 +236,7 @@ namespace Android.Views
             public string GetAttributeValue(int index) => _attrs[index].Value;
 
             private XAttribute Find(string ns, string name) =>
-                _attrs.FirstOrDefault(a => a.Name.LocalName == name && (ns == null || a.Name.NamespaceName == ns || ns.StartsWith("http://schemas.android.com/apk/res") && a.Name.NamespaceName.StartsWith("http://schemas.android.com/apk/res")));
+                _attrs.FirstOrDefault(a => string.Equals(a.Name.LocalName, name, StringComparison.OrdinalIgnoreCase) && (ns == null || a.Name.NamespaceName == ns || ns.StartsWith("http://schemas.android.com/apk/res") && a.Name.NamespaceName.StartsWith("http://schemas.android.com/apk/res")));
 
             public string GetAttributeValue(string namespaceUri, string name) => Find(namespaceUri, name)?.Value;
 

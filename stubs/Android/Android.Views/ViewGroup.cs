@@ -19,6 +19,9 @@ namespace Android.Views
 
         IViewParent IViewParent.Parent => Parent;
 
+        private Android.OS.Binder _token;
+        internal Android.OS.IBinder Token => _token ?? (_token = new Android.OS.Binder());
+
         public virtual int ChildCount => _children.Count;
         public DescendantFocusability DescendantFocusability { get; set; }
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
@@ -114,6 +117,8 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
+            public int MarginStart { get; set; }
+            public int MarginEnd { get; set; }
 
             public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }

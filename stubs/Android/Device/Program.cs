@@ -2,6 +2,8 @@
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
 // input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
+// default "I_TL Treadmill"; "none" for no console).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 using System;
 using System.Collections.Generic;
@@ -63,6 +65,15 @@ namespace Device
                 ?? ActivityThread.SafeTypes(app).FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
             ResourceIdManager.UpdateIdValues();
 
+            var consoleName = System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE");
+            if (string.IsNullOrEmpty(consoleName)) consoleName = "I_TL Treadmill";
+            if (consoleName != "none")
+            {
+                var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
+                Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
+            }
+
             var hosts = HostMap.FromSettings();
             hosts.Register();
             foreach (var h in hosts.Map) Out.WriteLine("# host " + h.Key + " -> " + h.Value);
@@ -82,6 +93,8 @@ namespace Device
             input.Start();
             while (!_quit) Looper.MainLooper.RunPending(TimeSpan.FromMilliseconds(100));
             Out.Flush();
+            // The app's own threads (connection, requests) end with its process, as on the phone.
+            System.Environment.Exit(0);
             return 0;
         }
 
@@ -118,6 +131,7 @@ namespace Device
                     new Handler(Looper.MainLooper).Post(() =>
                     {
                         try { Run(command); }
+                        catch (ArgumentException e) { Out.WriteLine("! " + e.Message); }
                         catch (Exception e) { Out.WriteLine("! " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e)); }
                         finally { Out.WriteLine("ok"); Out.Flush(); done.Set(); }
                     });
@@ -135,10 +149,15 @@ namespace Device
             {
                 case "screen":
                     Settle(TimeSpan.FromSeconds(2));
+                    ScreenPrinter.DrawPass();
                     ScreenPrinter.Print(Out);
                     break;
                 case "tap":
-                    Find(Arg(parts, 1)).PerformClick();
+                    if (TapAlertButton(Arg(parts, 1))) { Settle(TimeSpan.FromSeconds(2)); break; }
+                    var tapped = Find(Arg(parts, 1));
+                    // A disabled view takes no touches.
+                    if (!tapped.Enabled || !tapped.IsShown) throw new ArgumentException(parts[1] + " is " + (tapped.Enabled ? "not shown" : "disabled"));
+                    tapped.PerformClick();
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 case "type":
@@ -189,13 +208,24 @@ namespace Device
             return i == 2 ? parts[2].Split(' ')[0] : parts[i];
         }
 
+        /// <summary>button1/button2/button3 (positive, negative, neutral) of the top alert dialog.</summary>
+        private static bool TapAlertButton(string idName)
+        {
+            var which = idName == "button1" ? AlertDialog.ButtonPositive : idName == "button2" ? AlertDialog.ButtonNegative : idName == "button3" ? AlertDialog.ButtonNeutral : 0;
+            if (which == 0) return false;
+            var alert = ScreenPrinter.ShownDialogs().Reverse().OfType<AlertDialog>().FirstOrDefault(d => d.ButtonText(which) != null);
+            if (alert == null) return false;
+            alert.Click(which);
+            return true;
+        }
+
         /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>
         private static View Find(string idName)
         {
             int id = ResourceIdManager.GetId("id", idName);
             if (id == 0) throw new ArgumentException("no Resource.Id." + idName);
             var top = ActivityThread.Top;
-            foreach (var d in ActivityThread.Dialogs.Reverse().Where(d => d.IsShowing))
+            foreach (var d in ScreenPrinter.ShownDialogs().Reverse())
             {
                 var v = d.FindViewById(id);
                 if (v != null) return v;
@@ -217,7 +247,23 @@ namespace Device
                 return;
             }
             if (row == null) throw new ArgumentException("row " + n + " is not shown");
-            row.PerformClick();
+            // A tap on the row lands on the row, or else on the first clickable view inside it.
+            (ClickTarget(row) ?? row).PerformClick();
+        }
+
+        private static View ClickTarget(View v)
+        {
+            if (v.Visibility != ViewStates.Visible) return null;
+            if (v.HasClickHandlers) return v;
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++)
+                {
+                    var t = ClickTarget(g.GetChildAt(i));
+                    if (t != null) return t;
+                }
+            }
+            return null;
         }
 
         private static void Start(string[] args)

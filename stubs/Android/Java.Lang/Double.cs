@@ -1,4 +1,5 @@
-// Stand-in for Java.Lang.Double (Mono.Android): java.lang.Double, here its static compare.
+// Stands in for Java.Lang.Double (Mono.Android): a boxed java double and its comparison (NaN above everything,
+// -0.0 below 0.0).
 using Android.Runtime;
 
 namespace Java.Lang
@@ -6,16 +7,23 @@ namespace Java.Lang
     [Register("java/lang/Double", DoNotGenerateAcw = true)]
     public sealed class Double : Object
     {
-        // Java's total order: -0.0 before 0.0, NaN after every other value and equal to itself.
-        public static int Compare(double double1, double double2)
+        readonly double value;
+
+        public Double(double value) { this.value = value; }
+
+        public double DoubleValue() => value;
+
+        public static int Compare(double d1, double d2)
         {
-            if (double1 < double2)
-                return -1;
-            if (double1 > double2)
-                return 1;
-            long a = double.IsNaN(double1) ? 0x7ff8000000000000L : System.BitConverter.DoubleToInt64Bits(double1);
-            long b = double.IsNaN(double2) ? 0x7ff8000000000000L : System.BitConverter.DoubleToInt64Bits(double2);
-            return a == b ? 0 : (a < b ? -1 : 1);
+            if (d1 < d2) return -1;
+            if (d1 > d2) return 1;
+            long b1 = System.BitConverter.DoubleToInt64Bits(double.IsNaN(d1) ? double.NaN : d1);
+            long b2 = System.BitConverter.DoubleToInt64Bits(double.IsNaN(d2) ? double.NaN : d2);
+            return b1 == b2 ? 0 : (b1 < b2 ? -1 : 1);
         }
+
+        public override bool Equals(object obj) => obj is Double other && Compare(other.value, value) == 0;
+        public override int GetHashCode() => value.GetHashCode();
+        public override string ToString() => value.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
     }
 }

@@ -1,6 +1,5 @@
-// Stand-in for Java.Lang.Integer (Mono.Android): java.lang.Integer, here its static parse.
+// Stands in for Java.Lang.Integer (Mono.Android): a boxed java int.
 using System;
-using System.Globalization;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -8,13 +7,24 @@ namespace Java.Lang
     [Register("java/lang/Integer", DoNotGenerateAcw = true)]
     public sealed class Integer : Object
     {
-        // Decimal digits with an optional leading sign, nothing else; anything else is a NumberFormatException.
-        public static int ParseInt(string @string)
+        readonly int value;
+
+        public Integer(int value) { this.value = value; }
+
+        public int IntValue() => value;
+
+        public static explicit operator int(Integer value) => value.value;
+
+        public static int ParseInt(string s)
         {
-            int value;
-            if (@string == null || !int.TryParse(@string, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out value))
-                throw new NumberFormatException("Invalid int: \"" + @string + "\"");
-            return value;
+            int i;
+            if (!int.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out i))
+                throw new NumberFormatException("Invalid int: \"" + s + "\"");
+            return i;
         }
+
+        public override bool Equals(object obj) => obj is Integer other && other.value == value;
+        public override int GetHashCode() => value;
+        public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 }
