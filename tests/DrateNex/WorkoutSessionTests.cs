@@ -71,6 +71,7 @@ namespace Tests.DrateNex
             Assert.Contains("kph 10.8", console.Commands);
             Assert.Contains("incline 15", console.Commands);
             Assert.DoesNotContain("incline 20", console.Commands);
+            service.RemoveClient(service.WorkoutServiceClient);
         }
     }
 }

@@ -103,13 +103,10 @@ namespace Android.App
         public class Query : Java.Lang.Object
         {
             DownloadStatus? _status;
-            long[] _ids;
 
             public Query SetFilterByStatus(DownloadStatus flags) { _status = flags; return this; }
-            public Query SetFilterById(params long[] ids) { _ids = ids; return this; }
 
-            internal bool Matches(long id, DownloadStatus status) =>
-                (_status == null || (_status.Value & status) != 0) && (_ids == null || _ids.Contains(id));
+            internal bool Matches(long id, DownloadStatus status) => _status == null || (_status.Value & status) != 0;
         }
     }
 }

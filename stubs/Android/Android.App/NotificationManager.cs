@@ -12,6 +12,5 @@ namespace Android.App
 
         public bool IsShown(int id) { lock (_shown) return _shown.Contains(id); }
         public void Cancel(int id) { lock (_shown) _shown.Remove(id); }
-        public void CancelAll() { lock (_shown) _shown.Clear(); }
     }
 }

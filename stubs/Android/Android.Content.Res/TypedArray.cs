@@ -29,7 +29,6 @@ namespace Android.Content.Res
         }
 
         public int Length() => _values.Length;
-        public int IndexCount => _values.Count(v => v != null);
         public bool HasValue(int index) => index >= 0 && index < _values.Length && _values[index] != null;
         public void Recycle() { }
 

@@ -10,13 +10,10 @@ namespace Android.Database
         readonly string[] _columns;
         readonly List<object[]> _rows;
 
-        public MatrixCursor(string[] columnNames) : this(columnNames, new List<object[]>()) { }
         internal MatrixCursor(string[] columnNames, List<object[]> rows) { _columns = columnNames; _rows = rows; }
 
         public int Count => _rows.Count;
         public int Position { get; private set; } = -1;
-
-        public void AddRow(object[] columnValues) { _rows.Add(columnValues); }
 
         public bool MoveToFirst() { Position = 0; return _rows.Count > 0; }
         public bool MoveToNext() { if (Position < _rows.Count) Position++; return Position < _rows.Count; }

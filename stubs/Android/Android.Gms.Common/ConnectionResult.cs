@@ -8,7 +8,6 @@ namespace Android.Gms.Common
     {
         public const int Success = 0;
         public const int ServiceMissing = 1;
-        public const int SignInRequired = 4;
 
         public ConnectionResult(int errorCode) : this(errorCode, null) { }
         public ConnectionResult(int errorCode, PendingIntent resolution)
@@ -20,6 +19,5 @@ namespace Android.Gms.Common
         public int ErrorCode { get; }
         public PendingIntent Resolution { get; }
         public bool HasResolution => Resolution != null;
-        public bool IsSuccess => ErrorCode == Success;
     }
 }

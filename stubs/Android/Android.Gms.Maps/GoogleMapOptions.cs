@@ -10,7 +10,6 @@ namespace Android.Gms.Maps
         public bool ZoomControlsEnabled { get; private set; } = true;
         public bool ZoomGesturesEnabled { get; private set; } = true;
 
-        public GoogleMapOptions InvokeMapType(int mapType) { MapType = mapType; return this; }
         public GoogleMapOptions InvokeRotateGesturesEnabled(bool enabled) { RotateGesturesEnabled = enabled; return this; }
         public GoogleMapOptions InvokeScrollGesturesEnabled(bool enabled) { ScrollGesturesEnabled = enabled; return this; }
         public GoogleMapOptions InvokeTiltGesturesEnabled(bool enabled) { TiltGesturesEnabled = enabled; return this; }

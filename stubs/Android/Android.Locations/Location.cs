@@ -13,20 +13,12 @@ namespace Android.Locations
         public string Provider { get; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public double Altitude { get; set; }
 
         public float BearingTo(Location dest)
         {
             var results = new float[2];
             DistanceBetween(Latitude, Longitude, dest.Latitude, dest.Longitude, results);
             return results[1];
-        }
-
-        public float DistanceTo(Location dest)
-        {
-            var results = new float[1];
-            DistanceBetween(Latitude, Longitude, dest.Latitude, dest.Longitude, results);
-            return results[0];
         }
 
         /// <summary>results[0] gets the distance in metres, results[1] (if there) the initial bearing in degrees.</summary>

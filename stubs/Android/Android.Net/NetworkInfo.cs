@@ -7,6 +7,5 @@ namespace Android.Net
 
         public bool IsConnected { get; }
         public bool IsConnectedOrConnecting => IsConnected;
-        public bool IsAvailable => IsConnected;
     }
 }

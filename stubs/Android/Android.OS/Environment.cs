@@ -4,8 +4,6 @@ namespace Android.OS
 {
     public static class Environment
     {
-        public const string MediaMounted = "mounted";
-
         public static Java.IO.File ExternalStorageDirectory
         {
             get
@@ -16,7 +14,5 @@ namespace Android.OS
                 return new Java.IO.File(dir);
             }
         }
-
-        public static string ExternalStorageState => MediaMounted;
     }
 }

@@ -36,14 +36,12 @@ namespace Android.OS
         public void WriteByte(sbyte value) => Write(value);
         public void WriteInt(int value) => Write(value);
         public void WriteLong(long value) => Write(value);
-        public void WriteFloat(float value) => Write(value);
         public void WriteDouble(double value) => Write(value);
         public void WriteString(string value) => Write(value);
 
         public sbyte ReadByte() => Read<sbyte>();
         public int ReadInt() => Read<int>();
         public long ReadLong() => Read<long>();
-        public float ReadFloat() => Read<float>();
         public double ReadDouble() => Read<double>();
         public string ReadString() => Read<string>();
 

@@ -31,7 +31,6 @@ namespace Android.Support.V4.App
         public bool IsResumed { get; internal set; }
         public bool IsVisible => IsAdded && View != null && View.Visibility == ViewStates.Visible;
         public bool RetainInstance { get; set; }
-        public virtual bool UserVisibleHint { get; set; } = true;
         public Resources Resources => ((Context)Activity ?? Android.App.Application.Context).Resources;
 
         public string GetString(int resId) => Activity.GetString(resId);

@@ -7,9 +7,6 @@ namespace Android.Support.V4.View
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
-
         internal event Action Changed;
 
         protected PagerAdapter() { }
@@ -22,7 +19,6 @@ namespace Android.Support.V4.View
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new NotSupportedException("InstantiateItem is not overridden");
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new NotSupportedException("DestroyItem is not overridden");
         public virtual void FinishUpdate(ViewGroup container) { }
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
 
         public void NotifyDataSetChanged() => Changed?.Invoke();
     }

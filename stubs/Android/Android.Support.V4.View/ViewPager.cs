@@ -12,8 +12,6 @@ namespace Android.Support.V4.View
     public class ViewPager : ViewGroup
     {
         public const int ScrollStateIdle = 0;
-        public const int ScrollStateDragging = 1;
-        public const int ScrollStateSettling = 2;
 
         public interface IOnPageChangeListener : IJavaObject
         {
@@ -49,8 +47,6 @@ namespace Android.Support.V4.View
             set => SetCurrentItem(value, false);
         }
 
-        public int OffscreenPageLimit { get; set; } = 1;
-
         public void SetCurrentItem(int item, bool smoothScroll)
         {
             if (_adapter == null || item < 0 || item >= _adapter.Count) return;
@@ -66,7 +62,6 @@ namespace Android.Support.V4.View
         }
 
         public void SetOnPageChangeListener(IOnPageChangeListener listener) { _listener = listener; }
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) { _listener = listener; }
 
         void Populate()
         {

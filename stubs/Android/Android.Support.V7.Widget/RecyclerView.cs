@@ -20,11 +20,9 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public LayoutManager GetLayoutManager() => _layoutManager;
         LayoutManager _layoutManager;
         public void SetLayoutManager(LayoutManager layout) { _layoutManager = layout; }
 
-        public Adapter GetAdapter() => _adapter;
         public void SetAdapter(Adapter adapter)
         {
             if (_adapter != null) _adapter.Owner = null;
@@ -34,12 +32,6 @@ namespace Android.Support.V7.Widget
         }
 
         public void AddItemDecoration(ItemDecoration decor) { _decorations.Add(decor); }
-
-        public int GetChildAdapterPosition(View child)
-        {
-            foreach (var holder in _holders) if (holder.ItemView == child) return holder.AdapterPosition;
-            return -1;
-        }
 
         internal void Rebuild()
         {
@@ -83,7 +75,6 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; }
             public int AdapterPosition { get; internal set; } = -1;
-            public int LayoutPosition => AdapterPosition;
         }
 
         public abstract class ItemDecoration : Java.Lang.Object
@@ -93,7 +84,6 @@ namespace Android.Support.V7.Widget
 
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) { outRect.Set(0, 0, 0, 0); }
             public virtual void OnDraw(Canvas c, RecyclerView parent, State state) { }
-            public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state) { }
         }
 
         public class State : Java.Lang.Object

@@ -8,13 +8,5 @@ namespace Android.Views
             var metrics = Android.Content.Res.Resources.System.DisplayMetrics;
             outSize.Set(metrics.WidthPixels, metrics.HeightPixels);
         }
-
-        public void GetMetrics(Android.Util.DisplayMetrics outMetrics)
-        {
-            var metrics = Android.Content.Res.Resources.System.DisplayMetrics;
-            outMetrics.WidthPixels = metrics.WidthPixels;
-            outMetrics.HeightPixels = metrics.HeightPixels;
-            outMetrics.Density = metrics.Density;
-        }
     }
 }

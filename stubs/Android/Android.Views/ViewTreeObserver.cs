@@ -55,7 +55,6 @@ namespace Android.Views
         public void RemoveOnPreDrawListener(IOnPreDrawListener listener) { _preDrawListeners.Remove(listener); }
 
         public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) { _layoutListeners.Remove(listener); }
-        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener) { _layoutListeners.Remove(listener); }
 
         void SchedulePass()
         {

@@ -8,8 +8,5 @@ namespace Android.Webkit
     {
         public WebViewClient() { }
         protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
-        public virtual void OnPageFinished(WebView view, string url) { }
     }
 }

@@ -15,17 +15,10 @@ namespace Android.Widget
         protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-
         public virtual bool Checked
         {
             get => _checked;
-            set
-            {
-                if (_checked == value) return;
-                _checked = value;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
-            }
+            set => _checked = value;
         }
 
         public virtual void Toggle() { Checked = !Checked; }
@@ -36,13 +29,6 @@ namespace Android.Widget
             Toggle();
             base.PerformClick();
             return true;
-        }
-
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-
-            public bool IsChecked { get; }
         }
     }
 }

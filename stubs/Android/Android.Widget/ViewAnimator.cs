@@ -26,15 +26,11 @@ namespace Android.Widget
             }
         }
 
-        public virtual View CurrentView => GetChildAt(_displayed);
         public Android.Views.Animations.Animation InAnimation { get; private set; }
         public Android.Views.Animations.Animation OutAnimation { get; private set; }
 
         public void SetInAnimation(Context context, int resourceID) { InAnimation = Android.Views.Animations.AnimationUtils.LoadAnimation(context, resourceID); }
         public void SetOutAnimation(Context context, int resourceID) { OutAnimation = Android.Views.Animations.AnimationUtils.LoadAnimation(context, resourceID); }
-
-        public virtual void ShowNext() { DisplayedChild = _displayed + 1; }
-        public virtual void ShowPrevious() { DisplayedChild = _displayed - 1; }
 
         void ShowOnly(int index)
         {

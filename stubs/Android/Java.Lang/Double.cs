@@ -11,8 +11,6 @@ namespace Java.Lang
 
         public Double(double value) { this.value = value; }
 
-        public double DoubleValue() => value;
-
         public static int Compare(double d1, double d2)
         {
             if (d1 < d2) return -1;

@@ -11,8 +11,6 @@ namespace Java.Lang
 
         public Integer(int value) { this.value = value; }
 
-        public int IntValue() => value;
-
         public static explicit operator int(Integer value) => value.value;
 
         public static int ParseInt(string s)

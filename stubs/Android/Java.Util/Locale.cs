@@ -6,7 +6,6 @@ namespace Java.Util
     public sealed class Locale : Java.Lang.Object
     {
         public static readonly Locale English = new Locale("en", "");
-        public static readonly Locale Us = new Locale("en", "US");
 
         public Locale(string language, string country)
         {

@@ -19,7 +19,6 @@ namespace Java.Util
 
         public void Schedule(TimerTask task, long delay) => Add(task, delay, 0);
         public void Schedule(TimerTask task, long delay, long period) => Add(task, delay, period);
-        public void ScheduleAtFixedRate(TimerTask task, long delay, long period) => Add(task, delay, period);
 
         void Add(TimerTask task, long delay, long period)
         {
