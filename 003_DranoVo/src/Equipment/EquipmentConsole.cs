@@ -230,7 +230,9 @@ namespace Equipment
             if (_isSetUp)
             {
                 Write(values);
-                Notify(cb => cb.OnWorkoutReady());
+                // Reported after this call returns, as a console's reply would be: the caller (a workout client
+                // still being made) is registered by then.
+                System.Threading.ThreadPool.QueueUserWorkItem(_ => Notify(cb => cb.OnWorkoutReady()));
             }
         }
 
