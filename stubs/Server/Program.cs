@@ -6,7 +6,7 @@ namespace ReplacementServer
 {
 	/// <summary>
 	/// mono ReplacementServer.exe [port] [seed.json] : starts the server, prints its base URL on one line and
-	/// serves until a line "quit" is read (or, with no input, until the process is ended).
+	/// serves, without the test-only endpoints, until a line "quit" is read (or, with no input, until the process is ended).
 	/// </summary>
 	public static class Program
 	{
@@ -18,7 +18,7 @@ namespace ReplacementServer
 				Console.Error.WriteLine("usage: ReplacementServer.exe [port] [seed.json]");
 				return 2;
 			}
-			var server = new Server(port, args.Length > 1 ? args[1] : null).Start();
+			var server = new Server(port, args.Length > 1 ? args[1] : null, testControls: false).Start();
 			Console.WriteLine(server.BaseUrl);
 			Console.Out.Flush();
 			string line;

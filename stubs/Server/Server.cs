@@ -28,7 +28,8 @@ namespace ReplacementServer
 
 		/// <param name="port">Port to listen on; 0 picks a free one; a negative value reads REPLACEMENT_SERVER_PORT.</param>
 		/// <param name="seedPath">seed.json to load; null looks for it as Store.Load does.</param>
-		public Server(int port = -1, string seedPath = null)
+		/// <param name="testControls">Serve the test-only endpoints (TestControl); only tests that start the server themselves ask for them.</param>
+		public Server(int port = -1, string seedPath = null, bool testControls = true)
 		{
 			if (port < 0)
 			{
@@ -41,7 +42,8 @@ namespace ReplacementServer
 			Add("google", new GoogleMapsApi(Store));
 			Add("firmware", new FirmwareSite(Store));
 			Add("payments", new CardTokenService());
-			Add("test", new TestControl(Store));
+			if (testControls)
+				Add("test", new TestControl(Store));
 		}
 
 		public Store Store { get; private set; }
