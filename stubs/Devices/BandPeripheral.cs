@@ -14,7 +14,6 @@ namespace SimulatedDevices
     public class BandPeripheral : FitProPeripheral
     {
         public const int HeaderSize = 44;
-        public const int DayRecordSize = 33;
 
         // File types as the band's index names them; each file sits in the slot of its type's number.
         public const int Version = 1, SystemSettings = 2, Time = 3, User = 4, Goal = 5, CurrentTotals = 6,

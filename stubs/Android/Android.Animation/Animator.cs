@@ -5,10 +5,7 @@ namespace Android.Animation
     public abstract class Animator : Java.Lang.Object
     {
         public long Duration { get; protected set; } = 300;
-        public bool IsRunning { get; protected set; }
 
         public abstract void Start();
-        public virtual void Cancel() { IsRunning = false; }
-        public virtual void End() { IsRunning = false; }
     }
 }

@@ -26,8 +26,6 @@ namespace Android.Animation
             internal Builder(AnimatorSet set) { _set = set; }
 
             public Builder With(Animator anim) { _set._animators.Add(anim); return this; }
-            public Builder Before(Animator anim) { _set._animators.Add(anim); return this; }
-            public Builder After(Animator anim) { _set._animators.Insert(0, anim); return this; }
         }
     }
 }

@@ -3,14 +3,9 @@ namespace Android.Database
 {
     public interface ICursor : Android.Runtime.IJavaObject
     {
-        int Count { get; }
-        int Position { get; }
         bool MoveToFirst();
-        bool MoveToNext();
         int GetColumnIndex(string columnName);
         int GetInt(int columnIndex);
-        long GetLong(int columnIndex);
         string GetString(int columnIndex);
-        void Close();
     }
 }

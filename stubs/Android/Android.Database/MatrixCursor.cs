@@ -12,11 +12,9 @@ namespace Android.Database
 
         internal MatrixCursor(string[] columnNames, List<object[]> rows) { _columns = columnNames; _rows = rows; }
 
-        public int Count => _rows.Count;
         public int Position { get; private set; } = -1;
 
         public bool MoveToFirst() { Position = 0; return _rows.Count > 0; }
-        public bool MoveToNext() { if (Position < _rows.Count) Position++; return Position < _rows.Count; }
         public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
 
         object Value(int column)
@@ -26,8 +24,6 @@ namespace Android.Database
         }
 
         public int GetInt(int columnIndex) => Convert.ToInt32(Value(columnIndex), CultureInfo.InvariantCulture);
-        public long GetLong(int columnIndex) => Convert.ToInt64(Value(columnIndex), CultureInfo.InvariantCulture);
         public string GetString(int columnIndex) => Convert.ToString(Value(columnIndex), CultureInfo.InvariantCulture);
-        public void Close() { }
     }
 }

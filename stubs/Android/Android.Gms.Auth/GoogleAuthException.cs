@@ -3,7 +3,6 @@ namespace Android.Gms.Auth
 {
     public class GoogleAuthException : Java.Lang.Exception
     {
-        public GoogleAuthException() { }
         public GoogleAuthException(string message) : base(message) { }
     }
 }

@@ -23,8 +23,6 @@ namespace Android.Media
             _path = s.StartsWith("file://", StringComparison.Ordinal) ? s.Substring("file://".Length) : s;
         }
 
-        public void SetDataSource(string path) { _path = path; }
-
         public void Prepare()
         {
             if (_path == null || !System.IO.File.Exists(_path)) throw new Java.IO.IOException("Prepare failed.: status=0x1");
@@ -38,8 +36,5 @@ namespace Android.Media
             IsPlaying = false;
             Completion?.Invoke(this, EventArgs.Empty);
         }
-
-        public void Stop() { IsPlaying = false; }
-        public void Release() { _prepared = false; IsPlaying = false; }
     }
 }

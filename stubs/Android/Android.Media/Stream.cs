@@ -3,11 +3,6 @@ namespace Android.Media
 {
     public enum Stream
     {
-        VoiceCall = 0,
-        System = 1,
-        Ring = 2,
         Music = 3,
-        Alarm = 4,
-        Notification = 5
     }
 }

@@ -10,15 +10,11 @@ namespace Java.IO
 
         public File(string pathname) { Path = pathname; }
         public File(string parent, string child) { Path = parent.TrimEnd('/') + "/" + child; }
-        public File(File parent, string child) : this(parent.Path, child) { }
 
         public string Path { get; }
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
         public string Name => System.IO.Path.GetFileName(Path.TrimEnd('/'));
         public string Parent => System.IO.Path.GetDirectoryName(Path.TrimEnd('/'));
-        public File ParentFile => Parent == null ? null : new File(Parent);
-        public bool IsDirectory => Directory.Exists(Path);
-        public bool IsFile => System.IO.File.Exists(Path);
 
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;

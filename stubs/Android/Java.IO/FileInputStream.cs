@@ -19,7 +19,6 @@ namespace Java.IO
             return total == 0 && buffer.Length > 0 ? -1 : total;
         }
 
-        public void Close() => stream.Dispose();
         protected override void Dispose(bool disposing) { if (disposing) stream.Dispose(); }
     }
 }

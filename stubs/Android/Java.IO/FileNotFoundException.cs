@@ -3,7 +3,6 @@ namespace Java.IO
 {
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
     }
 }

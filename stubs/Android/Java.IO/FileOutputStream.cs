@@ -13,7 +13,6 @@ namespace Java.IO
         }
 
         public void Write(byte[] buffer) => _stream.Write(buffer, 0, buffer.Length);
-        public void Flush() => _stream.Flush();
         public void Close() => _stream.Dispose();
     }
 }

@@ -3,7 +3,6 @@ namespace Java.IO
 {
     public class UnsupportedEncodingException : IOException
     {
-        public UnsupportedEncodingException() { }
         public UnsupportedEncodingException(string message) : base(message) { }
     }
 }

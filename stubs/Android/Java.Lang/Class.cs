@@ -10,7 +10,6 @@ namespace Java.Lang
         readonly Type type;
 
         Class(Type type) { this.type = type; }
-        internal Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public static Class FromType(Type type)
         {

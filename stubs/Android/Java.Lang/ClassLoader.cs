@@ -12,6 +12,5 @@ namespace Java.Lang
         public static ClassLoader SystemClassLoader { get; } = new SystemLoader();
 
         protected ClassLoader() { }
-        protected ClassLoader(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -4,6 +4,5 @@ namespace Java.Lang
     public class Error : Throwable
     {
         public Error() { }
-        public Error(string message) : base(message) { }
     }
 }

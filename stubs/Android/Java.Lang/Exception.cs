@@ -9,7 +9,6 @@ namespace Java.Lang
         public Exception() { }
         public Exception(string message) : base(message) { }
         public Exception(string message, Throwable cause) : base(message, cause) { }
-        public Exception(Throwable cause) : base(cause) { }
         public Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

@@ -8,7 +8,5 @@ namespace Java.Lang
     {
         public IllegalArgumentException() { }
         public IllegalArgumentException(string message) : base(message) { }
-        public IllegalArgumentException(string message, Throwable cause) : base(message, cause) { }
-        public IllegalArgumentException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

@@ -8,7 +8,5 @@ namespace Java.Lang
     {
         public IllegalStateException() { }
         public IllegalStateException(string message) : base(message) { }
-        public IllegalStateException(string message, Throwable cause) : base(message, cause) { }
-        public IllegalStateException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

@@ -7,7 +7,5 @@ namespace Java.Lang
     public class IllegalThreadStateException : IllegalArgumentException
     {
         public IllegalThreadStateException() { }
-        public IllegalThreadStateException(string message) : base(message) { }
-        public IllegalThreadStateException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

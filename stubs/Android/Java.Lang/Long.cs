@@ -10,7 +10,6 @@ namespace Java.Lang
         readonly long value;
 
         public Long(long value) { this.value = value; }
-        internal Long(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public override bool Equals(object obj) => obj is Long other && other.value == value;
         public override int GetHashCode() => value.GetHashCode();

@@ -6,8 +6,6 @@ namespace Java.Lang
 {
     public class NumberFormatException : IllegalArgumentException
     {
-        public NumberFormatException() { }
         public NumberFormatException(string message) : base(message) { }
-        public NumberFormatException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

@@ -16,7 +16,6 @@ namespace Java.Lang
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
-        public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) => null;
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
@@ -27,8 +26,6 @@ namespace Java.Lang
 
         // Boxing conversions, as Mono.Android has them.
         public static implicit operator Object(int value) => new Integer(value);
-        public static implicit operator Object(long value) => new Long(value);
-        public static implicit operator Object(double value) => new Double(value);
 
         protected virtual void Dispose(bool disposing) { }
     }

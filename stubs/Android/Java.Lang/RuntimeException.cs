@@ -8,7 +8,6 @@ namespace Java.Lang
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
-        public RuntimeException(string message, Throwable cause) : base(message, cause) { }
         public RuntimeException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

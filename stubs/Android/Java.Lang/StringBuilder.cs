@@ -14,10 +14,6 @@ namespace Java.Lang
         public StringBuilder Append(string s) { value.Append(s ?? "null"); return this; }
         public StringBuilder Append(char c) { value.Append(c); return this; }
         public StringBuilder Append(int i) { value.Append(i); return this; }
-        public StringBuilder Append(long l) { value.Append(l); return this; }
-        public StringBuilder Append(Object o) { value.Append(o == null ? "null" : o.ToString()); return this; }
-        public int Length() => value.Length;
         public override string ToString() => value.ToString();
-        internal StringBuilder(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

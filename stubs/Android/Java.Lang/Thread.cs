@@ -17,7 +17,6 @@ namespace Java.Lang
         System.Threading.Thread thread;
 
         public Thread(Action runHandler) { this.runHandler = runHandler; }
-        protected Thread(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public virtual void Run()
         {

@@ -8,9 +8,6 @@ namespace Java.Nio
 
         ByteBuffer(int capacity) { _capacity = capacity; }
 
-        public int Capacity() => _capacity;
-        public ByteOrder Order() => ByteOrder.BigEndian;
-
         public static ByteBuffer AllocateDirect(int capacity) => new ByteBuffer(capacity);
         public ByteBuffer Order(ByteOrder bo) => this;
         public FloatBuffer AsFloatBuffer() => new FloatBuffer(_capacity / 4);

@@ -10,9 +10,6 @@ namespace Java.Nio
 
         internal FloatBuffer(int capacity) { _data = new float[capacity]; }
 
-        public int Capacity() => _data.Length;
-        public int Position() => _position;
-
         public FloatBuffer Position(int newPosition)
         {
             if (newPosition < 0 || newPosition > _data.Length) throw new Java.Lang.IllegalArgumentException("Bad position " + newPosition + "/" + _data.Length);
@@ -27,7 +24,5 @@ namespace Java.Nio
             _position += src.Length;
             return this;
         }
-
-        public float Get(int index) => _data[index];
     }
 }

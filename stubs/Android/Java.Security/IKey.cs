@@ -3,7 +3,6 @@ namespace Java.Security
 {
     public interface IKey : Android.Runtime.IJavaObject
     {
-        string Algorithm { get; }
         byte[] GetEncoded();
     }
 }

@@ -22,8 +22,6 @@ namespace Java.Util.Regex
             return _match != null;
         }
 
-        public string Group() => Group(0);
-
         public string Group(int group)
         {
             if (_match == null || !_match.Success) throw new Java.Lang.IllegalStateException("No successful match so far");

@@ -16,8 +16,6 @@ namespace Java.Util
         public string Language { get; }
         public string Country { get; }
 
-        public static Locale Default => new Locale(CultureInfo.CurrentCulture.TwoLetterISOLanguageName, new RegionInfo(CultureInfo.CurrentCulture.Name == "" ? "US" : CultureInfo.CurrentCulture.Name).TwoLetterISORegionName);
-
         internal CultureInfo Culture => CultureInfo.GetCultureInfo(string.IsNullOrEmpty(Country) ? Language : Language + "-" + Country);
 
         public override string ToString() => string.IsNullOrEmpty(Country) ? Language : Language + "_" + Country;

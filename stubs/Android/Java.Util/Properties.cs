@@ -7,7 +7,5 @@ namespace Java.Util
     [Register("java/util/Properties", DoNotGenerateAcw = true)]
     public class Properties : Java.Lang.Object
     {
-        public Properties() { }
-        protected Properties(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

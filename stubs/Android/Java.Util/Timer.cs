@@ -15,10 +15,8 @@ namespace Java.Util
         Thread _thread;
 
         public Timer() { }
-        public Timer(bool isDaemon) { }
 
         public void Schedule(TimerTask task, long delay) => Add(task, delay, 0);
-        public void Schedule(TimerTask task, long delay, long period) => Add(task, delay, period);
 
         void Add(TimerTask task, long delay, long period)
         {

@@ -8,12 +8,5 @@ namespace Java.Util
         internal volatile bool Cancelled;
 
         public abstract void Run();
-
-        public virtual bool Cancel()
-        {
-            var was = !Cancelled;
-            Cancelled = true;
-            return was;
-        }
     }
 }

@@ -12,8 +12,6 @@ namespace Javax.Crypto
 
         private Mac(string algorithm) { _algorithm = algorithm; }
 
-        public string Algorithm => _algorithm;
-
         public static Mac GetInstance(string algorithm)
         {
             switch (algorithm.ToUpperInvariant())

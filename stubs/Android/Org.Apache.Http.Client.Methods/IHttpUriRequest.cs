@@ -6,6 +6,5 @@ namespace Org.Apache.Http.Client.Methods
         string Method { get; }
         System.Uri URI { get; }
         bool IsAborted { get; }
-        void Abort();
     }
 }

@@ -3,8 +3,5 @@ namespace Xamarin.Facebook.Model
 {
     public interface IGraphUser : Android.Runtime.IJavaObject
     {
-        string Id { get; }
-        string FirstName { get; }
-        string LastName { get; }
     }
 }

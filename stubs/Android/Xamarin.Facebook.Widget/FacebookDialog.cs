@@ -11,8 +11,6 @@ namespace Xamarin.Facebook.Widget
         public enum ShareDialogFeature
         {
             ShareDialog,
-            Photos,
-            Video
         }
 
         public interface ICallback : Android.Runtime.IJavaObject

@@ -3,7 +3,6 @@ namespace Xamarin.Facebook
 {
     public class FacebookException : Java.Lang.RuntimeException
     {
-        public FacebookException() { }
         public FacebookException(string message) : base(message) { }
     }
 }

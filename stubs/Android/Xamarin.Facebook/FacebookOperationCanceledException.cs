@@ -3,7 +3,6 @@ namespace Xamarin.Facebook
 {
     public class FacebookOperationCanceledException : FacebookException
     {
-        public FacebookOperationCanceledException() { }
         public FacebookOperationCanceledException(string message) : base(message) { }
     }
 }

@@ -24,7 +24,6 @@ namespace Xamarin.Facebook
 
         public interface IStatusCallback : Android.Runtime.IJavaObject
         {
-            void Call(Session session, SessionState state, Java.Lang.Exception exception);
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Xamarin.GoogleAnalyticsV3.Tracking
         static EasyTracker instance;
 
         EasyTracker() { }
-        protected EasyTracker(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static EasyTracker GetInstance(Context p0)
         {

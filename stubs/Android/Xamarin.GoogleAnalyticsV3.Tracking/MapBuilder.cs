@@ -12,7 +12,6 @@ namespace Xamarin.GoogleAnalyticsV3.Tracking
         readonly Dictionary<string, string> map = new Dictionary<string, string>();
 
         public MapBuilder() { }
-        protected MapBuilder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         MapBuilder Set(string p0, string p1)
         {

@@ -10,7 +10,6 @@ namespace Xamarin.GoogleAnalyticsV3.Tracking
     public class Tracker : Java.Lang.Object
     {
         internal Tracker() { }
-        protected Tracker(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         // The hit goes nowhere: there is no analytics backend.
         public virtual void Send(IDictionary<string, string> p0) { }
