@@ -31,7 +31,7 @@ namespace SimulatedConsole
             WarmupTimeout = 46, CoolDownTimeout = 71;
 
         // Workout modes
-        public const int ModeIdle = 1, ModeRunning = 2, ModePause = 3, ModeResume = 13;
+        public const int ModeIdle = 1, ModeRunning = 2, ModeResume = 13;
 
         /// <summary>Byte size of each field this console holds.</summary>
         private static readonly SortedDictionary<int, int> FieldSizes = new SortedDictionary<int, int>
@@ -89,22 +89,6 @@ namespace SimulatedConsole
         public double ResistanceLevel { get { return GetInt(Resistance) / 10000.0; } set { lock (gate) { SetInt(Resistance, (int)Math.Round(value * 10000)); Follow(); } } }
 
         public int Mode { get { return GetInt(WorkoutMode); } set { lock (gate) { SetInt(WorkoutMode, value); Follow(); } } }
-
-        public long ElapsedSeconds { get { return (uint)GetInt(RunningTime); } }
-
-        public long DistanceMeters { get { return (uint)GetInt(Distance); } }
-
-        public double CaloriesBurned { get { return (uint)GetInt(Calories) * 1024.0 / 100000000.0; } }
-
-        /// <summary>Raw bytes of a field, or null if the console has no such field.</summary>
-        public byte[] ReadField(int field)
-        {
-            lock (gate)
-            {
-                byte[] raw;
-                return fields.TryGetValue(field, out raw) ? (byte[])raw.Clone() : null;
-            }
-        }
 
         // ---- workout clock ----
 

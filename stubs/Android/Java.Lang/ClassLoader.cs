@@ -1,5 +1,4 @@
 // Stand-in for Java.Lang.ClassLoader (Mono.Android): java.lang.ClassLoader. There is one loader, for every class.
-using System;
 using Android.Runtime;
 
 namespace Java.Lang

@@ -1,7 +1,4 @@
 // Stand-in for Java.Lang.IllegalArgumentException (Mono.Android): java.lang.IllegalArgumentException.
-using System;
-using Android.Runtime;
-
 namespace Java.Lang
 {
     public class IllegalArgumentException : RuntimeException

@@ -1,7 +1,4 @@
 // Stand-in for Java.Lang.IllegalStateException (Mono.Android): java.lang.IllegalStateException.
-using System;
-using Android.Runtime;
-
 namespace Java.Lang
 {
     public class IllegalStateException : RuntimeException

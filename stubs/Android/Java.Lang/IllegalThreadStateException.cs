@@ -1,7 +1,4 @@
 // Stand-in for Java.Lang.IllegalThreadStateException (Mono.Android): thrown when a thread is started twice.
-using System;
-using Android.Runtime;
-
 namespace Java.Lang
 {
     public class IllegalThreadStateException : IllegalArgumentException

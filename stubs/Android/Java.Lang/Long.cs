@@ -1,5 +1,4 @@
 // Stand-in for Java.Lang.Long (Mono.Android): a boxed java long.
-using System;
 using Android.Runtime;
 
 namespace Java.Lang

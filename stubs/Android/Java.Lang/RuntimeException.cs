@@ -1,13 +1,9 @@
 // Stand-in for Java.Lang.RuntimeException (Mono.Android): java.lang.RuntimeException.
-using System;
-using Android.Runtime;
-
 namespace Java.Lang
 {
     public class RuntimeException : Exception
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
-        public RuntimeException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }

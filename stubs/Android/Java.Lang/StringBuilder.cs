@@ -1,5 +1,4 @@
 // Stand-in for Java.Lang.StringBuilder (Mono.Android): java.lang.StringBuilder, as a bound call returns it.
-using System;
 using Android.Runtime;
 
 namespace Java.Lang

@@ -8,7 +8,6 @@ namespace Java.Lang
     {
         public Throwable() { }
         public Throwable(string message) : base(message) { }
-        public Throwable(string message, Throwable cause) : base(message, cause) { }
         public Throwable(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
 
         public IntPtr Handle { get; private set; }

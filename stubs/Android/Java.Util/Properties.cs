@@ -1,5 +1,4 @@
 // Stand-in for Java.Util.Properties (Mono.Android): java.util.Properties.
-using System;
 using Android.Runtime;
 
 namespace Java.Util

@@ -1,6 +1,5 @@
 // Stand-in for Javax.Crypto.Mac (Mono.Android): a message authentication code (HmacSHA1, HmacSHA256, HmacMD5),
 // computed with .NET's HMAC classes.
-using System;
 using System.Security.Cryptography;
 
 namespace Javax.Crypto

@@ -1,5 +1,4 @@
 // Stand-in for Xamarin.GoogleAnalyticsV3.Tracking.EasyTracker (Google Analytics SDK v3 binding): the app's one tracker.
-using System;
 using Android.Content;
 using Android.Runtime;
 

@@ -1,6 +1,5 @@
 // Stand-in for Xamarin.GoogleAnalyticsV3.Tracking.MapBuilder (Google Analytics SDK v3 binding): builds the
 // parameter map of one hit, keyed by the hit parameter names of Fields and HitTypes.
-using System;
 using System.Collections.Generic;
 using Android.Runtime;
 

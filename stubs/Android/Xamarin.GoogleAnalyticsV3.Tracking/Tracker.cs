@@ -1,6 +1,5 @@
 // Stand-in for Xamarin.GoogleAnalyticsV3.Tracking.Tracker (Google Analytics SDK v3 binding): a hit tracker.
 // Analytics is an outside service: a hit is handed over and nothing is sent anywhere.
-using System;
 using System.Collections.Generic;
 using Android.Runtime;
 
