@@ -14,6 +14,12 @@ namespace Tests.Standalone
     {
         public static string Run(Server server, params string[] commands)
         {
+            return Run(server, null, commands);
+        }
+
+        /// <param name="settings">Device settings (DEVICE_CONSOLE, DEVICE_LINK_DELAY_MS ...) for this run.</param>
+        public static string Run(Server server, System.Collections.Generic.IDictionary<string, string> settings, params string[] commands)
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);
@@ -28,6 +34,7 @@ namespace Tests.Standalone
             info.EnvironmentVariables["DEVICE_HOSTS"] = string.Join(",", server.Hosts.Properties().Select(p => p.Name + "=127.0.0.1:" + server.Port));
             info.EnvironmentVariables["ANDROID_APP_DATA"] = data;
             info.EnvironmentVariables["HOME"] = data;
+            if (settings != null) foreach (var s in settings) info.EnvironmentVariables[s.Key] = s.Value;
             var output = new StringBuilder();
             try
             {

@@ -3,7 +3,8 @@
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
 // input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
-// default "I_TL Treadmill"; "none" for no console).
+// default "I_TL Treadmill"; "none" for no console), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
+// Bluetooth request, as a console farther away).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 using System;
 using System.Collections.Generic;
@@ -73,6 +74,9 @@ namespace Device
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
             }
+
+            int linkDelay;
+            if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LINK_DELAY_MS"), out linkDelay)) Android.Bluetooth.BluetoothGatt.LinkDelayMs = linkDelay;
 
             var hosts = HostMap.FromSettings();
             hosts.Register();
