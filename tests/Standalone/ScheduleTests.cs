@@ -1,4 +1,4 @@
-using System.Text.RegularExpressions;
+using System.Collections.Generic;
 using ReplacementServer;
 using Xunit;
 using static Tests.Standalone.FirstConnectionTests;
@@ -36,6 +36,26 @@ namespace Tests.Standalone
                 Assert.Contains("OnDeviceReadyToCommunicate - C0:FF:EE:00:00:01", output);
                 Assert.Contains("[Machine] Changing from READY to AutoStartWarmUp", output);
                 Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[2]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    
+        [Fact]
+        public void A_bike_gets_the_cycling_workout_of_the_day()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, new Dictionary<string, string> { { "DEVICE_CONSOLE", "I_EB Bike" }, { "DEVICE_CONSOLE_TYPE", "7" } },
+                    SignInPaid(server, "tap firstible_connect", "wait 8", "tap doneButton", "screen"));
+                var screens = Screens(output);
+
+                Assert.Single(screens);
+                Assert.True(Shows(screens[0], "work_of_the_day_container LinearLayout"), screens[0]);
+                Assert.Contains("tvTitle IfitTextView \"Butte climb\"", screens[0]);
             }
             finally
             {

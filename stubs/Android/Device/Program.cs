@@ -3,7 +3,8 @@
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
 // input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
-// default "I_TL Treadmill"; "none" for no console), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
+// default "I_TL Treadmill"; "none" for no console), DEVICE_CONSOLE_TYPE (its FitPro device type id, by default 4, a
+// treadmill; 7 is a bike), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
 // Bluetooth request, as a console farther away).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 using System;
@@ -70,7 +71,9 @@ namespace Device
             if (string.IsNullOrEmpty(consoleName)) consoleName = "I_TL Treadmill";
             if (consoleName != "none")
             {
-                var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                byte consoleType;
+                if (!byte.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_TYPE"), out consoleType)) consoleType = 0x04;
+                var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName, console: new SimulatedConsole.FitProConsole(consoleType));
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
             }
