@@ -355,10 +355,8 @@ namespace DranoVo
                     communicationIntegrityChecker.MissedDeadline();
                 }
 
-            }
-
-
-
+            // The sender is started under the same lock, so two adds at once (timer ticks run on
+            // pool threads) cannot both find it idle and start two senders on one link.
             if (commandSendTask == null)
             {
                 senderIsRunning = true;
@@ -377,6 +375,7 @@ namespace DranoVo
                         sendComplete();
                     });
                 }
+            }
             }
         }
         //can only be done syncronously

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Threading;
+using SimulatedConsole;
+using Xunit;
+
+namespace DranoVo.Tests
+{
+    public class CommandQueueTests
+    {
+        /// <summary>
+        /// Commands added at once from several threads (periodic ticks, a one-off read, a write) go
+        /// over the link one at a time: the link carries a single request and reply at once.
+        /// </summary>
+        [Fact]
+        public void CommandsAddedAtOnceAreSentOneAtATime()
+        {
+            var comm = new CountingComm(new FitProConsole());
+            var handler = new FifoCmdHandler(comm);
+            for (int round = 0; round < 20; round++)
+            {
+                var adders = new Thread[4];
+                var start = new ManualResetEventSlim(false);
+                for (int i = 0; i < adders.Length; i++)
+                {
+                    adders[i] = new Thread(() => { start.Wait(); handler.AddFitProCmd(new FitProCmd(new InfoCmd()), false); });
+                    adders[i].Start();
+                }
+                start.Set();
+                foreach (var adder in adders)
+                {
+                    adder.Join();
+                }
+                // A command added just as the sender stops waits for the next add.
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                while (handler.CommandList.Count > 0 && DateTime.UtcNow < deadline)
+                {
+                    Thread.Sleep(50);
+                    if (handler.CommandList.Count > 0)
+                    {
+                        handler.AddFitProCmd(new FitProCmd(new InfoCmd()), false);
+                    }
+                }
+                Thread.Sleep(20);
+            }
+            Assert.True(comm.Sent >= 80);
+            Assert.Equal(1, comm.MostAtOnce);
+        }
+
+        private sealed class CountingComm : IFitProComm
+        {
+            private readonly FitProConsole device;
+            private int inFlight;
+            public int Sent, MostAtOnce;
+
+            public CountingComm(FitProConsole device)
+            {
+                this.device = device;
+            }
+
+            public bool IsAsyncSupported() => false;
+
+            public MemoryStream SendAndReceiveMsg(MemoryStream buff)
+            {
+                int now = Interlocked.Increment(ref inFlight);
+                lock (this)
+                {
+                    MostAtOnce = Math.Max(MostAtOnce, now);
+                }
+                Thread.Sleep(2);
+                var reply = device.Handle(buff.ToArray());
+                Interlocked.Increment(ref Sent);
+                Interlocked.Decrement(ref inFlight);
+                return new MemoryStream(reply);
+            }
+
+            public void SendAndReceiveAsyncMsg(MemoryStream buff, Action<MemoryStream> callback) => callback(SendAndReceiveMsg(buff));
+
+            public string GetUniqueConsoleString() => "counting-console";
+        }
+    }
+}
