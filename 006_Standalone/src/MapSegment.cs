@@ -114,7 +114,9 @@ namespace Standalone
                         return;
                     }
                     this.Elevation = response.results [0].elevation;
-                    ElevationPoints = new List<Tuple<float, float>> ();
+                    // Filled aside and shown whole: another leg's answer may read every leg's
+                    // points on its own thread meanwhile.
+                    var elevationPoints = new List<Tuple<float, float>> ();
                     for (var i = 0; i < response.results.Count; ++i)
                     {
                         // Each entry pairs the distance from the previous point with the
@@ -126,8 +128,9 @@ namespace Standalone
                             // one result per point.
                             distFromPrev = (float)StandaloneMapHelper.CalculateMetersBetween(_polyPoints[i - 1], _polyPoints[i]);
                         }
-                        ElevationPoints.Add(new Tuple<float, float>(distFromPrev, (float)response.results[i].elevation));
+                        elevationPoints.Add(new Tuple<float, float>(distFromPrev, (float)response.results[i].elevation));
                     }
+                    ElevationPoints = elevationPoints;
 
                     _callbacks.UpdateElevationGraph();
                 });

@@ -25,6 +25,10 @@ namespace Android.Gms.Maps
             void OnMarkerDragStart(Marker marker);
         }
 
+        /// <summary>The view each map fragment shows its map in (read by the device to show and tap the map).</summary>
+        internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Android.Views.View, GoogleMap> Shown =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Android.Views.View, GoogleMap>();
+
         readonly List<Marker> _markers = new List<Marker>();
         readonly List<Polyline> _polylines = new List<Polyline>();
         int _nextId;

@@ -24,6 +24,8 @@ namespace Android.Gms.Maps
         {
             base.OnViewCreated(view, savedInstanceState);
             if (_map == null) _map = new GoogleMap(_options);
+            GoogleMap.Shown.Remove(view);
+            GoogleMap.Shown.Add(view, _map);
             var pending = new List<IOnMapReadyCallback>(_pending);
             _pending.Clear();
             foreach (var callback in pending) callback.OnMapReady(_map);

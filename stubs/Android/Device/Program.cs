@@ -1,7 +1,8 @@
 // The device: starts an app built against the Android stand-in and runs it like a phone would. It loads the app
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
-// input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// input: screen, tap ID, type ID TEXT, item ID N, map ID LAT LNG (a tap on the map shown in view ID), back,
+// start ACTIVITY [extra=value...], wait SECONDS, quit.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
 // default "I_TL Treadmill"; "none" for no console).
 //   mono Device.exe path/to/App.dll [--res DIR]...
@@ -177,6 +178,20 @@ namespace Device
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 }
+                case "map":
+                {
+                    var args = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (args.Length < 4) throw new ArgumentException("map ID LAT LNG");
+                    var map = FindMap(Find(args[1]));
+                    if (map == null) throw new ArgumentException(args[1] + " shows no map");
+                    var point = new Android.Gms.Maps.Model.LatLng(double.Parse(args[2], CultureInfo.InvariantCulture), double.Parse(args[3], CultureInfo.InvariantCulture));
+                    // A tap on a marker goes to the marker listener (the map's click listener hears nothing then).
+                    var marker = map.Markers.LastOrDefault(m => m.Visible && m.Position.Equals(point));
+                    if (marker != null && map.MarkerClickListener != null) map.MarkerClickListener.OnMarkerClick(marker);
+                    else map.MapClickListener?.OnMapClick(point);
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                }
                 case "back":
                     ActivityThread.Back();
                     Settle(TimeSpan.FromSeconds(2));
@@ -197,7 +212,7 @@ namespace Device
                     _quit = true;
                     break;
                 default:
-                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, map ID LAT LNG, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
                     break;
             }
         }
@@ -222,7 +237,9 @@ namespace Device
         /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>
         private static View Find(string idName)
         {
-            int id = ResourceIdManager.GetId("id", idName);
+            // A platform id is named as the screen shows it: android:NAME.
+            var platform = idName.StartsWith("android:") ? typeof(Android.Resource.Id).GetFields().FirstOrDefault(f => f.IsLiteral && f.Name.Equals(idName.Substring(8), StringComparison.OrdinalIgnoreCase)) : null;
+            int id = platform != null ? (int)platform.GetRawConstantValue() : ResourceIdManager.GetId("id", idName);
             if (id == 0) throw new ArgumentException("no Resource.Id." + idName);
             var top = ActivityThread.Top;
             foreach (var d in ScreenPrinter.ShownDialogs().Reverse())
@@ -233,6 +250,21 @@ namespace Device
             var found = top?.FindViewById(id);
             if (found == null) throw new ArgumentException(idName + " is not on the screen");
             return found;
+        }
+
+        /// <summary>The map shown in a view or in a view inside it.</summary>
+        private static Android.Gms.Maps.GoogleMap FindMap(View v)
+        {
+            if (Android.Gms.Maps.GoogleMap.Shown.TryGetValue(v, out var map)) return map;
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++)
+                {
+                    map = FindMap(g.GetChildAt(i));
+                    if (map != null) return map;
+                }
+            }
+            return null;
         }
 
         /// <summary>Taps row n of a list: through the list's own item-click call when it has one, else the row view.</summary>

@@ -103,11 +103,26 @@ namespace Device
                 if (v.IsFocused) sb.Append(" focused");
                 w.WriteLine(sb.ToString());
             }
+            if (Android.Gms.Maps.GoogleMap.Shown.TryGetValue(v, out var map)) PrintMap(w, map, depth + 1);
             if (v is ViewGroup g)
             {
                 for (int i = 0; i < g.ChildCount; i++) PrintView(w, g.GetChildAt(i), depth + 1);
             }
         }
+
+        /// <summary>A map fragment's map: its type, camera, markers and lines.</summary>
+        private static void PrintMap(TextWriter w, Android.Gms.Maps.GoogleMap map, int depth)
+        {
+            var pad = new string(' ', depth * 2 - 2);
+            var camera = map.CameraPosition;
+            w.WriteLine(pad + "map type=" + map.MapType + " camera=" + LatLng(camera.Target) + " zoom=" + camera.Zoom.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + " markers=" + map.Markers.Count + " polylines=" + map.Polylines.Count);
+            foreach (var m in map.Markers) w.WriteLine(pad + "  marker " + LatLng(m.Position) + (m.Visible ? "" : " gone") + (m.Draggable ? " draggable" : ""));
+            foreach (var l in map.Polylines) w.WriteLine(pad + "  polyline " + l.Points.Count + " points" + (l.Points.Count > 0 ? " " + LatLng(l.Points[0]) + " to " + LatLng(l.Points[l.Points.Count - 1]) : ""));
+        }
+
+        private static string LatLng(Android.Gms.Maps.Model.LatLng p) =>
+            p == null ? "none" : p.Latitude.ToString("0.#####", System.Globalization.CultureInfo.InvariantCulture) + "," + p.Longitude.ToString("0.#####", System.Globalization.CultureInfo.InvariantCulture);
 
         /// <summary>What other views show in words: an error, a checked state, a progress (read by name, as each view keeps it).</summary>
         private static string ExtraText(View v)
