@@ -52,7 +52,7 @@ namespace SimulatedConsole
         private Timer clock;
 
         public byte SoftwareVersion { get; private set; }
-        public byte MasterLibraryVersion { get; private set; }
+        public byte MasterLibraryVersion { get; set; }
 
         /// <param name="deviceType">Device type id reported for the main device, 0x04 is a treadmill.</param>
         public FitProConsole(byte deviceType = 0x04)

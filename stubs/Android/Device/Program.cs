@@ -1,11 +1,12 @@
 // The device: starts an app built against the Android stand-in and runs it like a phone would. It loads the app
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
-// input: screen, tap ID, type ID TEXT, item ID N, map ID LAT LNG (a tap on the map shown in view ID), back,
-// start ACTIVITY [extra=value...], wait SECONDS, quit.
+// input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
 // default "I_TL Treadmill"; "none" for no console).
 //   mono Device.exe path/to/App.dll [--res DIR]...
+// Also: map ID LAT LNG taps the map shown in view ID at that point (a marker there takes the tap). A platform id is
+// named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -73,6 +74,8 @@ namespace Device
                 var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
+                var firmware = System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_FIRMWARE");
+                if (!string.IsNullOrEmpty(firmware)) console.Console.MasterLibraryVersion = byte.Parse(firmware, CultureInfo.InvariantCulture);
             }
 
             var hosts = HostMap.FromSettings();
@@ -212,7 +215,7 @@ namespace Device
                     _quit = true;
                     break;
                 default:
-                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, map ID LAT LNG, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
                     break;
             }
         }
