@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using ReplacementServer;
+using Xunit;
+
+namespace Tests.Standalone
+{
+    /// <summary>Creating a map workout and the workout details screens, from a paid account's schedule.</summary>
+    public class MapWorkoutTests
+    {
+        static readonly string[] ToSchedule =
+        {
+            "type etUsername walker",
+            "type etPassword walk-2-work",
+            "wait 2",
+            "tap btnLogin",
+            "wait 5",
+            "tap firstible_connect",
+            "wait 8",
+            "tap dialog_no_btn",
+            "tap doneButton",
+        };
+
+        /// <summary>Runs the commands from the schedule of a paid account; the simulated console reports consoleFirmware
+        /// as its master library version (null: its own).</summary>
+        static string Run(Server server, string consoleFirmware, params string[] commands)
+        {
+            try
+            {
+                using (var web = new WebClient())
+                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
+                Environment.SetEnvironmentVariable("DEVICE_CONSOLE_FIRMWARE", consoleFirmware);
+                return DeviceSession.Run(server, ToSchedule.Concat(commands).ToArray());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DEVICE_CONSOLE_FIRMWARE", null);
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void A_route_drawn_on_the_map_is_saved_on_the_server_and_opens_its_details()
+        {
+            var server = new Server(0).Start();
+            string output = Run(server, null,
+                "tap create_workout_btn",
+                "tap doneButton",
+                "type android:edit Tempe Butte",
+                "tap android:icon",
+                "wait 2",
+                "tap map_snap",
+                "map mapFragment 33.428 -111.94",
+                "map mapFragment 33.43 -111.95",
+                "wait 3",
+                "screen",
+                "tap map_save_btn",
+                "type map_workout_title Butte walk",
+                "tap map_workout_save",
+                "wait 4",
+                "screen");
+
+            // The place search moved the camera to the geocoded place; the snapped leg came back in steps.
+            Assert.Contains("map type=1 camera=33.428,-111.94 zoom=15 markers=5 polylines=4", output);
+            Assert.Contains("polyline 9 points 33.42933,-111.94667 to 33.43,-111.95", output);
+            Assert.Contains("value_primary IfitTextView \"0.59 mi\"", output);
+            Assert.Contains("activity Standalone.WorkoutDetailsMapActivity", output);
+            Assert.Contains("title IfitTextView \"Butte walk\"", output);
+            var saved = server.Store.Workouts.Single(w => (string)w["title"] == "Butte walk");
+            Assert.Equal("run", (string)saved["type"]);
+            Assert.Equal(24, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
+            // The inclines come from the elevation answers: on flat ground they would all be 0.
+            Assert.Contains(saved["controls"], c => (string)c["type"] == "incline" && (double)c["value"] != 0);
+        }
+
+        [Fact]
+        public void A_console_below_the_minimum_firmware_gets_the_firmware_dialog_instead_of_the_workout()
+        {
+            string output = Run(new Server(0).Start(), "70",
+                "item workout_list 0",
+                "wait 2",
+                "screen",
+                "tap start_workout_button",
+                "wait 4",
+                "screen");
+
+            Assert.Contains("title IfitTextView \"Canal loop\"", output);
+            Assert.Contains("polyline 3 points 33.552,-112.11 to 33.558,-112.1", output);
+            Assert.Contains("title_tv TextView \"New firmware required\"", output);
+            Assert.DoesNotContain("# Start Standalone.ConnectionProgressActivity", output);
+        }
+
+        [Fact]
+        public void A_workout_without_a_route_shows_its_graph_and_starts_on_a_current_console()
+        {
+            string output = Run(new Server(0).Start(), null,
+                "item workout_list 1",
+                "wait 2",
+                "screen",
+                "tap start_workout_button",
+                "wait 4");
+
+            Assert.Contains("activity Standalone.WorkoutDetailsGraphActivity", output);
+            Assert.Contains("workout_graph GraphingView", output);
+            Assert.Contains("title IfitTextView \"Treadmill intervals\"", output);
+            Assert.Contains("# Start Standalone.ConnectionProgressActivity", output);
+        }
+    }
+}
