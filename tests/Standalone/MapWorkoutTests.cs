@@ -71,8 +71,42 @@ namespace Tests.Standalone
             var saved = server.Store.Workouts.Single(w => (string)w["title"] == "Butte walk");
             Assert.Equal("run", (string)saved["type"]);
             Assert.Equal(24, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
-            // The inclines come from the elevation answers: on flat ground they would all be 0.
+            // Every leg's elevation points reached the graph; the inclines come from the same answers (flat ground would give 0).
+            Assert.DoesNotContain("There was a problem getting elevation", output);
             Assert.Contains(saved["controls"], c => (string)c["type"] == "incline" && (double)c["value"] != 0);
+        }
+
+        [Fact]
+        public void The_map_refuses_a_single_point_route_a_leg_past_the_longest_route_and_an_unknown_place()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server,
+                    "start CreateMapActivity",
+                    "tap doneButton",
+                    "map mapFragment 33.428 -111.94",
+                    "tap map_save_btn",
+                    "map mapFragment 36.5 -111.94",
+                    "map mapFragment 33.44 -111.94",
+                    "tap map_ret",
+                    "type android:edit Nowhere at all",
+                    "tap android:icon",
+                    "wait 2",
+                    "screen");
+
+                Assert.Contains("toast \"A route needs at least two points.\"", output);
+                Assert.Contains("toast \"The route has reached its maximum distance.\"", output);
+                Assert.Contains("toast \"Location not found.\"", output);
+                // Start, the near point and the way back to the start; the far point was refused.
+                Assert.Contains("markers=4 polylines=3", output);
+                Assert.Contains("polyline 2 points 33.44,-111.94 to 33.428,-111.94", output);
+                Assert.DoesNotContain("marker 36.5,-111.94", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         [Fact]
