@@ -58,6 +58,7 @@ namespace Tests.Standalone
                 "screen",
                 "tap map_save_btn",
                 "type map_workout_title Butte walk",
+                "tap cycle_radio_btn",
                 "tap map_workout_save",
                 "wait 4",
                 "screen");
@@ -69,7 +70,7 @@ namespace Tests.Standalone
             Assert.Contains("activity Standalone.WorkoutDetailsMapActivity", output);
             Assert.Contains("title IfitTextView \"Butte walk\"", output);
             var saved = server.Store.Workouts.Single(w => (string)w["title"] == "Butte walk");
-            Assert.Equal("run", (string)saved["type"]);
+            Assert.Equal("cycle", (string)saved["type"]);
             Assert.Equal(24, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
             // Every leg's elevation points reached the graph; the inclines come from the same answers (flat ground would give 0).
             Assert.DoesNotContain("There was a problem getting elevation", output);
