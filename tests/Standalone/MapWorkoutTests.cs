@@ -53,7 +53,7 @@ namespace Tests.Standalone
                 "wait 2",
                 "tap map_snap",
                 "map mapFragment 33.428 -111.94",
-                "map mapFragment 33.43 -111.95",
+                "map mapFragment 33.44 -111.95",
                 "wait 3",
                 "screen",
                 "tap map_save_btn",
@@ -64,16 +64,17 @@ namespace Tests.Standalone
                 "screen");
 
             // The place search moved the camera to the geocoded place; the snapped leg came back in steps.
-            Assert.Contains("map type=1 camera=33.428,-111.94 zoom=15 markers=5 polylines=4", output);
-            Assert.Contains("polyline 9 points 33.42933,-111.94667 to 33.43,-111.95", output);
-            Assert.Contains("value_primary IfitTextView \"0.59 mi\"", output);
+            Assert.Contains("map type=1 camera=33.428,-111.94 zoom=15 markers=7 polylines=6", output);
+            Assert.Contains("polyline 9 points 33.4376,-111.948 to 33.44,-111.95", output);
+            Assert.Contains("value_primary IfitTextView \"1.01 mi\"", output);
+            // The elevation graph's scale, from the elevation answers along the snapped route.
+            Assert.Contains("drawn \"0\" \"-20\" \"-40\" \"-60\" \"-80\"", output);
             Assert.Contains("activity Standalone.WorkoutDetailsMapActivity", output);
             Assert.Contains("title IfitTextView \"Butte walk\"", output);
             var saved = server.Store.Workouts.Single(w => (string)w["title"] == "Butte walk");
             Assert.Equal("cycle", (string)saved["type"]);
-            Assert.Equal(24, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
-            // Every leg's elevation points reached the graph; the inclines come from the same answers (flat ground would give 0).
-            Assert.DoesNotContain("There was a problem getting elevation", output);
+            Assert.Equal(40, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
+            // The inclines come from the same answers (flat ground would give 0).
             Assert.Contains(saved["controls"], c => (string)c["type"] == "incline" && (double)c["value"] != 0);
         }
 

@@ -1,4 +1,5 @@
-// Stand-in for Android.Graphics.Canvas (Mono.Android): draws nothing; it keeps its size and its save/restore stack.
+// Stand-in for Android.Graphics.Canvas (Mono.Android): draws nothing; it keeps its size, its save/restore stack and the
+// text drawn on it.
 using System.Collections.Generic;
 
 namespace Android.Graphics
@@ -6,6 +7,7 @@ namespace Android.Graphics
     public class Canvas : Java.Lang.Object
     {
         readonly Stack<int> saves = new Stack<int>();
+        internal readonly List<string> Texts = new List<string>();
 
         public Canvas() { }
         public Canvas(Bitmap bitmap) { Width = bitmap.Width; Height = bitmap.Height; }
@@ -47,6 +49,6 @@ namespace Android.Graphics
         public void DrawOval(RectF oval, Paint paint) { }
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
-        public void DrawText(string text, float x, float y, Paint paint) { }
+        public void DrawText(string text, float x, float y, Paint paint) { Texts.Add(text); }
     }
 }

@@ -1,5 +1,5 @@
 // The device's screen, as text: the top activity's view tree and each open dialog's, one view a line
-// (id name, type, text, visibility, disabled).
+// (id name, type, text, visibility, disabled), the text a view drew itself and the maps shown.
 using System;
 using System.IO;
 using System.Linq;
@@ -51,10 +51,17 @@ namespace Device
             foreach (var d in ShownDialogs()) Draw(d.Window.DecorView);
         }
 
+        /// <summary>The text each view drew in the last draw pass.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Collections.Generic.List<string>> Drawn =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Collections.Generic.List<string>>();
+
         private static void Draw(View v)
         {
             if (v.Visibility != ViewStates.Visible) return;
-            try { v.Draw(new Android.Graphics.Canvas()); } catch (Exception) { }
+            var canvas = new Android.Graphics.Canvas();
+            try { v.Draw(canvas); } catch (Exception) { }
+            Drawn.Remove(v);
+            if (canvas.Texts.Count > 0) Drawn.Add(v, canvas.Texts);
             if (v is ViewGroup g)
             {
                 for (int i = 0; i < g.ChildCount; i++) Draw(g.GetChildAt(i));
@@ -103,6 +110,8 @@ namespace Device
                 if (v.IsFocused) sb.Append(" focused");
                 w.WriteLine(sb.ToString());
             }
+            if (v.IsShown && Drawn.TryGetValue(v, out var texts))
+                w.WriteLine(new string(' ', depth * 2) + "drawn " + string.Join(" ", texts.Select(t => "\"" + Escape(t) + "\"")));
             if (Android.Gms.Maps.GoogleMap.Shown.TryGetValue(v, out var map)) PrintMap(w, map, depth + 1);
             if (v is ViewGroup g)
             {
