@@ -51,6 +51,7 @@ namespace Equipment
         private ConsoleBasicInfo _lastInfo;
         private ConsoleState? _lastState;
         private bool _isSetUp;
+        private volatile bool _workoutReadyPending;
         private ManualResetEventSlim _startupRead;
 
         public FitProSys FitProSys { get; private set; }
@@ -212,7 +213,7 @@ namespace Equipment
 
         /// <summary>
         /// Writes those of the unit system, the user's weight and the goal (seconds or meters) that
-        /// the console takes, then tells the callbacks that the workout is ready.
+        /// the console takes; once the console has answered, the callbacks hear that the workout is ready.
         /// </summary>
         public void SetPreWorkoutInfo(bool isMetric, double weightKgs, int targetValue, WorkoutGoalType targetType)
         {
@@ -229,8 +230,17 @@ namespace Equipment
             }
             if (_isSetUp)
             {
-                Write(values);
-                Notify(cb => cb.OnWorkoutReady());
+                // The values written are read back behind the write; the reply tells the callbacks
+                // that the workout is ready, after the caller has returned.
+                _workoutReadyPending = Write(values);
+                if (_workoutReadyPending)
+                {
+                    FitProSys.ReadBitfield(Supported(values.Keys), this);
+                }
+                else
+                {
+                    Notify(cb => cb.OnWorkoutReady());
+                }
             }
         }
 
@@ -369,7 +379,8 @@ namespace Equipment
         }
 
         /// <summary>
-        /// The start-up read's reply; the data itself has already been stored by the system.
+        /// The reply to the start-up read or to the read-back behind the pre-workout values; the data
+        /// itself has already been stored by the system.
         /// </summary>
         public void OnCmdReceiveListener(DeviceId devId, CommandId cmdId, StatusId stsId, object obj)
         {
@@ -378,6 +389,11 @@ namespace Equipment
                 _log("Start-up read: " + stsId.Description);
             }
             _startupRead?.Set();
+            if (_workoutReadyPending)
+            {
+                _workoutReadyPending = false;
+                Notify(cb => cb.OnWorkoutReady());
+            }
         }
 
         private ConsoleInfo BuildConsoleInfo()
