@@ -1,5 +1,5 @@
 // Stand-in for Android.Views.ViewGroup: a view holding child views in order; a child added without layout
-// parameters gets the group's default ones.
+// parameters gets the group's default ones, one with parameters of another kind gets them in the group's kind.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -33,6 +33,8 @@ namespace Android.Views
             if (child == null) return;
             (child.Parent as ViewGroup)?.RemoveView(child);
             if (child.LayoutParameters == null) child.LayoutParameters = GenerateDefaultLayoutParams();
+            // Parameters of another kind become this group's kind, as the platform's generateLayoutParams does.
+            else { var kind = GenerateDefaultLayoutParams().GetType(); if (!kind.IsInstanceOfType(child.LayoutParameters)) child.LayoutParameters = (LayoutParams)Activator.CreateInstance(kind, child.LayoutParameters); }
             if (index < 0 || index > _children.Count) _children.Add(child); else _children.Insert(index, child);
             child.Parent = this;
         }
@@ -111,7 +113,7 @@ namespace Android.Views
         public class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public MarginLayoutParams(LayoutParams source) : base(source) { }
+            public MarginLayoutParams(LayoutParams source) : base(source) { if (source is MarginLayoutParams m) SetMargins(m.LeftMargin, m.TopMargin, m.RightMargin, m.BottomMargin); }
 
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }
