@@ -12,7 +12,10 @@ namespace Tests.Standalone
     /// standard input. Returns everything the device printed.</summary>
     static class DeviceSession
     {
-        public static string Run(Server server, params string[] commands)
+        public static string Run(Server server, params string[] commands) => Run(server, 60, commands);
+
+        /// <summary>As Run, for a session that takes longer than a minute (a workout of some length).</summary>
+        public static string Run(Server server, int timeoutSeconds, params string[] commands)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
@@ -39,7 +42,7 @@ namespace Tests.Standalone
                     process.BeginErrorReadLine();
                     foreach (var c in commands.Concat(new[] { "quit" })) process.StandardInput.WriteLine(c);
                     process.StandardInput.Close();
-                    if (!process.WaitForExit(60000))
+                    if (!process.WaitForExit(timeoutSeconds * 1000))
                     {
                         process.Kill();
                         throw new TimeoutException("the device did not quit:\n" + output);

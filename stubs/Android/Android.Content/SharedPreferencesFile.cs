@@ -69,9 +69,10 @@ namespace Android.Content
                     else if (p.Value is long l) root.Add(new XElement("long", new XAttribute("name", p.Key), new XAttribute("value", l)));
                     else if (p.Value is float f) root.Add(new XElement("float", new XAttribute("name", p.Key), new XAttribute("value", f.ToString("R", System.Globalization.CultureInfo.InvariantCulture))));
                 }
+                // Written under the same lock, so commits from two threads do not open the file at once.
+                Directory.CreateDirectory(Path.GetDirectoryName(_path));
+                new XDocument(root).Save(_path);
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(_path));
-            new XDocument(root).Save(_path);
         }
 
         private class Editor : Java.Lang.Object, ISharedPreferencesEditor

@@ -30,6 +30,11 @@ namespace Android.Runtime
             _updating = true;
             try
             {
+                // A library name the app does not declare gets an id of its own, as the Android build gives every library
+                // resource one in the app's table, so it cannot stand for an app resource of another name.
+                var used = new HashSet<int>(_appResource.GetNestedTypes().SelectMany(k => k.GetFields(BindingFlags.Public | BindingFlags.Static))
+                    .Where(f => f.FieldType == typeof(int)).Select(f => (int)f.GetValue(null)));
+                int next = 0x7f7f0000;
                 foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
                 {
                     if (asm == _appResource.Assembly || asm.IsDynamic) continue;
@@ -40,11 +45,17 @@ namespace Android.Runtime
                         foreach (var libKind in lib.GetNestedTypes())
                         {
                             var appKind = _appResource.GetNestedType(libKind.Name);
-                            if (appKind == null) continue;
                             foreach (var f in libKind.GetFields(BindingFlags.Public | BindingFlags.Static))
                             {
                                 if (f.IsLiteral || f.IsInitOnly) continue;
-                                var src = appKind.GetField(f.Name, BindingFlags.Public | BindingFlags.Static);
+                                var src = appKind?.GetField(f.Name, BindingFlags.Public | BindingFlags.Static);
+                                if (src == null && f.FieldType == typeof(int) && libKind.Name != "Styleable" && libKind.Name != "Attribute" && used.Contains((int)f.GetValue(null)))
+                                {
+                                    while (used.Contains(next)) next++;
+                                    f.SetValue(null, next);
+                                    used.Add(next);
+                                    continue;
+                                }
                                 if (src == null || src.FieldType != f.FieldType) continue;
                                 try { f.SetValue(null, src.GetValue(null)); } catch { }
                             }

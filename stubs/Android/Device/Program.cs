@@ -1,7 +1,9 @@
 // The device: starts an app built against the Android stand-in and runs it like a phone would. It loads the app
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
-// input: screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// input: screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// tap ID N taps the Nth (from 0) view with that id, for screens that repeat a view (two sliders). screen ends with
+// a line showing the simulated console's own state.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
 // default "I_TL Treadmill"; "none" for no console).
 //   mono Device.exe path/to/App.dll [--res DIR]...
@@ -26,6 +28,7 @@ namespace Device
     {
         private static volatile bool _quit;
         private static Application _app;
+        private static SimulatedDevices.ConsolePeripheral _console;
         private static TextWriter Out => Console.Out;
 
         public static int Main(string[] args)
@@ -69,7 +72,9 @@ namespace Device
             if (string.IsNullOrEmpty(consoleName)) consoleName = "I_TL Treadmill";
             if (consoleName != "none")
             {
-                var console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                var console = _console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                // The console near the phone keeps its workout clock running in real time (it counts only while RUNNING).
+                console.Console.StartClock();
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
             }
@@ -151,10 +156,16 @@ namespace Device
                     Settle(TimeSpan.FromSeconds(2));
                     ScreenPrinter.DrawPass();
                     ScreenPrinter.Print(Out);
+                    if (_console != null)
+                    {
+                        var c = _console.Console;
+                        Out.WriteLine(string.Format(CultureInfo.InvariantCulture, "console speed={0:0.0#} incline={1:0.0#} resistance={2:0.####} mode={3} seconds={4} meters={5}",
+                            c.Speed, c.Incline, c.ResistanceLevel, c.Mode, c.ElapsedSeconds, c.DistanceMeters));
+                    }
                     break;
                 case "tap":
                     if (TapAlertButton(Arg(parts, 1))) { Settle(TimeSpan.FromSeconds(2)); break; }
-                    var tapped = Find(Arg(parts, 1));
+                    var tapped = Find(Arg(parts, 1), parts.Length > 2 ? int.Parse(Arg(parts, 2), CultureInfo.InvariantCulture) : 0);
                     // A disabled view takes no touches.
                     if (!tapped.Enabled || !tapped.IsShown) throw new ArgumentException(parts[1] + " is " + (tapped.Enabled ? "not shown" : "disabled"));
                     tapped.PerformClick();
@@ -197,7 +208,7 @@ namespace Device
                     _quit = true;
                     break;
                 default:
-                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID, type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
                     break;
             }
         }
@@ -217,6 +228,26 @@ namespace Device
             if (alert == null) return false;
             alert.Click(which);
             return true;
+        }
+
+        /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity; index n counts the views
+        /// with that id on the screen, in the order the screen lists them.</summary>
+        private static View Find(string idName, int n)
+        {
+            if (n == 0) return Find(idName);
+            int id = ResourceIdManager.GetId("id", idName);
+            var all = ScreenPrinter.ShownDialogs().Reverse().Select(d => d.Window.DecorView).Concat(new[] { ActivityThread.Top?.Window.DecorView })
+                .Where(v => v != null).SelectMany(v => WithId(v, id)).ToList();
+            if (n >= all.Count) throw new ArgumentException(idName + " " + n + " is not on the screen");
+            return all[n];
+        }
+
+        private static IEnumerable<View> WithId(View v, int id)
+        {
+            if (v.Id == id) yield return v;
+            if (v is ViewGroup g)
+                for (int i = 0; i < g.ChildCount; i++)
+                    foreach (var f in WithId(g.GetChildAt(i), id)) yield return f;
         }
 
         /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>

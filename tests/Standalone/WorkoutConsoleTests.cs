@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Net;
+using ReplacementServer;
+using Xunit;
+
+namespace Tests.Standalone
+{
+    public class WorkoutConsoleTests
+    {
+        [Fact]
+        public void A_quick_start_runs_on_the_console_with_its_sliders_and_its_log_reaches_the_server()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                using (var web = new WebClient())
+                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
+
+                string output = DeviceSession.Run(server, 150,
+                    "type etUsername walker", "type etPassword walk-2-work", "wait 2", "tap btnLogin", "wait 5",
+                    "tap firstible_connect", "wait 8",
+                    "tap quick_start_btn", "wait 8",
+                    "tap skipButton", "wait 3",
+                    // Right slider (resistance on this console) up twice, left slider (incline) up three times.
+                    "tap ControlMovableSliderView_UpButton 0", "tap ControlMovableSliderView_UpButton 0",
+                    "tap ControlMovableSliderView_UpButton 1", "tap ControlMovableSliderView_UpButton 1", "tap ControlMovableSliderView_UpButton 1",
+                    "wait 30", "screen",
+                    "tap toolbar_quit_workout_button", "wait 2", "screen",
+                    "tap quitWorkoutButton", "wait 6", "screen");
+
+                string[] screens = output.Split(new[] { "\nactivity " }, System.StringSplitOptions.None);
+                string running = screens.First(s => s.StartsWith("Standalone.StandaloneConsoleActivity"));
+                // The console holds what the sliders set, and its readings come back to the screen's header.
+                Assert.Contains("console speed=1.62 incline=1.5 resistance=0.1208", running);
+                Assert.Contains("mode=2", running);
+                Assert.Contains("inclineValueTextView IfitTextView \"1.5 \"", running);
+                Assert.Contains("speedValueTextView IfitTextView \"3 \"", running);
+                // Quit pauses the console and asks; finishing stops it and opens the summary.
+                Assert.Contains("quitWorkoutButton IfitTextView", output);
+                Assert.Contains("mode=3", output);
+                Assert.Contains("activity DrateNex.WorkoutSummaryActivityLoggedIn", output);
+                Assert.DoesNotContain("Uncaught exception", output);
+                // The activity log of the workout reached the server.
+                var log = Assert.Single(server.Store.ActivityLogs);
+                Assert.True((double)log["duration"] >= 30, log.ToString());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}
