@@ -5,7 +5,8 @@
 // tap ID N taps the Nth (from 0) view with that id, for screens that repeat a view (two sliders). screen ends with
 // a line showing the simulated console's own state.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
-// default "I_TL Treadmill"; "none" for no console).
+// default "I_TL Treadmill"; "none" for no console), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
+// Bluetooth request, as a console farther away).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 using System;
 using System.Collections.Generic;
@@ -78,6 +79,9 @@ namespace Device
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
             }
+
+            int linkDelay;
+            if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LINK_DELAY_MS"), out linkDelay)) Android.Bluetooth.BluetoothGatt.LinkDelayMs = linkDelay;
 
             var hosts = HostMap.FromSettings();
             hosts.Register();
