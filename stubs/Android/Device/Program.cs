@@ -8,6 +8,8 @@
 // default "I_TL Treadmill"; "none" for no console), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
 // Bluetooth request, as a console farther away).
 //   mono Device.exe path/to/App.dll [--res DIR]...
+// Also: map ID LAT LNG taps the map shown in view ID at that point (a marker there takes the tap). A platform id is
+// named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -78,6 +80,8 @@ namespace Device
                 console.Console.StartClock();
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
+                var firmware = System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_FIRMWARE");
+                if (!string.IsNullOrEmpty(firmware)) console.Console.MasterLibraryVersion = byte.Parse(firmware, CultureInfo.InvariantCulture);
             }
 
             int linkDelay;
@@ -192,6 +196,20 @@ namespace Device
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 }
+                case "map":
+                {
+                    var args = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (args.Length < 4) throw new ArgumentException("map ID LAT LNG");
+                    var map = FindMap(Find(args[1]));
+                    if (map == null) throw new ArgumentException(args[1] + " shows no map");
+                    var point = new Android.Gms.Maps.Model.LatLng(double.Parse(args[2], CultureInfo.InvariantCulture), double.Parse(args[3], CultureInfo.InvariantCulture));
+                    // A tap on a marker goes to the marker listener (the map's click listener hears nothing then).
+                    var marker = map.Markers.LastOrDefault(m => m.Visible && m.Position.Equals(point));
+                    if (marker != null && map.MarkerClickListener != null) map.MarkerClickListener.OnMarkerClick(marker);
+                    else map.MapClickListener?.OnMapClick(point);
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
+                }
                 case "back":
                     ActivityThread.Back();
                     Settle(TimeSpan.FromSeconds(2));
@@ -257,7 +275,9 @@ namespace Device
         /// <summary>The view with Resource.Id.NAME in the top dialog, else in the top activity.</summary>
         private static View Find(string idName)
         {
-            int id = ResourceIdManager.GetId("id", idName);
+            // A platform id is named as the screen shows it: android:NAME.
+            var platform = idName.StartsWith("android:") ? typeof(Android.Resource.Id).GetFields().FirstOrDefault(f => f.IsLiteral && f.Name.Equals(idName.Substring(8), StringComparison.OrdinalIgnoreCase)) : null;
+            int id = platform != null ? (int)platform.GetRawConstantValue() : ResourceIdManager.GetId("id", idName);
             if (id == 0) throw new ArgumentException("no Resource.Id." + idName);
             var top = ActivityThread.Top;
             foreach (var d in ScreenPrinter.ShownDialogs().Reverse())
@@ -268,6 +288,21 @@ namespace Device
             var found = top?.FindViewById(id);
             if (found == null) throw new ArgumentException(idName + " is not on the screen");
             return found;
+        }
+
+        /// <summary>The map shown in a view or in a view inside it.</summary>
+        private static Android.Gms.Maps.GoogleMap FindMap(View v)
+        {
+            if (Android.Gms.Maps.GoogleMap.Shown.TryGetValue(v, out var map)) return map;
+            if (v is ViewGroup g)
+            {
+                for (int i = 0; i < g.ChildCount; i++)
+                {
+                    map = FindMap(g.GetChildAt(i));
+                    if (map != null) return map;
+                }
+            }
+            return null;
         }
 
         /// <summary>Taps row n of a list: through the list's own item-click call when it has one, else the row view.</summary>
