@@ -63,6 +63,7 @@ namespace Standalone
 			// The window background is cleared because the layout covers the whole screen.
 			Window.SetBackgroundDrawable(null);
 			SetupToolBar ();
+			IfitToolbar.SettingsBtn.Visibility = ViewStates.Visible;
 
 			_mapFragment = FragmentManager.FindFragmentById<MapFragment>(Resource.Id.wotd_map);
 			_mapFragment.GetMapAsync(this);

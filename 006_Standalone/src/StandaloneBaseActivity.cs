@@ -70,6 +70,14 @@ namespace Standalone
 		{
 		}
 
+		/// <summary>
+		/// The toolbar's settings button sends the library's settings intent, which the settings screen answers.
+		/// </summary>
+		public new void SettingsButtonClicked()
+		{
+			StartActivity(ConsoleIntentHelper.ClearDataAndGetIntentWifiStyle(this));
+		}
+
 		public new virtual void RefreshList()
 		{
 		}

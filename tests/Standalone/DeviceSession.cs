@@ -12,16 +12,15 @@ namespace Tests.Standalone
     /// standard input. Returns everything the device printed.</summary>
     static class DeviceSession
     {
-        public static string Run(Server server, params string[] commands) => Run(server, 60, commands);
+        public static string Run(Server server, params string[] commands) => Run(server, 60, null, commands);
 
         /// <summary>As Run, for a session that takes longer than a minute (a workout of some length).</summary>
-        public static string Run(Server server, int timeoutSeconds, params string[] commands)
-        {
-            return Run(server, null, commands);
-        }
+        public static string Run(Server server, int timeoutSeconds, params string[] commands) => Run(server, timeoutSeconds, null, commands);
 
         /// <param name="settings">Device settings (DEVICE_CONSOLE, DEVICE_LINK_DELAY_MS ...) for this run.</param>
-        public static string Run(Server server, System.Collections.Generic.IDictionary<string, string> settings, params string[] commands)
+        public static string Run(Server server, System.Collections.Generic.IDictionary<string, string> settings, params string[] commands) => Run(server, 60, settings, commands);
+
+        public static string Run(Server server, int timeoutSeconds, System.Collections.Generic.IDictionary<string, string> settings, params string[] commands)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string data = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));

@@ -167,8 +167,8 @@ namespace Device
                     if (_console != null)
                     {
                         var c = _console.Console;
-                        Out.WriteLine(string.Format(CultureInfo.InvariantCulture, "console speed={0:0.0#} incline={1:0.0#} resistance={2:0.####} mode={3} seconds={4} meters={5}",
-                            c.Speed, c.Incline, c.ResistanceLevel, c.Mode, c.ElapsedSeconds, c.DistanceMeters));
+                        Out.WriteLine(string.Format(CultureInfo.InvariantCulture, "console speed={0:0.0#} incline={1:0.0#} resistance={2:0.####} mode={3} seconds={4} meters={5} firmware={6} installed={7}",
+                            c.Speed, c.Incline, c.ResistanceLevel, c.Mode, c.ElapsedSeconds, c.DistanceMeters, c.MasterLibraryVersion, _console.InstalledImage?.Length ?? 0));
                     }
                     break;
                 case "tap":
