@@ -51,6 +51,9 @@ namespace SimulatedConsole
         private double secondsPart, metersPart, caloriesPart;
         private Timer clock;
 
+        /// <summary>Fields this console holds but does not offer (say a treadmill without resistance control).</summary>
+        public ISet<int> Withheld { get; } = new HashSet<int>();
+
         public byte SoftwareVersion { get; private set; }
         public byte MasterLibraryVersion { get; set; }
 
@@ -198,7 +201,7 @@ namespace SimulatedConsole
                             byte mask = 0;
                             for (int b = 0; b < 8; b++)
                             {
-                                if (FieldSizes.ContainsKey(s * 8 + b)) mask |= (byte)(1 << b);
+                                if (FieldSizes.ContainsKey(s * 8 + b) && !Withheld.Contains(s * 8 + b)) mask |= (byte)(1 << b);
                             }
                             w.Write(mask);
                         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using ReplacementServer;
@@ -43,6 +44,33 @@ namespace Tests.Standalone
                 // The activity log of the workout reached the server.
                 var log = Assert.Single(server.Store.ActivityLogs);
                 Assert.True((double)log["duration"] >= 30, log.ToString());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void On_a_treadmill_without_resistance_the_right_slider_sets_the_speed()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                using (var web = new WebClient())
+                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
+
+                string output = DeviceSession.Run(server, new Dictionary<string, string> { { "DEVICE_CONSOLE_WITHHELD", "2" } },
+                    "type etUsername walker", "type etPassword walk-2-work", "wait 2", "tap btnLogin", "wait 5",
+                    "tap firstible_connect", "wait 8",
+                    "tap quick_start_btn", "wait 8", "tap skipButton", "wait 3",
+                    "tap ControlMovableSliderView_UpButton 0", "tap ControlMovableSliderView_UpButton 0",
+                    "tap ControlMovableSliderView_UpButton 0", "tap ControlMovableSliderView_UpButton 0", "wait 3", "screen");
+
+                // Four half-mile steps up from the console's 1 mph: 3 mph, which the console holds as 4.82 kph.
+                Assert.Contains("ControlMovableSliderView_CurrentValueLabel IfitTextView \"Speed (MPH)\"", output);
+                Assert.Contains("console speed=4.82 ", output);
+                Assert.Contains("speedValueTextView IfitTextView \"3.0 \"", output);
             }
             finally
             {
