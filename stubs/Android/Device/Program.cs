@@ -5,7 +5,8 @@
 // tap ID N taps the Nth (from 0) view with that id, for screens that repeat a view (two sliders). screen ends with
 // a line showing the simulated console's own state.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
-// default "I_TL Treadmill"; "none" for no console), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
+// default "I_TL Treadmill"; "none" for no console), DEVICE_CONSOLE_TYPE (its FitPro device type id, by default 4, a
+// treadmill; 7 is a bike), DEVICE_LINK_DELAY_MS (how long the radio link takes for each
 // Bluetooth request, as a console farther away).
 //   mono Device.exe path/to/App.dll [--res DIR]...
 // Also: map ID LAT LNG taps the map shown in view ID at that point (a marker there takes the tap). A platform id is
@@ -76,7 +77,9 @@ namespace Device
             if (string.IsNullOrEmpty(consoleName)) consoleName = "I_TL Treadmill";
             if (consoleName != "none")
             {
-                var console = _console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName);
+                byte consoleType;
+                if (!byte.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_TYPE"), out consoleType)) consoleType = 0x04;
+                var console = _console = new SimulatedDevices.ConsolePeripheral("C0:FF:EE:00:00:01", consoleName, console: new SimulatedConsole.FitProConsole(consoleType));
                 // The console near the phone keeps its workout clock running in real time (it counts only while RUNNING).
                 console.Console.StartClock();
                 lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(console.Device);
