@@ -1,16 +1,12 @@
 namespace DrateNex
 {
 	/// <summary>
-	/// How a workout comes to start: from the app, from the machine, restored after a restart, or
-	/// only a connection.
+	/// How a workout comes to start: from the app, from the machine, or restored after a restart.
 	/// </summary>
 	public enum WorkoutStartType
 	{
 		Start,
 		StartFromMachine,
-		Restore,
-		ResumeWorkout,
-		Manual,
-		Connect
+		Restore
 	}
 }

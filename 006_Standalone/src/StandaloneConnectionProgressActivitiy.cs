@@ -48,8 +48,8 @@ namespace Standalone
                     Intent startWorkoutIntent;
                     WorkoutModel workoutModel;
                     WorkoutStartType workoutStartType;
-                    // OnlyConnection and StartWorkout carry a prebuilt workout intent;
-                    // RestoreWorkoutPause rebuilds one from the saved configuration instead.
+                    // StartWorkout and StartWorkoutFromMachine carry a prebuilt workout intent;
+                    // ReconnectMidWorkout rebuilds one from the saved configuration instead.
                     if ((ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) ==
                         ConnectionProgressHelper.WaitType.StartWorkout ||
                         (ConnectionProgressHelper.WaitType)Intent.Extras.GetInt(ConnectionProgressHelper.ExtraWaitType) ==
@@ -231,7 +231,7 @@ namespace Standalone
         }
 
         // A null intent means the workout was started from the machine, so one is built and the
-        // wait type becomes StartWorkout.
+        // wait type becomes StartWorkoutFromMachine.
         public static void StartWorkout(Intent startWorkoutIntent = null)
         {
             var waitType = ConnectionProgressHelper.WaitType.StartWorkout;
