@@ -40,6 +40,8 @@ namespace Tests.Standalone
                 Assert.Contains("quitWorkoutButton IfitTextView", output);
                 Assert.Contains("mode=3", output);
                 Assert.Contains("activity DrateNex.WorkoutSummaryActivityLoggedIn", output);
+                string summary = output.Substring(output.LastIndexOf("activity DrateNex.WorkoutSummaryActivityLoggedIn"));
+                Assert.Contains("mode=1 ", summary);
                 Assert.DoesNotContain("Uncaught exception", output);
                 // The activity log of the workout reached the server.
                 var log = Assert.Single(server.Store.ActivityLogs);
