@@ -42,6 +42,8 @@ namespace Tests.Standalone
                 Assert.Contains("activity DrateNex.WorkoutSummaryActivityLoggedIn", output);
                 string summary = output.Substring(output.LastIndexOf("activity DrateNex.WorkoutSummaryActivityLoggedIn"));
                 Assert.Contains("mode=1 ", summary);
+                // The summary shows the workout's own time (over the half minute run).
+                Assert.Matches("android:text1 IfitTextView \"0:[3-5][0-9]\"", summary);
                 Assert.DoesNotContain("Uncaught exception", output);
                 // The activity log of the workout reached the server.
                 var log = Assert.Single(server.Store.ActivityLogs);
