@@ -91,6 +91,10 @@ namespace SimulatedConsole
         /// <summary>Resistance as a fraction of the full range, kept in 1/10000.</summary>
         public double ResistanceLevel { get { return GetInt(Resistance) / 10000.0; } set { lock (gate) { SetInt(Resistance, (int)Math.Round(value * 10000)); Follow(); } } }
 
+        public long ElapsedSeconds { get { return (uint)GetInt(RunningTime); } }
+
+        public long DistanceMeters { get { return (uint)GetInt(Distance); } }
+
         public int Mode { get { return GetInt(WorkoutMode); } set { lock (gate) { SetInt(WorkoutMode, value); Follow(); } } }
 
         // ---- workout clock ----
