@@ -118,7 +118,7 @@ namespace SimulatedConsole
             }
         }
 
-        /// <summary>Runs the workout clock in real time, one step a second, until StopClock.</summary>
+        /// <summary>Runs the workout clock in real time, one step a second.</summary>
         public void StartClock()
         {
             lock (gate)
@@ -126,18 +126,6 @@ namespace SimulatedConsole
                 if (clock == null)
                 {
                     clock = new Timer(_ => Advance(1.0), null, 1000, 1000);
-                }
-            }
-        }
-
-        public void StopClock()
-        {
-            lock (gate)
-            {
-                if (clock != null)
-                {
-                    clock.Dispose();
-                    clock = null;
                 }
             }
         }
