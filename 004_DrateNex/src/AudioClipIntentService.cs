@@ -16,6 +16,7 @@ namespace DrateNex
 	/// An <see cref="IntentService" /> subclass for handling asynchronous task requests in
 	/// a service on a separate handler thread.
 	/// </summary>
+	[Service]
 	public class AudioClipIntentService : IntentService
 	{
 

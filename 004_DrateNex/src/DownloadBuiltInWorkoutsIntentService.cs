@@ -16,6 +16,7 @@ namespace DrateNex
     /// IntentService that runs each download request on one worker thread; progress, item names and
     /// success or failure are reported only through broadcasts with the ACTION_ constants below.
     /// </summary>
+    [Service]
     public class DownloadBuiltInWorkoutsIntentService : IntentService, IMachineInfoClient, IClient
     {
         public const string ACTION_DOWNLOAD = "com.ifit.admin.service.action.DOWNLOAD";
