@@ -344,10 +344,12 @@ namespace Device
 
         private static void Start(string[] args)
         {
-            if (args.Length == 0) throw new ArgumentException("start ACTIVITY [extra=value...]");
+            if (args.Length == 0) throw new ArgumentException("start ACTIVITY|SERVICE [action=ACTION] [extra=value...]");
             var name = args[0];
+            // As a phone's merged manifest: the app's activities, and the registered activities and services of its libraries.
             var type = ActivityThread.SafeTypes(ActivityThread.AppAssembly)
                 .Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract)
+                .Concat(AppDomain.CurrentDomain.GetAssemblies().SelectMany(ActivityThread.SafeTypes).Where(t => t.IsDefined(typeof(ActivityAttribute), false) || t.IsDefined(typeof(ServiceAttribute), false)))
                 .FirstOrDefault(t => t.FullName == name || t.Name == name);
             var intent = type != null ? new Intent(_app, type) : new Intent(name);
             foreach (var extra in args.Skip(1))
@@ -356,13 +358,15 @@ namespace Device
                 if (eq <= 0) continue;
                 var key = extra.Substring(0, eq);
                 var value = extra.Substring(eq + 1);
+                if (key == "action") { intent.SetAction(value); continue; }
                 int i; double d; bool b;
                 if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) intent.PutExtra(key, i);
                 else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) intent.PutExtra(key, d);
                 else if (bool.TryParse(value, out b)) intent.PutExtra(key, b);
                 else intent.PutExtra(key, value);
             }
-            (ActivityThread.Top ?? (Context)_app).StartActivity(intent);
+            if (type != null && typeof(Service).IsAssignableFrom(type)) _app.StartService(intent);
+            else (ActivityThread.Top ?? (Context)_app).StartActivity(intent);
         }
     }
 }
