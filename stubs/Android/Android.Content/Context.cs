@@ -166,12 +166,14 @@ namespace Android.Content
             lock (_receivers) _receivers.RemoveAll(p => p.Key == receiver);
         }
 
-        /// <summary>Delivers the intent, on the main looper, to every registered receiver whose filter matches its action.</summary>
+        /// <summary>Delivers the intent, on the main looper, to every registered receiver whose filter matches its action, and
+        /// reports it to the device.</summary>
         public virtual void SendBroadcast(Intent intent)
         {
             List<KeyValuePair<BroadcastReceiver, IntentFilter>> matches;
             lock (_receivers) matches = _receivers.FindAll(p => p.Value != null && p.Value.HasAction(intent.Action));
             var context = ApplicationContext ?? this;
+            Android.App.ActivityThread.Log("Broadcast " + intent.Action + " to " + matches.Count + " receivers");
             foreach (var m in matches)
             {
                 var receiver = m.Key;

@@ -1,5 +1,5 @@
 // Stands in for Android.Media.MediaPlayer (Mono.Android): plays a sound file. This device has no speaker: Prepare
-// checks that the file is there, Start marks it playing, and it completes at once.
+// checks that the file is there, Start marks it playing, reports the file to the device, and it completes at once.
 using System;
 using Android.Content;
 
@@ -33,6 +33,7 @@ namespace Android.Media
         {
             if (!_prepared) throw new Java.Lang.IllegalStateException();
             IsPlaying = true;
+            Android.App.ActivityThread.Log("Play " + _path);
             IsPlaying = false;
             Completion?.Invoke(this, EventArgs.Empty);
         }

@@ -1,5 +1,6 @@
 // Stands in for Android.Webkit.WebView (Mono.Android): a view showing a web page. No page is rendered and no script
-// runs here; it keeps what it was asked to load (URL or data), its settings, client and script interfaces.
+// runs here; it keeps what it was asked to load (URL or data, a URL also reported to the device), its settings, client
+// and script interfaces.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -34,6 +35,7 @@ namespace Android.Webkit
             if (url != null && url.StartsWith("javascript:", StringComparison.Ordinal)) return;
             Url = url;
             Data = null;
+            Android.App.ActivityThread.Log("Load " + url);
         }
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
