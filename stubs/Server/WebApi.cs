@@ -47,6 +47,11 @@ namespace ReplacementServer
 				ex.WriteBytes(200, "image/png", TinyPng.Make(4, 4, s[2]));
 				return true;
 			}
+			if (s.Length == 2 && s[0] == "media")
+			{
+				lock (_store) Media(ex, "/media/" + s[1]);
+				return true;
+			}
 			if (s.Length < 2 || s[0] != "v1")
 				return false;
 			lock (_store)
@@ -800,6 +805,23 @@ namespace ReplacementServer
 			var ids = (ex.Query["ids"] ?? "").Split(',').Select(i => i.Trim()).Where(i => i.Length > 0).ToList();
 			var clips = ids.Select(i => _store.Array("audio_clips").FirstOrDefault(c => (string)c["id"] == i)).Where(c => c != null);
 			ex.Json200(new JArray(clips.Select(c => Linked(ex, c))));
+		}
+
+		/// <summary>An audio clip's file: silent MPEG audio frames (128 kbit/s, 44.1 kHz, mono; 417 bytes each),
+		/// as many as its format's file size holds, at least one.</summary>
+		void Media(Exchange ex, string path)
+		{
+			var clip = _store.Array("audio_clips").FirstOrDefault(c => c.SelectTokens("..url").Any(u => (string)u == path));
+			if (clip == null || ex.Method != "GET")
+			{
+				ex.Empty(404);
+				return;
+			}
+			var size = (int?)clip.SelectToken("formats[0].file_size") ?? 0;
+			var data = new byte[Math.Max(1, size / 417) * 417];
+			for (int i = 0; i < data.Length; i += 417)
+				Array.Copy(new byte[] { 0xFF, 0xFB, 0x90, 0xC0 }, 0, data, i, 4);
+			ex.WriteBytes(200, (string)clip["mime_type"], data);
 		}
 
 		void UserEquipments(Exchange ex)
