@@ -42,7 +42,7 @@ namespace ReplacementServer
 				lock (_store) LegacyToken(ex);
 				return true;
 			}
-			if (s.Length == 3 && s[0] == "images" && s[1] == "workouts")
+			if (s.Length == 3 && s[0] == "images" && (s[1] == "workouts" || s[1] == "users"))
 			{
 				ex.WriteBytes(200, "image/png", TinyPng.Make(4, 4, s[2]));
 				return true;

@@ -24,7 +24,8 @@ namespace Tests.Standalone
                 // The queue holds the account's events of every calendar, challenges too.
                 Assert.StartsWith("activity Standalone.ScheduleActivity", screens[0]);
                 Assert.Contains("title IfitAutoTextView \"Canal loop\"", screens[0]);
-                Assert.Contains("title IfitAutoTextView \"Treadmill intervals\"", screens[0]);
+                // A workout with a time target shows its time.
+                Assert.Matches("title IfitAutoTextView \"Treadmill intervals\"\\s+queue_stat_view_1 QueueStatView\\s+- TextView \"20:00\"", screens[0]);
                 Assert.Contains("title IfitAutoTextView \"Butte climb\"", screens[0]);
                 // Once the tutorial is dismissed the workout of the day shows the run's stats.
                 Assert.True(Shows(screens[1], "work_of_the_day_container LinearLayout"), screens[1]);
