@@ -13,7 +13,8 @@ namespace SimulatedConsole
     /// counts every byte and cs is the sum of the bytes before it, mod 256. It answers the main
     /// device (0x02) and its own type id, keeps each data field as raw little-endian bytes, stores
     /// what is written and reads it back, and runs a workout clock that moves time, distance and
-    /// calories on from the speed while the workout mode is RUNNING. Its software version is below
+    /// calories on from the speed while the workout mode is RUNNING, and counts the warm-up and
+    /// cool-down time down from their timeouts in those modes. Its software version is below
     /// the security lock, and it holds no unlock key.
     /// </summary>
     public class FitProConsole
@@ -28,10 +29,19 @@ namespace SimulatedConsole
             RunningTime = 11, WorkoutMode = 12, Calories = 13, ActualKph = 16, ActualIncline = 17,
             ActualResistance = 18, Gears = 26, MaxGrade = 27, MinGrade = 28, MaxKph = 30, MinKph = 31,
             IdleTimeout = 34, PauseTimeout = 35, SystemUnits = 36, MaxResistanceLevel = 42,
-            WarmupTimeout = 46, CoolDownTimeout = 71;
+            WarmupDistance = 44, WarmupTime = 45, WarmupTimeout = 46, WarmupCalories = 47, AverageGrade = 52,
+            CoolDownTimeout = 71, CoolDownTime = 72, CoolDownDistance = 73, CoolDownCalories = 74;
 
         // Workout modes
-        public const int ModeIdle = 1, ModeRunning = 2, ModeResume = 13;
+        public const int ModeIdle = 1, ModeRunning = 2, ModeResults = 4, ModeWarmUp = 10, ModeCoolDown = 11, ModeResume = 13;
+
+        /// <summary>The time, distance and calorie fields that each counting mode moves on.</summary>
+        private static readonly Dictionary<int, int[]> Counters = new Dictionary<int, int[]>
+        {
+            { ModeRunning, new[] { RunningTime, Distance, Calories } },
+            { ModeWarmUp, new[] { WarmupTime, WarmupDistance, WarmupCalories } },
+            { ModeCoolDown, new[] { CoolDownTime, CoolDownDistance, CoolDownCalories } },
+        };
 
         /// <summary>Byte size of each field this console holds.</summary>
         private static readonly SortedDictionary<int, int> FieldSizes = new SortedDictionary<int, int>
@@ -40,7 +50,9 @@ namespace SimulatedConsole
             { RunningTime, 4 }, { WorkoutMode, 1 }, { Calories, 4 }, { ActualKph, 2 }, { ActualIncline, 2 },
             { ActualResistance, 2 }, { Gears, 8 }, { MaxGrade, 2 }, { MinGrade, 2 }, { MaxKph, 2 },
             { MinKph, 2 }, { IdleTimeout, 2 }, { PauseTimeout, 2 }, { SystemUnits, 1 },
-            { MaxResistanceLevel, 1 }, { WarmupTimeout, 2 }, { CoolDownTimeout, 2 },
+            { MaxResistanceLevel, 1 }, { WarmupTimeout, 2 }, { CoolDownTimeout, 2 }, { WarmupDistance, 4 },
+            { WarmupTime, 2 }, { WarmupCalories, 4 }, { AverageGrade, 2 }, { CoolDownTime, 2 },
+            { CoolDownDistance, 4 }, { CoolDownCalories, 4 },
         };
 
         private const byte MainDevice = 0x02;
@@ -49,6 +61,8 @@ namespace SimulatedConsole
         private readonly Dictionary<int, byte[]> fields = new Dictionary<int, byte[]>();
         // Fractions not yet counted in the time, distance and calorie fields.
         private double secondsPart, metersPart, caloriesPart;
+        // The mode seen last, so that a warm-up or cool-down starts its countdown once.
+        private int lastMode;
         private Timer clock;
 
         /// <summary>Fields this console holds but does not offer (say a treadmill without resistance control).</summary>
@@ -56,6 +70,9 @@ namespace SimulatedConsole
 
         public byte SoftwareVersion { get; private set; }
         public byte MasterLibraryVersion { get; set; }
+
+        /// <summary>The warm-up time, in seconds, that the console's own settings hold.</summary>
+        public int WarmUpTimeout { set { lock (gate) SetInt(WarmupTimeout, value); } }
 
         /// <param name="deviceType">Device type id reported for the main device, 0x04 is a treadmill.</param>
         public FitProConsole(byte deviceType = 0x04)
@@ -100,21 +117,36 @@ namespace SimulatedConsole
         // ---- workout clock ----
 
         /// <summary>
-        /// Moves the workout on by the given time if it is RUNNING: time, then distance from the
-        /// speed, and calories at about 75 kcal per km.
+        /// Moves the workout on by the given time if it is RUNNING, WARM_UP or COOL_DOWN: that
+        /// mode's time, then distance from the speed, and calories at about 75 kcal per km. RUNNING
+        /// keeps the average grade over its time; the warm-up and cool-down time count down, and at
+        /// 0 the warm-up starts the workout and the cool-down ends it.
         /// </summary>
         public void Advance(double elapsedSeconds)
         {
             lock (gate)
             {
-                if (GetInt(WorkoutMode) != ModeRunning || elapsedSeconds <= 0)
+                int mode = GetInt(WorkoutMode);
+                int[] counters;
+                if (!Counters.TryGetValue(mode, out counters) || elapsedSeconds <= 0)
                 {
                     return;
                 }
                 double meters = Speed * 1000.0 / 3600.0 * elapsedSeconds;
-                secondsPart = AddTo(RunningTime, secondsPart + elapsedSeconds);
-                metersPart = AddTo(Distance, metersPart + meters);
-                caloriesPart = AddTo(Calories, caloriesPart + meters * 0.075 * 100000000.0 / 1024.0);
+                if (mode == ModeRunning)
+                {
+                    double seconds = ElapsedSeconds + secondsPart;
+                    SetInt(AverageGrade, (int)Math.Round(((short)GetInt(AverageGrade) * seconds + (short)GetInt(Grade) * elapsedSeconds) / (seconds + elapsedSeconds)));
+                }
+                secondsPart = AddTo(counters[0], secondsPart + (mode == ModeRunning ? elapsedSeconds : -elapsedSeconds));
+                metersPart = AddTo(counters[1], metersPart + meters);
+                caloriesPart = AddTo(counters[2], caloriesPart + meters * 0.075 * 100000000.0 / 1024.0);
+                if (mode != ModeRunning && (short)GetInt(counters[0]) <= 0)
+                {
+                    SetInt(counters[0], 0);
+                    SetInt(WorkoutMode, mode == ModeWarmUp ? ModeRunning : ModeResults);
+                    Follow();
+                }
             }
         }
 
@@ -227,7 +259,7 @@ namespace SimulatedConsole
             w.Write((ushort)0);
             w.Write((byte)0);
             w.Write((uint)0x1234);
-            w.Write((uint)400001);
+            w.Write((uint)392570);
             w.Write((ushort)100);
             w.Write((byte)4);
             w.Write((ushort)10);
@@ -306,11 +338,20 @@ namespace SimulatedConsole
         }
 
         /// <summary>
-        /// What the motor and lift report follows the set values; RESUME restarts the workout.
+        /// What the motor and lift report follows the set values; RESUME restarts the workout; a
+        /// warm-up or cool-down begins its countdown at its timeout.
         /// </summary>
         private void Follow()
         {
             if (GetInt(WorkoutMode) == ModeResume) SetInt(WorkoutMode, ModeRunning);
+            int mode = GetInt(WorkoutMode);
+            if (mode != lastMode && mode != ModeRunning && Counters.ContainsKey(mode))
+            {
+                SetInt(Counters[mode][0], GetInt(mode == ModeWarmUp ? WarmupTimeout : CoolDownTimeout));
+                SetInt(Counters[mode][1], 0);
+                SetInt(Counters[mode][2], 0);
+            }
+            lastMode = mode;
             fields[ActualKph] = (byte[])fields[Kph].Clone();
             fields[ActualIncline] = (byte[])fields[Grade].Clone();
             fields[ActualResistance] = (byte[])fields[Resistance].Clone();

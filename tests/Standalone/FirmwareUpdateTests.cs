@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Net;
-using Newtonsoft.Json.Linq;
 using ReplacementServer;
 using Xunit;
 
@@ -16,9 +15,7 @@ namespace Tests.Standalone
             {
                 using (var web = new WebClient())
                     web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
-                // The firmware list holds a newer version (12, build 3) for the simulated console's part number.
-                ((JArray)server.Store.Section("firmware")["files"])[0]["partNumber"] = "400001";
-
+                // The seed's firmware list holds a newer version (12, build 3) for the simulated console's part number.
                 string output = DeviceSession.Run(server, 200, new Dictionary<string, string> { { "DEVICE_CONSOLE_FIRMWARE", "10" } },
                     "type etUsername walker", "type etPassword walk-2-work", "wait 2", "tap btnLogin", "wait 5",
                     "tap firstible_connect", "wait 8",

@@ -44,10 +44,37 @@ namespace Tests.Standalone
                 Assert.Contains("mode=1 ", summary);
                 // The summary shows the workout's own time (over the half minute run).
                 Assert.Matches("android:text1 IfitTextView \"0:[3-5][0-9]\"", summary);
+                // Its average incline: the console's running average, a few seconds at 0 and the rest at 1.5.
+                Assert.Matches("android:text1 IfitTextView \"1\\.[1-4][0-9]\"\\s+android:text2 IfitTextView \"Average incline\"", summary);
                 Assert.DoesNotContain("Uncaught exception", output);
                 // The activity log of the workout reached the server.
                 var log = Assert.Single(server.Store.ActivityLogs);
                 Assert.True((double)log["duration"] >= 30, log.ToString());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void The_warm_up_page_counts_the_consoles_warm_up_down_and_the_workout_starts_by_itself()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                // The console's own setting holds a 20 second warm-up.
+                string output = DeviceSession.Run(server, 90, new Dictionary<string, string> { { "DEVICE_CONSOLE_WARMUP", "20" } }, FirstConnectionTests.SignInPaid(server,
+                    "tap firstible_connect", "wait 8", "tap quick_start_btn", "wait 1", "screen", "wait 20", "screen"));
+
+                string[] screens = FirstConnectionTests.Screens(output);
+                Assert.Contains("labelTextView IfitTextView \"Workout begins in\"", screens[0]);
+                Assert.Matches("timeRemainingTextView IfitTextView \"00:(0[1-9]|1[0-9])\"", screens[0]);
+                Assert.Contains("mode=10 ", screens[0]);
+                // At 0 the console starts the workout, and the page follows it.
+                Assert.Contains("[Machine] Changing from AutoStartWarmUp to StandardWorkout", output);
+                Assert.DoesNotContain("Workout begins in", screens[1]);
+                Assert.Contains("mode=2 ", screens[1]);
             }
             finally
             {

@@ -12,6 +12,7 @@
 // Also: map ID LAT LNG taps the map shown in view ID at that point (a marker there takes the tap). A platform id is
 // named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 // DEVICE_CONSOLE_WITHHELD: FitPro field numbers the console does not offer, comma separated (2: no resistance).
+// DEVICE_CONSOLE_WARMUP: the simulated console's warm-up time in seconds (default 300).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -86,6 +87,8 @@ namespace Device
                 Out.WriteLine("# console " + consoleName + " at " + console.Device.Address);
                 var firmware = System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_FIRMWARE");
                 if (!string.IsNullOrEmpty(firmware)) console.Console.MasterLibraryVersion = byte.Parse(firmware, CultureInfo.InvariantCulture);
+                int warmUp;
+                if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_WARMUP"), out warmUp)) console.Console.WarmUpTimeout = warmUp;
                 foreach (var field in (System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_WITHHELD") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     console.Console.Withheld.Add(int.Parse(field, CultureInfo.InvariantCulture));
             }
