@@ -24,7 +24,7 @@ namespace SimulatedConsole
         private const byte DevNotSupported = 0, CmdNotSupported = 1, Done = 2, Failed = 4;
 
         // Field numbers (section = n / 8, bit = n % 8)
-        public const int Kph = 0, Grade = 1, Resistance = 2, Distance = 6, FanSpeed = 8, Volume = 9,
+        public const int Kph = 0, Grade = 1, Resistance = 2, Distance = 6, FanSpeed = 8, Volume = 9, Pulse = 10,
             RunningTime = 11, WorkoutMode = 12, Calories = 13, ActualKph = 16, ActualIncline = 17,
             ActualResistance = 18, Gears = 26, MaxGrade = 27, MinGrade = 28, MaxKph = 30, MinKph = 31,
             IdleTimeout = 34, PauseTimeout = 35, SystemUnits = 36, MaxResistanceLevel = 42,
@@ -36,7 +36,7 @@ namespace SimulatedConsole
         /// <summary>Byte size of each field this console holds.</summary>
         private static readonly SortedDictionary<int, int> FieldSizes = new SortedDictionary<int, int>
         {
-            { Kph, 2 }, { Grade, 2 }, { Resistance, 2 }, { Distance, 4 }, { FanSpeed, 1 }, { Volume, 1 },
+            { Kph, 2 }, { Grade, 2 }, { Resistance, 2 }, { Distance, 4 }, { FanSpeed, 1 }, { Volume, 1 }, { Pulse, 4 },
             { RunningTime, 4 }, { WorkoutMode, 1 }, { Calories, 4 }, { ActualKph, 2 }, { ActualIncline, 2 },
             { ActualResistance, 2 }, { Gears, 8 }, { MaxGrade, 2 }, { MinGrade, 2 }, { MaxKph, 2 },
             { MinKph, 2 }, { IdleTimeout, 2 }, { PauseTimeout, 2 }, { SystemUnits, 1 },
@@ -275,6 +275,14 @@ namespace SimulatedConsole
             foreach (int field in reads)
             {
                 if (!FieldSizes.ContainsKey(field)) return false;
+            }
+            // A pulse from a strap (pulse, 0, 0, source) is kept with the console's running average and count.
+            byte[] pulse;
+            if (written.TryGetValue(Pulse, out pulse))
+            {
+                int count = Math.Min(fields[Pulse][2] + 1, 255);
+                pulse[1] = (byte)((fields[Pulse][1] * (count - 1) + pulse[0]) / count);
+                pulse[2] = (byte)count;
             }
             foreach (var pair in written)
             {

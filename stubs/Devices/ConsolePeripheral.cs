@@ -44,13 +44,15 @@ namespace SimulatedDevices
         /// <summary>Answers each FitPro request with an empty message, as a console whose link broke.</summary>
         public bool AnswerEmpty { get; set; }
 
-        /// <summary>Takes FitPro requests but never answers them.</summary>
-        public bool Silent { get; set; }
+        /// <summary>Out of the phone's radio range: scans miss it, links to it fail, and it answers no FitPro request.</summary>
+        public bool Away { get; set; }
+
+        public override bool Advertising => !Away;
 
         /// <summary>The request is [02 04 02 N] and N bytes of FitPro frame; the reply goes back with the same 4-byte prefix.</summary>
         protected override byte[] Answer(byte[] message)
         {
-            if (Silent)
+            if (Away)
             {
                 return null;
             }

@@ -42,13 +42,13 @@ namespace Android.Bluetooth
 
         readonly Dictionary<ILeScanCallback, UUID[]> scanFilters = new Dictionary<ILeScanCallback, UUID[]>();
 
-        /// <summary>Classic discovery: each device the adapter holds is announced by an ActionFound broadcast
+        /// <summary>Classic discovery: each held device in range is announced by an ActionFound broadcast
         /// (with ExtraDevice) to the app.</summary>
         public bool StartDiscovery()
         {
             if (State != State.On) return false;
             List<BluetoothDevice> found;
-            lock (SimulatedDevices) found = SimulatedDevices.ToList();
+            lock (SimulatedDevices) found = SimulatedDevices.Where(d => d.Peripheral.Advertising).ToList();
             var context = Android.App.Application.Context;
             foreach (var device in found)
             {

@@ -12,6 +12,7 @@
 // Also: map ID LAT LNG taps the map shown in view ID at that point (a marker there takes the tap). A platform id is
 // named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 // DEVICE_CONSOLE_WITHHELD: FitPro field numbers the console does not offer, comma separated (2: no resistance).
+// console away|back|start: what happens at the simulated console itself. DEVICE_HEART_RATE: a heart-rate strap's rate.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -89,6 +90,11 @@ namespace Device
                 foreach (var field in (System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_WITHHELD") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     console.Console.Withheld.Add(int.Parse(field, CultureInfo.InvariantCulture));
             }
+
+            // A heart-rate strap near the phone, at this rate ("none", the default, for none).
+            int heartRate;
+            if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_HEART_RATE"), out heartRate))
+                lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(new SimulatedDevices.HeartRatePeripheral("C0:FF:EE:00:00:02", heartRate).Device);
 
             int linkDelay;
             if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LINK_DELAY_MS"), out linkDelay)) Android.Bluetooth.BluetoothGatt.LinkDelayMs = linkDelay;
@@ -216,6 +222,10 @@ namespace Device
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 }
+                case "console":
+                    ConsoleKeys(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
                 case "back":
                     ActivityThread.Back();
                     Settle(TimeSpan.FromSeconds(2));
@@ -238,6 +248,20 @@ namespace Device
                 default:
                     Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
                     break;
+            }
+        }
+
+        /// <summary>What happens at the simulated console itself: away (out of the phone's range: it answers nothing
+        /// and scans miss it), back (in range again), start (its start key: a workout runs).</summary>
+        private static void ConsoleKeys(string[] args)
+        {
+            if (_console == null) throw new ArgumentException("no console near the phone");
+            switch (args.Length > 1 ? args[1] : "")
+            {
+                case "away": _console.Away = true; break;
+                case "back": _console.Away = false; break;
+                case "start": _console.Console.Mode = SimulatedConsole.FitProConsole.ModeRunning; break;
+                default: throw new ArgumentException("console away|back|start");
             }
         }
 
