@@ -784,8 +784,8 @@ namespace DranoVo
 
         public void OnCmdReceiveListener(DeviceId devId, CommandId cmdId, StatusId stsId, object obj)
         {
-            // Replies to all other commands are ignored here.
-            if (cmdId == CommandId.WRITE_READ_DATA) //this is the only command the Sys class is suppose to utilize
+            // Replies to all other commands are ignored here, and so is a command that got no reply.
+            if (cmdId == CommandId.WRITE_READ_DATA && stsId != StatusId.COMM_FAILED) //this is the only command the Sys class is suppose to utilize
             {
                 Dictionary<BitFieldId, object> newData = (Dictionary<BitFieldId, object>)obj;//converted already the hundreds or tenth or lsb digits, hopefully no converters would return a double
                 lock (this) //updates data from commandHandler

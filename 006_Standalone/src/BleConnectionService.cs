@@ -54,6 +54,7 @@ namespace Standalone
 		public override bool HasRecentlyCommunicated => base.HasRecentlyCommunicated && BleModel.Instance.CanOurDeviceCommunicate;
 		public BleConnectionService() : base(new BleMachine())
 		{
+			CheckIfDisconnected();
 		}
 
 		public override void OnBasicInfoReceived(ConsoleBasicInfo info)
@@ -91,6 +92,9 @@ namespace Standalone
 		{
 			// Waits one threshold, 5 seconds, before checking whether updates have resumed.
 			Thread.Sleep((int)(_connectionThresholdSeconds * 1000));
+			// Schedules the next check first, so checks run every 5 seconds for as long as the
+			// service lives.
+			CheckIfDisconnected();
 			if (HasRecentlyCommunicated)
 			{
 				_checkIfDisconnectCount = 0;
@@ -102,9 +106,6 @@ namespace Standalone
 			}
 			Logger.L("FrickBle", $"We haven't received an update for {_connectionThresholdSeconds*(_checkIfDisconnectCount+1)} seconds! Trying to reconnect");
 			_checkIfDisconnectCount++;
-			// Schedules the next check before reporting the disconnect, so checks continue every 5
-			// seconds until traffic returns.
-			CheckIfDisconnected();
 			BleModel.Instance.DeviceWasDisconnected();
 
 			if (_connectionCallbacks.Count != 0)
