@@ -48,7 +48,7 @@ namespace BleConnectionManager.Tests
                 var info = console.GetConsoleInfo();
                 Assert.IsType<CydaTor>(console);
                 Assert.Equal(ConsoleType.Treadmill, info.MachineType);
-                Assert.Equal(rig.Device.Console.SoftwareVersion, info.SoftwareVersion);
+                Assert.Equal(rig.Device.Console.MasterLibraryVersion, info.SoftwareVersion);
                 Assert.Equal(rig.Device.Console.MasterLibraryVersion, info.MasterLibraryVersion);
                 Assert.Equal(20.0, info.MaxKph);
                 Assert.Equal(0.8, info.MinKph);

@@ -27,7 +27,7 @@ namespace Tests.Standalone
 
                 // Before: the machine's version and the server's newer one, with the update offered.
                 string before = output.Substring(0, output.IndexOf("[Firmware] Button Pressed"));
-                Assert.Contains("text_current_firmware_value IfitTextView \"50_1\"", before);
+                Assert.Contains("text_current_firmware_value IfitTextView \"10_1\"", before);
                 Assert.Contains("text_latest_firmware_value IfitTextView \"12_3\"", before);
                 Assert.Contains("btn_update_firmware IfitTextView \"Update firmware\"\n", before.Replace("\r", ""));
                 Assert.Contains("installed=0", before);

@@ -24,7 +24,7 @@ namespace Tests.Standalone
                 Assert.Contains("# Start Standalone.SettingsActivity", output);
                 Assert.Contains("settings_units_value IfitTextView \"Metric\"", output);
                 Assert.Contains("dialog Android.App.Dialog (Standalone.MachineInfoDialog)", output);
-                Assert.Contains("software_version IfitTextView \"50\"", output);
+                Assert.Contains("software_version IfitTextView \"80\"", output);
                 Assert.Contains("serial_number IfitTextView \"C0:FF:EE:00:00:01\"", output);
             }
             finally

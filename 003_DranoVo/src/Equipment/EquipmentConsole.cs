@@ -408,7 +408,8 @@ namespace Equipment
                 ModelNumber = sysInfo.GetModel(),
                 PartNumber = sysInfo.GetPartNumber(),
                 HardwareVersion = (byte)FitProSys.Info.HardwareVersion,
-                SoftwareVersion = (byte)FitProSys.Info.SoftwareVersion,
+                // The app reads the firmware's (master library's) version as the software version.
+                SoftwareVersion = (byte)(version != null ? version.MasterLibraryVersion : FitProSys.Info.SoftwareVersion),
                 MasterLibraryVersion = version != null ? version.MasterLibraryVersion : 0,
                 MasterLibraryBuild = version != null ? version.MasterLibraryBuild : 0,
                 MachineType = ConsoleTypeHelper.FromDeviceId(FitProSys.Info.Id),
