@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using ReplacementServer;
+using Xunit;
+using static Tests.Standalone.FirstConnectionTests;
+
+namespace Tests.Standalone
+{
+    /// <summary>What happens at the console, not on the phone, during a workout.</summary>
+    public class ConsoleEventTests
+    {
+        static readonly string[] QuickStart = { "tap firstible_connect", "wait 8", "tap quick_start_btn", "wait 8", "tap skipButton", "wait 5" };
+
+        [Fact]
+        public void A_console_out_of_range_mid_workout_opens_the_reconnect_screen_and_the_workout_goes_on_when_it_is_back()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                // The fourth five-second check without news from the console opens the reconnect screen.
+                string output = DeviceSession.Run(server, 120, SignInPaid(server, QuickStart.Concat(new[] {
+                    "console away", "wait 25", "screen", "console back", "wait 8", "screen" }).ToArray()));
+                var screens = Screens(output);
+
+                Assert.Contains("[FrickBle] We haven't received an update for 20 seconds! Trying to reconnect", output);
+                Assert.Contains("[FrickBle] We are opening the ConnectionProgressActivity while trying to reconnect", output);
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
+                Assert.True(Shows(screens[0], "tryingToReconnectLayout RelativeLayout"), screens[0]);
+                // Back in range, the link is made again and the workout's clock goes on from the console's.
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[1]);
+                Assert.Contains("tryingToReconnectLayout RelativeLayout gone", screens[1]);
+                Assert.Matches("timeStatInfoBox StatInfoBox\\s+android:icon StatImageView\\s+android:text1 IfitTextView \"0:[3-5][0-9]\"", screens[1]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void The_consoles_own_start_key_starts_a_workout_that_the_app_follows_on_its_console_screen()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, SignInPaid(server, "tap firstible_connect", "wait 8", "screen", "console start", "wait 10", "screen"));
+                var screens = Screens(output);
+
+                Assert.StartsWith("activity Standalone.ScheduleActivity", screens[0]);
+                // A running console with no workout of the app's: the app starts a manual one from the machine.
+                Assert.Contains("[FrickBle] Trying to \"StartFromMachine\" in ConnectionProgressActivity", output);
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[1]);
+                Assert.Contains("mode=2 ", screens[1]);
+                Assert.Matches("timeStatInfoBox StatInfoBox\\s+android:icon StatImageView\\s+android:text1 IfitTextView \"0:(0[5-9]|1[0-9])\"", screens[1]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void A_heart_rate_strap_near_the_phone_shows_its_rate_on_the_console_and_the_summary()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, 90, new Dictionary<string, string> { { "DEVICE_HEART_RATE", "120" } }, SignInPaid(server, QuickStart.Concat(new[] {
+                    "screen", "tap toolbar_quit_workout_button", "wait 2", "tap quitWorkoutButton", "wait 6", "screen" }).ToArray()));
+                var screens = Screens(output);
+
+                // The strap's beats go to the console, whose pulse and average come back to the workout.
+                Assert.Contains("[Bluetooth] ACTION_DATA_AVAILABLE HeartRate bpm = 120", output);
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
+                Assert.Matches("heartrateStatInfoBox StatInfoBox\\s+android:icon StatImageView\\s+android:text1 IfitTextView \"120\"", screens[0]);
+                Assert.StartsWith("activity DrateNex.WorkoutSummaryActivityLoggedIn", screens[1]);
+                Assert.Matches("heartrateStatInfoBox StatInfoBox\\s+android:icon StatImageView\\s+android:text1 IfitTextView \"120\"", screens[1]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}
