@@ -1,7 +1,7 @@
 // The device: starts an app built against the Android stand-in and runs it like a phone would. It loads the app
 // assembly, gives every part one id per resource name, makes the [Application] class and calls OnCreate, starts the
 // [Activity(MainLauncher = true)] activity, pumps the main looper, and reads typed commands, one a line, on standard
-// input: screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit.
+// input: screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY|SERVICE [action=ACTION] [extra=value...], wait SECONDS, quit.
 // tap ID N taps the Nth (from 0) view with that id, for screens that repeat a view (two sliders). screen ends with
 // a line showing the simulated console's own state.
 // Settings: DEVICE_HOSTS (HostMap), DEVICE_CONSOLE (the name a simulated console near the phone advertises, by
@@ -13,6 +13,7 @@
 // named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 // DEVICE_CONSOLE_WITHHELD: FitPro field numbers the console does not offer, comma separated (2: no resistance).
 // DEVICE_CONSOLE_WARMUP: the simulated console's warm-up time in seconds (default 300).
+// console away|back|start: what happens at the simulated console itself. DEVICE_HEART_RATE: a heart-rate strap's rate.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -92,6 +93,11 @@ namespace Device
                 foreach (var field in (System.Environment.GetEnvironmentVariable("DEVICE_CONSOLE_WITHHELD") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     console.Console.Withheld.Add(int.Parse(field, CultureInfo.InvariantCulture));
             }
+
+            // A heart-rate strap near the phone, at this rate ("none", the default, for none).
+            int heartRate;
+            if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_HEART_RATE"), out heartRate))
+                lock (Android.Bluetooth.BluetoothAdapter.SimulatedDevices) Android.Bluetooth.BluetoothAdapter.SimulatedDevices.Add(new SimulatedDevices.HeartRatePeripheral("C0:FF:EE:00:00:02", heartRate).Device);
 
             int linkDelay;
             if (int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LINK_DELAY_MS"), out linkDelay)) Android.Bluetooth.BluetoothGatt.LinkDelayMs = linkDelay;
@@ -219,6 +225,10 @@ namespace Device
                     Settle(TimeSpan.FromSeconds(2));
                     break;
                 }
+                case "console":
+                    ConsoleKeys(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                    Settle(TimeSpan.FromSeconds(2));
+                    break;
                 case "back":
                     ActivityThread.Back();
                     Settle(TimeSpan.FromSeconds(2));
@@ -239,8 +249,22 @@ namespace Device
                     _quit = true;
                     break;
                 default:
-                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY [extra=value...], wait SECONDS, quit)");
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY|SERVICE [action=ACTION] [extra=value...], wait SECONDS, console away|back|start, map ID LAT LNG, quit)");
                     break;
+            }
+        }
+
+        /// <summary>What happens at the simulated console itself: away (out of the phone's range: it answers nothing
+        /// and scans miss it), back (in range again), start (its start key: a workout runs).</summary>
+        private static void ConsoleKeys(string[] args)
+        {
+            if (_console == null) throw new ArgumentException("no console near the phone");
+            switch (args.Length > 1 ? args[1] : "")
+            {
+                case "away": _console.Away = true; break;
+                case "back": _console.Away = false; break;
+                case "start": _console.Console.Mode = SimulatedConsole.FitProConsole.ModeRunning; break;
+                default: throw new ArgumentException("console away|back|start");
             }
         }
 
