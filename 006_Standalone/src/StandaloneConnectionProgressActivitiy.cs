@@ -195,7 +195,7 @@ namespace Standalone
         // recent-communication check reflects its result.
         public void TryToReconnect()
         {
-            BleModel.TryConnect();
+            BleModel.TryConnectWithResult().Wait();
             if (AbsConnectionService.Instance.HasRecentlyCommunicated) {
                 Finish();
             } else {

@@ -19,14 +19,16 @@ namespace Tests.Standalone
             {
                 // The fourth five-second check without news from the console opens the reconnect screen.
                 string output = DeviceSession.Run(server, 120, SignInPaid(server, QuickStart.Concat(new[] {
-                    "console away", "wait 25", "screen", "console back", "wait 8", "screen" }).ToArray()));
+                    "console away", "wait 28", "screen", "console back", "wait 8", "screen" }).ToArray()));
                 var screens = Screens(output);
 
                 Assert.Contains("[FrickBle] We haven't received an update for 20 seconds! Trying to reconnect", output);
                 Assert.Contains("[FrickBle] We are opening the ConnectionProgressActivity while trying to reconnect", output);
-                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
-                Assert.True(Shows(screens[0], "tryingToReconnectLayout RelativeLayout"), screens[0]);
-                // Back in range, the link is made again and the workout's clock goes on from the console's.
+                // The reconnect screen stays while the app tries to reach the console again.
+                Assert.StartsWith("activity Standalone.ConnectionProgressActivity", screens[0]);
+                Assert.Contains("\"Restoring your workout…\"", screens[0]);
+                // Back in range, the link is made again, the reconnect screen closes and the workout's clock goes on
+                // from the console's.
                 Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[1]);
                 Assert.Contains("tryingToReconnectLayout RelativeLayout gone", screens[1]);
                 Assert.Matches("timeStatInfoBox StatInfoBox\\s+android:icon StatImageView\\s+android:text1 IfitTextView \"0:[3-5][0-9]\"", screens[1]);
