@@ -808,13 +808,24 @@ namespace ReplacementServer
 		}
 
 		/// <summary>An audio clip's file: silent MPEG audio frames (128 kbit/s, 44.1 kHz, mono; 417 bytes each),
-		/// as many as its format's file size holds, at least one.</summary>
+		/// as many as its format's file size holds, at least one. A video format's file: an MP4 file-type box and
+		/// a free box that fills out its file size.</summary>
 		void Media(Exchange ex, string path)
 		{
 			var clip = _store.Array("audio_clips").FirstOrDefault(c => c.SelectTokens("..url").Any(u => (string)u == path));
-			if (clip == null || ex.Method != "GET")
+			var video = _store.Array("videos").SelectMany(v => v["formats"]).FirstOrDefault(f => (string)f["url"] == path);
+			if ((clip == null && video == null) || ex.Method != "GET")
 			{
 				ex.Empty(404);
+				return;
+			}
+			if (video != null)
+			{
+				var file = new byte[Math.Max(32, (int?)video["file_size"] ?? 0)];
+				Encoding.ASCII.GetBytes("\0\0\0\u0018ftypisom\0\0\u0002\0isommp41\0\0\0\0free").CopyTo(file, 0);
+				for (int i = 0; i < 4; i++)
+					file[24 + i] = (byte)((file.Length - 24) >> (24 - 8 * i));
+				ex.WriteBytes(200, "video/mp4", file);
 				return;
 			}
 			var size = (int?)clip.SelectToken("formats[0].file_size") ?? 0;

@@ -46,7 +46,7 @@ namespace Tests.Standalone
         }
 
         [Fact]
-        public void The_built_in_download_saves_the_consoles_workouts_and_broadcasts_success()
+        public void The_built_in_download_saves_the_consoles_workouts_images_and_video_and_broadcasts_success()
         {
             var server = new Server(0).Start();
             Run(server, 60, FirstConnectionTests.SignInPaid(server, "tap firstible_connect", "wait 8",
@@ -57,9 +57,14 @@ namespace Tests.Standalone
                 var listed = JObject.Parse(File.ReadAllText(Path.Combine(dir, "workouts.json")));
                 // The console's own record on the server lists them.
                 Assert.Contains(server.Store.Array("consoles"), c => JToken.DeepEquals(c["workouts"], listed));
-                foreach (var type in listed.Properties())
+                foreach (var type in listed.Properties().Where(p => p.Name != "wotd_images" && p.Name != "marketing_video"))
                     foreach (string id in type.Value)
                         Assert.Equal(id, (string)JObject.Parse(File.ReadAllText(Path.Combine(dir, type.Name, id + ".json")))["WorkoutId"]);
+                // The workout-of-the-day images, numbered as they land, and the marketing video.
+                string images = Path.Combine(data, "sdcard", "ifit", "demo-workouts", "workouts", "wotd_ids", "image");
+                for (int i = 0; i < listed["wotd_images"].Count(); i++)
+                    Assert.True(new FileInfo(Path.Combine(images, "wotd_image" + i + ".jpg")).Length > 0, output);
+                Assert.True(new FileInfo(Path.Combine(data, "sdcard", "ifit", "videos", "marketing_video.mp4")).Length > 0, output);
             });
         }
 
