@@ -26,11 +26,11 @@ namespace SimulatedConsole
 
         // Field numbers (section = n / 8, bit = n % 8)
         public const int Kph = 0, Grade = 1, Resistance = 2, Distance = 6, FanSpeed = 8, Volume = 9, Pulse = 10,
-            RunningTime = 11, WorkoutMode = 12, Calories = 13, ActualKph = 16, ActualIncline = 17,
+            RunningTime = 11, WorkoutMode = 12, Calories = 13, ActualKph = 16, ActualIncline = 17, GoalTime = 22,
             ActualResistance = 18, Gears = 26, MaxGrade = 27, MinGrade = 28, MaxKph = 30, MinKph = 31,
             IdleTimeout = 34, PauseTimeout = 35, SystemUnits = 36, MaxResistanceLevel = 42,
             WarmupDistance = 44, WarmupTime = 45, WarmupTimeout = 46, WarmupCalories = 47, AverageGrade = 52,
-            CoolDownTimeout = 71, CoolDownTime = 72, CoolDownDistance = 73, CoolDownCalories = 74;
+            DistanceGoal = 64, CoolDownTimeout = 71, CoolDownTime = 72, CoolDownDistance = 73, CoolDownCalories = 74;
 
         // Workout modes
         public const int ModeIdle = 1, ModeRunning = 2, ModeResults = 4, ModeWarmUp = 10, ModeCoolDown = 11, ModeResume = 13;
@@ -52,7 +52,7 @@ namespace SimulatedConsole
             { MinKph, 2 }, { IdleTimeout, 2 }, { PauseTimeout, 2 }, { SystemUnits, 1 },
             { MaxResistanceLevel, 1 }, { WarmupTimeout, 2 }, { CoolDownTimeout, 2 }, { WarmupDistance, 4 },
             { WarmupTime, 2 }, { WarmupCalories, 4 }, { AverageGrade, 2 }, { CoolDownTime, 2 },
-            { CoolDownDistance, 4 }, { CoolDownCalories, 4 },
+            { CoolDownDistance, 4 }, { CoolDownCalories, 4 }, { GoalTime, 4 }, { DistanceGoal, 4 },
         };
 
         private const byte MainDevice = 0x02;
@@ -347,7 +347,8 @@ namespace SimulatedConsole
 
         /// <summary>
         /// What the motor and lift report follows the set values; RESUME restarts the workout; a
-        /// warm-up or cool-down begins its countdown at its timeout.
+        /// warm-up or cool-down begins its countdown at its timeout; RESULTS clears the workout's
+        /// time and distance goal.
         /// </summary>
         private void Follow()
         {
@@ -358,6 +359,11 @@ namespace SimulatedConsole
                 SetInt(Counters[mode][0], GetInt(mode == ModeWarmUp ? WarmupTimeout : CoolDownTimeout));
                 SetInt(Counters[mode][1], 0);
                 SetInt(Counters[mode][2], 0);
+            }
+            if (mode != lastMode && mode == ModeResults)
+            {
+                SetInt(GoalTime, 0);
+                SetInt(DistanceGoal, 0);
             }
             lastMode = mode;
             fields[ActualKph] = (byte[])fields[Kph].Clone();
