@@ -27,7 +27,8 @@ namespace Equipment
 
         /// <summary>
         /// Polled while connected. WORKOUT_MODE comes first, so it rides in the first periodic
-        /// command, and each reply carrying it is reported as one basic info.
+        /// command, and each reply carrying it is reported as one basic info. The goal rides along
+        /// for the recovery info, as the console clears it when a workout ends.
         /// </summary>
         private static readonly BitFieldId[] MainFields =
         {
@@ -37,7 +38,7 @@ namespace Equipment
             BitFieldId.AVERAGE_WATTS, BitFieldId.MAX_PULSE, BitFieldId.VERTICAL_METER_GAIN,
             BitFieldId.VERTICAL_METER_NET, BitFieldId.WARMUP_TIME, BitFieldId.WARMUP_DISTANCE,
             BitFieldId.WARMUP_CALORIES, BitFieldId.COOL_DOWN_TIME, BitFieldId.COOL_DOWN_DISTANCE,
-            BitFieldId.COOL_DOWN_CALORIES,
+            BitFieldId.COOL_DOWN_CALORIES, BitFieldId.GOAL_TIME, BitFieldId.DISTANCE_GOAL,
         };
 
         private const int StartupReadTimeoutMs = 10000;
@@ -124,8 +125,10 @@ namespace Equipment
                     _log("No reply to the start-up read");
                 }
             }
-            _consoleInfo = BuildConsoleInfo();
-            Notify(cb => cb.OnInitialized(_consoleInfo));
+            var info = BuildConsoleInfo();
+            Notify(cb => cb.OnInitialized(info));
+            // Known once the callbacks hold it: the console's state is reported from then on.
+            _consoleInfo = info;
         }
 
         public string getCachedJsonString()
@@ -357,7 +360,8 @@ namespace Equipment
 
         /// <summary>
         /// Called for every field of every data reply. A reply carrying the workout mode is
-        /// reported as basic info, and a change of mode also as recovery info.
+        /// reported as basic info, and a change of mode also as recovery info, once the console
+        /// info is known, which the app reads when it finds a workout it did not start.
         /// </summary>
         public void handleBitFieldChange(BitFieldId Bitfield, object obj)
         {
@@ -370,7 +374,7 @@ namespace Equipment
             _lastInfo = info;
             Notify(cb => cb.OnBasicInfoReceived(info));
 
-            if (_lastState != info.CurrentState)
+            if (_lastState != info.CurrentState && _consoleInfo != null)
             {
                 _lastState = info.CurrentState;
                 var recovery = BuildRecoveryInfo(data);
