@@ -66,7 +66,7 @@ namespace Standalone
                     {
                         // Fallback quick workout, used only when the saved configuration cannot be
                         // parsed.
-                        workoutModel = new WorkoutModel(WorkoutConfigType.Quick, PrefHelper.IsMetric, true);
+                        workoutModel = new WorkoutModel(WorkoutConfigType.Manual, PrefHelper.IsMetric, true);
                         try {
                             workoutModel = JsonHelper.FromJson<WorkoutModel>(PrefHelper.WorkoutConfig);
                             workoutStartType = WorkoutStartType.Restore;
