@@ -62,6 +62,31 @@ namespace Tests.Standalone
         }
 
         [Fact]
+        public void A_workout_the_app_ended_while_the_console_was_away_is_restored_when_the_console_comes_back_still_running_it()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                // Treadmill intervals: a 20-minute target, which the app sets on the console.
+                string output = DeviceSession.Run(server, 150, SignInPaid(server, "tap firstible_connect", "wait 8", "tap dialog_no_btn", "tap doneButton",
+                    "item workout_list 1", "wait 2", "tap start_workout_button", "wait 10", "tap skipButton", "wait 5",
+                    "console away", "wait 40", "console back", "wait 12", "screen"));
+                var screens = Screens(output);
+
+                Assert.Contains("toast \"The connection to your console was lost and the workout has ended.\"", output);
+                // Back in range the console still runs with the saved workout's target, and the app has no workout of its own.
+                Assert.Contains("[FrickBle] Trying to \"Restore\" in ConnectionProgressActivity", output);
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
+                Assert.Contains("tickerLabelTextView IfitTextView \"20:00 m:s\"", screens[0]);
+                Assert.Matches("android:title IfitTextView \"time\"\\s+android:icon ImageView\\s+android:text1 IfitTextView \"1:[0-2][0-9]\"", screens[0]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void A_heart_rate_strap_near_the_phone_shows_its_rate_on_the_console_and_the_summary()
         {
             var server = new Server(0).Start();
