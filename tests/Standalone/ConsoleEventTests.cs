@@ -78,6 +78,8 @@ namespace Tests.Standalone
                 Assert.Contains("[FrickBle] Trying to \"Restore\" in ConnectionProgressActivity", output);
                 Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
                 Assert.Contains("tickerLabelTextView IfitTextView \"20:00 m:s\"", screens[0]);
+                // The goal page's progress bar follows the console without faults.
+                Assert.DoesNotContain("Uncaught exception", output);
                 Assert.Matches("android:title IfitTextView \"time\"\\s+android:icon ImageView\\s+android:text1 IfitTextView \"1:[0-2][0-9]\"", screens[0]);
             }
             finally
