@@ -348,7 +348,7 @@ namespace SimulatedConsole
         /// <summary>
         /// What the motor and lift report follows the set values; RESUME restarts the workout; a
         /// warm-up or cool-down begins its countdown at its timeout; RESULTS clears the workout's
-        /// time and distance goal.
+        /// time and distance goal; back at IDLE the next workout starts from nothing.
         /// </summary>
         private void Follow()
         {
@@ -364,6 +364,11 @@ namespace SimulatedConsole
             {
                 SetInt(GoalTime, 0);
                 SetInt(DistanceGoal, 0);
+            }
+            if (mode != lastMode && mode == ModeIdle)
+            {
+                foreach (int field in new[] { RunningTime, Distance, Calories, AverageGrade, Pulse }) SetInt(field, 0);
+                secondsPart = metersPart = caloriesPart = 0;
             }
             lastMode = mode;
             fields[ActualKph] = (byte[])fields[Kph].Clone();
