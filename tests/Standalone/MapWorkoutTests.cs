@@ -10,7 +10,7 @@ namespace Tests.Standalone
     /// <summary>Creating a map workout and the workout details screens, from a paid account's schedule.</summary>
     public class MapWorkoutTests
     {
-        internal static readonly string[] ToSchedule =
+        static readonly string[] ToSchedule =
         {
             "type etUsername walker",
             "type etPassword walk-2-work",

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using ReplacementServer;
 using Xunit;
@@ -15,13 +13,11 @@ namespace Tests.Standalone
             var server = new Server(0).Start();
             try
             {
-                using (var web = new WebClient())
-                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
-
-                string output = DeviceSession.Run(server, 150, MapWorkoutTests.ToSchedule.Concat(new[] {
+                string output = DeviceSession.Run(server, 150, FirstConnectionTests.SignInPaid(server,
+                    "tap firstible_connect", "wait 8", "tap dialog_no_btn", "tap doneButton",
                     "tap quick_start_btn", "wait 8", "tap skipButton", "wait 31",
                     "tap toolbar_quit_workout_button", "wait 2", "tap quitWorkoutButton", "wait 6", "screen",
-                    "tap shareTwitterButton", "wait 1" }).ToArray());
+                    "tap shareTwitterButton", "wait 1"));
 
                 var share = Regex.Match(output, @"# Open android\.intent\.action\.VIEW https://twitter\.com/intent/tweet\?text=(\S*)&url=(\S*)");
                 Assert.True(share.Success, output);
