@@ -366,6 +366,7 @@ namespace Standalone {
 			public const int units_metric = 2133131388;
 			public const int units_standard = 2133131389;
 			public const int update_firmware = 2133131390;
+			public const int update_firmware_message = 2133131392;
 			public const int you_are_offline = 2133131391;
 		}
 		

@@ -24,7 +24,7 @@ namespace Standalone
             base.OnViewCreated(view, savedInstanceState);
 
             view.FindViewById<TextView>(Resource.Id.title).Text = GetString(Resource.String.update_firmware);
-            view.FindViewById<TextView>(Resource.Id.message).Text = GetString(Resource.String.app_needs_to_update);
+            view.FindViewById<TextView>(Resource.Id.message).Text = GetString(Resource.String.update_firmware_message);
             view.FindViewById<TextView>(Resource.Id.negative_btn).Click += (object sender, EventArgs e) =>
             {
                 Dismiss();

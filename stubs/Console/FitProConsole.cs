@@ -70,6 +70,7 @@ namespace SimulatedConsole
 
         public byte SoftwareVersion { get; private set; }
         public byte MasterLibraryVersion { get; set; }
+        public ushort MasterLibraryBuild { get; set; }
 
         /// <summary>The warm-up time, in seconds, that the console's own settings hold.</summary>
         public int WarmUpTimeout { set { lock (gate) SetInt(WarmupTimeout, value); } }
@@ -80,6 +81,7 @@ namespace SimulatedConsole
             this.deviceType = deviceType;
             SoftwareVersion = 50;
             MasterLibraryVersion = 80;
+            MasterLibraryBuild = 1;
             foreach (var pair in FieldSizes)
             {
                 fields[pair.Key] = new byte[pair.Value];
@@ -219,7 +221,7 @@ namespace SimulatedConsole
                         break;
                     case 0x84: // GET_VERSION_INFO
                         w.Write(MasterLibraryVersion);
-                        w.Write((ushort)1);           // build
+                        w.Write(MasterLibraryBuild);
                         w.Write(new byte[17]);        // no BLE library text
                         w.Write((byte)1);             // config tool version
                         w.Write((ushort)0);           // BLE SDK version

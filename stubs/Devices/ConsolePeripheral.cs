@@ -4,7 +4,8 @@
 // (SimulatedConsole.FitProConsole) and notifies its replies in the same framing. Writing START DFU to the control
 // point sends it to its bootloader: it drops the link, advertises the DFU service, and takes a firmware image by the
 // DFU steps (sizes, init packet, image with receipt notifications, validate, activate), after which it runs the new
-// image and advertises as a console again.
+// image, reporting the init packet's application version and the build the image ends with, and advertises as a
+// console again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -138,6 +139,10 @@ namespace SimulatedDevices
                     {
                         InstalledImage = image.ToArray();
                         InstalledInitPacket = initPacket.ToArray();
+                        // The init packet's application version follows device type and revision; the image's
+                        // last two bytes are its build, little-endian.
+                        Console.MasterLibraryVersion = (byte)BitConverter.ToUInt32(InstalledInitPacket, 4);
+                        Console.MasterLibraryBuild = BitConverter.ToUInt16(InstalledImage, InstalledImage.Length - 2);
                     }
                     InDfu = false;
                     gatt.DropLink();

@@ -31,7 +31,7 @@ namespace BleConnectionManager.Tests
                 CydaTorHelper.GetFirmwareData(list.LatestFirmware, downloaded => data = downloaded);
                 BleRig.Until(() => data != null, 15);
                 Assert.False(data.Error, data.ErrorMsg);
-                Assert.Equal(64, data.BinData.Length);
+                Assert.Equal(66, data.BinData.Length);
                 Assert.Equal(0x0B, data.BinData[0]);
 
                 var listener = new UpdateListener();

@@ -20,7 +20,7 @@ namespace Tests.Standalone
                     "type etUsername walker", "type etPassword walk-2-work", "wait 2", "tap btnLogin", "wait 5",
                     "tap firstible_connect", "wait 8",
                     "tap settings_btn", "tap settings_machine_firmware_container", "wait 5", "screen",
-                    "tap btn_update_firmware", "tap positive_btn", "wait 80", "screen");
+                    "tap btn_update_firmware", "screen", "tap positive_btn", "wait 80", "screen");
 
                 // Before: the machine's version and the server's newer one, with the update offered.
                 string before = output.Substring(0, output.IndexOf("[Firmware] Button Pressed"));
@@ -28,10 +28,16 @@ namespace Tests.Standalone
                 Assert.Contains("text_latest_firmware_value IfitTextView \"12_3\"", before);
                 Assert.Contains("btn_update_firmware IfitTextView \"Update firmware\"\n", before.Replace("\r", ""));
                 Assert.Contains("installed=0", before);
-                // After: the console took the image, the dialog saw completion, and the app connected to the console again.
+                // The confirmation asks whether to update the console's firmware.
+                Assert.Contains("message IfitTextView \"Update the firmware of your console now?\"", output.Substring(before.Length));
+                // After: the console took the image, the dialog saw completion, and the app connected to the console again,
+                // which now reports the image's version and build.
                 string after = output.Substring(output.LastIndexOf("activity Standalone.FirmwareUpdateActivity"));
                 Assert.Contains("progress_message IfitTextView \"Finishing the update…\"", after);
-                Assert.Contains("installed=64", after);
+                Assert.Contains("firmware=12 installed=66", after);
+                Assert.Contains("text_current_firmware_value IfitTextView \"12_3\"", after);
+                Assert.Contains("text_latest_firmware_result IfitTextView \"Your console is up to date.\"", after);
+                Assert.Contains("btn_update_firmware IfitTextView \"Update firmware\" gone", after);
                 Assert.Contains("text_connected_machine_value IfitTextView \"Treadmill T10\"", after);
                 Assert.DoesNotContain("Uncaught exception", output);
             }
