@@ -33,7 +33,7 @@ namespace SimulatedConsole
             DistanceGoal = 64, CoolDownTimeout = 71, CoolDownTime = 72, CoolDownDistance = 73, CoolDownCalories = 74;
 
         // Workout modes
-        public const int ModeIdle = 1, ModeRunning = 2, ModeResults = 4, ModeWarmUp = 10, ModeCoolDown = 11, ModeResume = 13;
+        public const int ModeIdle = 1, ModeRunning = 2, ModePause = 3, ModeResults = 4, ModeDmk = 8, ModeWarmUp = 10, ModeCoolDown = 11, ModeResume = 13;
 
         /// <summary>The time, distance and calorie fields that each counting mode moves on.</summary>
         private static readonly Dictionary<int, int[]> Counters = new Dictionary<int, int[]>
@@ -63,6 +63,8 @@ namespace SimulatedConsole
         private double secondsPart, metersPart, caloriesPart;
         // The mode seen last, so that a warm-up or cool-down starts its countdown once.
         private int lastMode;
+        // The mode the console was in when its safety key was pulled; 0 while the key is in.
+        private int keyOutFrom;
         private Timer clock;
 
         /// <summary>Fields this console holds but does not offer (say a treadmill without resistance control).</summary>
@@ -113,6 +115,26 @@ namespace SimulatedConsole
         public long DistanceMeters { get { return (uint)GetInt(Distance); } }
 
         public int Mode { get { return GetInt(WorkoutMode); } set { lock (gate) { SetInt(WorkoutMode, value); Follow(); } } }
+
+        /// <summary>
+        /// The safety key: pulled, the belt stops and the console stays in DMK whatever is written; put back, a
+        /// workout it ran waits paused for its start key, and an idle console or its results are as they were.
+        /// </summary>
+        public bool SafetyKeyOut
+        {
+            get { return keyOutFrom != 0; }
+            set
+            {
+                lock (gate)
+                {
+                    if (value == SafetyKeyOut) return;
+                    int mode = value ? ModeDmk : Counters.ContainsKey(keyOutFrom) ? ModePause : keyOutFrom;
+                    keyOutFrom = value ? GetInt(WorkoutMode) : 0;
+                    SetInt(WorkoutMode, mode);
+                    Follow();
+                }
+            }
+        }
 
         // ---- workout clock ----
 
@@ -348,10 +370,16 @@ namespace SimulatedConsole
         /// <summary>
         /// What the motor and lift report follows the set values; RESUME restarts the workout; a
         /// warm-up or cool-down begins its countdown at its timeout; RESULTS clears the workout's
-        /// time and distance goal; back at IDLE the next workout starts from nothing.
+        /// time and distance goal; back at IDLE the next workout starts from nothing; with the safety key out it
+        /// stays in DMK and the belt stands.
         /// </summary>
         private void Follow()
         {
+            if (SafetyKeyOut)
+            {
+                SetInt(WorkoutMode, ModeDmk);
+                SetInt(Kph, 0);
+            }
             if (GetInt(WorkoutMode) == ModeResume) SetInt(WorkoutMode, ModeRunning);
             int mode = GetInt(WorkoutMode);
             if (mode != lastMode && mode != ModeRunning && Counters.ContainsKey(mode))

@@ -89,6 +89,32 @@ namespace Tests.Standalone
         }
 
         [Fact]
+        public void The_safety_key_pulled_mid_workout_stops_the_belt_under_its_dialog_and_put_back_leaves_the_workout_paused()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                // Without resistance control the header's right value is the speed.
+                string output = DeviceSession.Run(server, 90, new Dictionary<string, string> { { "DEVICE_CONSOLE_WITHHELD", "2" } }, SignInPaid(server, QuickStart.Concat(new[] {
+                    "console key out", "wait 3", "screen", "console key in", "wait 3", "screen" }).ToArray()));
+                var screens = Screens(output);
+
+                Assert.Contains("[Machine] Changing from StandardWorkout to Safety", output);
+                Assert.Contains("console speed=0.0 incline=0.0 resistance=0 mode=8 ", screens[0]);
+                Assert.Contains("speedValueTextView IfitTextView \"0.0 \"", screens[0]);
+                Assert.Contains("\"Put the safety key in to start the workout\"", screens[0]);
+                // Put back, the console holds the workout paused: the app swaps the safety-key dialog for its end-workout dialog.
+                Assert.Contains("mode=3 ", screens[1]);
+                Assert.DoesNotContain("Put the safety key in", screens[1]);
+                Assert.Contains("resumeWorkoutButton IfitTextView", screens[1]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void A_heart_rate_strap_near_the_phone_shows_its_rate_on_the_console_and_the_summary()
         {
             var server = new Server(0).Start();

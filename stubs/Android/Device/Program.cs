@@ -13,7 +13,7 @@
 // named android:NAME. DEVICE_CONSOLE_FIRMWARE: the simulated console's master library version (default its own).
 // DEVICE_CONSOLE_WITHHELD: FitPro field numbers the console does not offer, comma separated (2: no resistance).
 // DEVICE_CONSOLE_WARMUP: the simulated console's warm-up time in seconds (default 300).
-// console away|back|start: what happens at the simulated console itself. DEVICE_HEART_RATE: a heart-rate strap's rate.
+// console away|back|start|key out|key in: what happens at the simulated console itself. DEVICE_HEART_RATE: a heart-rate strap's rate.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -249,13 +249,13 @@ namespace Device
                     _quit = true;
                     break;
                 default:
-                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY|SERVICE [action=ACTION] [extra=value...], wait SECONDS, console away|back|start, map ID LAT LNG, quit)");
+                    Out.WriteLine("! unknown command " + cmd + " (screen, tap ID [N], type ID TEXT, item ID N, back, start ACTIVITY|SERVICE [action=ACTION] [extra=value...], wait SECONDS, console away|back|start|key out|key in, map ID LAT LNG, quit)");
                     break;
             }
         }
 
         /// <summary>What happens at the simulated console itself: away (out of the phone's range: it answers nothing
-        /// and scans miss it), back (in range again), start (its start key: a workout runs).</summary>
+        /// and scans miss it), back (in range again), start (its start key: a workout runs), key out|in (its safety key).</summary>
         private static void ConsoleKeys(string[] args)
         {
             if (_console == null) throw new ArgumentException("no console near the phone");
@@ -264,7 +264,8 @@ namespace Device
                 case "away": _console.Away = true; break;
                 case "back": _console.Away = false; break;
                 case "start": _console.Console.Mode = SimulatedConsole.FitProConsole.ModeRunning; break;
-                default: throw new ArgumentException("console away|back|start");
+                case "key" when args.Length > 2 && (args[2] == "out" || args[2] == "in"): _console.Console.SafetyKeyOut = args[2] == "out"; break;
+                default: throw new ArgumentException("console away|back|start|key out|key in");
             }
         }
 
