@@ -92,6 +92,7 @@ namespace DrateNex
 
 			mLeftLabel = (IfitTextView)a.FindViewById(Resource.Id.inclineLabelTextView);
 			mLeftValue = (IfitTextView)a.FindViewById(Resource.Id.inclineValueTextView);
+			mLeftValue.SetOnClickListener(this);
 
 			valueManager.AddFlipperListener(mLeftFlipper.OnValueUpdated);
 			valueManager.AddFlipperListener(mRightFlipper.OnValueUpdated);

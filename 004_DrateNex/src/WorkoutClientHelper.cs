@@ -22,6 +22,7 @@ namespace DrateNex
 		bool _isFirstCheck;
 		WorkoutStartType _workoutStartType;
 		bool _shouldBeDestroyed;
+		string _heartRateAddress;
 
 		public static WorkoutClientHelper Instance { get { return _instance; } }
 
@@ -102,8 +103,9 @@ namespace DrateNex
 		#region IWorkoutSenderService
 
 		/// <summary>
-		/// A newly added listener immediately receives the stored machine info and a value push so
-		/// it can show the current state. Adding the same listener twice is ignored.
+		/// A newly added listener immediately receives the stored machine info, a value push and the
+		/// heart-rate strap's address, found before it was added, so it can show the current state.
+		/// Adding the same listener twice is ignored.
 		/// </summary>
 		public void AddInstanceToClients(IWorkoutClient client)
 		{
@@ -112,6 +114,8 @@ namespace DrateNex
 					_clients.Add(client);
 					client.OnMachineInfoReceived(PrefHelper.MachineInfo);
 					client.SendValue();
+					if (_heartRateAddress != null)
+						client.OnHeartRateAddressChanged(_heartRateAddress);
 				}
 			}
 		}
@@ -230,6 +234,7 @@ namespace DrateNex
 
 		public void OnHeartRateAddressChanged(string macAddress)
 		{
+			_heartRateAddress = macAddress;
 			this.HandleServiceUpdate((client) => client.OnHeartRateAddressChanged(macAddress));
 		}
 

@@ -110,5 +110,27 @@ namespace Tests.Standalone
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void Ten_taps_on_the_incline_value_add_the_debug_page_with_the_heart_rate_straps_address_and_last_reading()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, 90, new Dictionary<string, string> { { "DEVICE_HEART_RATE", "120" } }, SignInPaid(server, QuickStart
+                    .Concat(Enumerable.Repeat("tap inclineValueTextView", 10)).Concat(new[] { "wait 2", "screen" }).ToArray()));
+                var screens = Screens(output);
+
+                // Ten taps within ten seconds of the first turn the debug info on, and the console's pager gains its page.
+                Assert.Contains("toast \"Debug info now enabled\"", output);
+                Assert.StartsWith("activity Standalone.StandaloneConsoleActivity", screens[0]);
+                Assert.Contains("txtHeartRateAddress TextView \"Heart rate mac address: C0:FF:EE:00:00:02\"", screens[0]);
+                Assert.Matches("txtHeartRateUpdate TextView \"Heart rate update: [0-9]{2}:[0-9]{2}:[0-9]{2} bpm=120\"", screens[0]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }

@@ -192,7 +192,8 @@ namespace Device
                     // A disabled view takes no touches.
                     if (!tapped.Enabled || !tapped.IsShown) throw new ArgumentException(parts[1] + " is " + (tapped.Enabled ? "not shown" : "disabled"));
                     tapped.PerformClick();
-                    Settle(TimeSpan.FromSeconds(2));
+                    // A finger's next tap comes within a second, even while the app's main thread never goes quiet (a workout's track drawing).
+                    Settle(TimeSpan.FromSeconds(1));
                     break;
                 case "type":
                 {
