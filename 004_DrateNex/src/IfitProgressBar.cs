@@ -152,9 +152,12 @@ namespace DrateNex
             return null;
         }
 
+        /// <summary>
+        /// Progress that comes before Init (the owner inits on its first pre-draw) is dropped; the next one shows.
+        /// </summary>
         public void UpdateProgress(double progress)
         {
-            _progressBarUpdater.UpdateProgress(progress);
+            _progressBarUpdater?.UpdateProgress(progress);
         }
 
         private float PxFromDp(int dp)
