@@ -106,7 +106,7 @@ namespace Tests.Standalone
                 // Put back, the console holds the workout paused: the app swaps the safety-key dialog for its end-workout dialog.
                 Assert.Contains("mode=3 ", screens[1]);
                 Assert.DoesNotContain("Put the safety key in", screens[1]);
-                Assert.Contains("resumeWorkoutButton IfitTextView", screens[1]);
+                Assert.Contains("resumeWorkoutButton IfitTextView \"Resume\"", screens[1]);
             }
             finally
             {
