@@ -800,10 +800,10 @@ namespace Standalone
 			}
 			try
 			{
-				var elevations = GetElevationsFromMapSegments();
+				// Read on the UI thread, where the legs' answers are shown in turn, so the last one shows every leg.
 				RunOnUiThread(() =>
 				{
-					_elevationGraphView.SetGraphData(elevations);
+					_elevationGraphView.SetGraphData(GetElevationsFromMapSegments());
 				});
 			}
 			catch (Exception e)

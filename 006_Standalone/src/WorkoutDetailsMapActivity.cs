@@ -29,6 +29,7 @@ namespace Standalone
 
         private WorkoutDetailsInfoView _view;
 		private List<IfitLatLng> _route;
+		private Thread _routeThread;
         private GoogleMap _googleMap;
         private MinimumFirmwareUpgradeViewHelper _firmwareViewHelper;
 
@@ -93,8 +94,9 @@ namespace Standalone
 
 		public void OnMapLoaded()
 		{
-		    // A workout without usable two-value coordinates, or a route still being filled by
-		    // SetRoute, shows a blank map.
+		    // A workout without usable two-value coordinates shows a blank map. The route is read
+		    // once SetRoute's thread has filled it.
+		    _routeThread.Join();
 		    if (_route.Count == 0)
 		    {
 		        return;
@@ -168,9 +170,8 @@ namespace Standalone
 
         private void SetRoute(WorkoutModel workout)
 		{
-			// The thread is not joined, so OnMapLoaded may read _route while this loop is still
-			// adding to it.
-			new Thread(delegate()
+			// OnMapLoaded joins the thread before it reads _route.
+			_routeThread = new Thread(delegate()
 			{
 				foreach (var position in workout.LngLats)
 				{
@@ -181,7 +182,8 @@ namespace Standalone
 							_route.Add((IfitLatLng)new LatLng(position[1], position[0]));
                     }
                 }
-            }).Start();
+            });
+            _routeThread.Start();
         }
     }
 }
