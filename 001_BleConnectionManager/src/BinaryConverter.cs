@@ -103,12 +103,12 @@ namespace BleConnectionManager
                 processed += 2 * length;    //Jump the array, starting from here the next line of parsing
                 processed += 2;             //Checksum
 
-                if (hex[processed] == 0x0D)
+                if (processed < len && hex[processed] == 0x0D)
                 {
                     processed += 1;
                 }
 
-                if (hex[processed] == 0x0A)
+                if (processed < len && hex[processed] == 0x0A)
                 {
                     processed += 1;
                 }
@@ -199,12 +199,12 @@ namespace BleConnectionManager
 
                 processed += 2; //checksum
 
-                if (hex[processed] == 0x0D)
+                if (processed < len && hex[processed] == 0x0D)
                 {
                     processed += 1;
                 }
 
-                if (hex[processed] == 0x0A)
+                if (processed < len && hex[processed] == 0x0A)
                 {
                     processed += 1;
                 }
