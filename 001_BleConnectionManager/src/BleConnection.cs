@@ -307,6 +307,10 @@ namespace BleConnectionManager
 
 			public override void OnCharacteristicRead(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, GattStatus status)
 			{
+				if (status != GattStatus.Success) {
+					Connection.Log("OnCharacteristicRead Failure " + characteristic.Uuid + " status: " + status);
+					return;
+				}
 				string characteristicUuid = characteristic.Uuid.ToString();
 				byte[] bytes = characteristic.GetValue();
 				Connection.OnReceivedBytesFromDevice(bytes, characteristicUuid);
@@ -316,7 +320,6 @@ namespace BleConnectionManager
 			{
 				// A completed write, successful or not, frees the single write slot and cancels
 				// the timeout before the next queued write is sent.
-				Connection.isWriting = false;
 				Connection.StopWriteTimeout();
 				if (status == GattStatus.Success) {
 					Connection.Log("OnCharacteristicWrite Success " + characteristic.Uuid);
@@ -326,12 +329,15 @@ namespace BleConnectionManager
 					Connection.OnWroteCharacteristic (characteristic.Uuid.ToString(), false);
 				}
 
-				if (Connection.writeQueue.Count > 0) {
-				    WriteBytes next = Connection.writeQueue.Dequeue ();
-				    Connection.SendBytesToDevice (
-				        next.bytes, 
-				        next.characteristic, 
-				        WriteWithResponse);
+				lock (Connection.writeQueue) {
+				    Connection.isWriting = false;
+				    if (Connection.writeQueue.Count > 0) {
+				        WriteBytes next = Connection.writeQueue.Dequeue ();
+				        Connection.SendBytesToDevice (
+				            next.bytes, 
+				            next.characteristic, 
+				            WriteWithResponse);
+				    }
 				}
 			}
 
@@ -349,14 +355,14 @@ namespace BleConnectionManager
 
         protected virtual void ConnectDevice(BleDevice device)
         {
-            // ConnectGatt is posted to the main looper. The BluetoothGatt is only kept once the
-            // connected callback arrives.
+            // ConnectGatt is posted to the main looper. The returned BluetoothGatt is kept so it can
+            // be disconnected and closed even if the connection never completes.
             new Handler(Application.Context.MainLooper).Post(() =>
             {
                 FitnessBandGattCallback gattCallback =
                     new FitnessBandGattCallback(Application.Context, this);
 
-                device.Device.ConnectGatt(Application.Context, false, gattCallback);
+                btGatt = device.Device.ConnectGatt(Application.Context, false, gattCallback);
             });
         }
 
@@ -428,12 +434,15 @@ namespace BleConnectionManager
 		        {
 		            // Only one write with response can be in flight at a time, so later writes are
 		            // queued and reported as accepted. Writes without response skip the queue.
-		            if (isWriting)
+		            lock (this.writeQueue)
 		            {
-		                this.writeQueue.Enqueue(new WriteBytes(bytes, c));
-		                return true;
+		                if (isWriting)
+		                {
+		                    this.writeQueue.Enqueue(new WriteBytes(bytes, c));
+		                    return true;
+		                }
+		                isWriting = true;
 		            }
-		            isWriting = true;
 		            StartWriteTimeout();
 		        }
 
@@ -588,16 +597,20 @@ namespace BleConnectionManager
 		private void StartWriteTimeout()
 		{
 			StopWriteTimeout();
-			// If no write callback arrives within 5 s, the next queued write is sent anyway.
-			// isWriting stays true, so the write is sent directly and is not queued again.
+			// If no write callback arrives within 5 s, the write slot is freed and the next queued
+			// write is sent, so it is not queued again.
 			writeTimeout = new Thread(() =>
 				{
 					try {
 						Thread.Sleep(5000);
-						if (this.writeQueue.Count > 0)
+						lock (this.writeQueue)
 						{
-						    WriteBytes bytes = this.writeQueue.Dequeue();
-                            SendBytesToDevice(bytes.bytes, bytes.characteristic, WriteWithResponse);
+						    isWriting = false;
+						    if (this.writeQueue.Count > 0)
+						    {
+						        WriteBytes bytes = this.writeQueue.Dequeue();
+                                SendBytesToDevice(bytes.bytes, bytes.characteristic, WriteWithResponse);
+						    }
 						}
 					} catch (ThreadAbortException) {
 
@@ -608,7 +621,8 @@ namespace BleConnectionManager
 
 		private void StopWriteTimeout()
 		{
-			if (writeTimeout != null) {
+			// The timeout thread that sends the next write starts a new timeout and must not abort itself.
+			if (writeTimeout != null && writeTimeout != Thread.CurrentThread) {
 				writeTimeout.Abort ();
 			}
 		}
