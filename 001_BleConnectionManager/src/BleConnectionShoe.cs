@@ -122,6 +122,10 @@ namespace BleConnectionManager
             }
             // Each descriptor write completes one queued notification change, so the next one is
             // started only now; GATT allows one outstanding operation at a time.
+            lock (_lock)
+            {
+                _queueBusy = false;
+            }
             ProcessQueue();
         }
 
@@ -293,6 +297,8 @@ namespace BleConnectionManager
 
         private Queue<Action> _queue = new Queue<Action>();
 
+        private bool _queueBusy;
+
         readonly object _lock = new object();
 
         /// <summary>
@@ -304,9 +310,10 @@ namespace BleConnectionManager
             Action action = null;
             lock (_lock)
             {
-                if (_queue.Count > 0)
+                if (!_queueBusy && _queue.Count > 0)
                 {
                     action = _queue.Dequeue();
+                    _queueBusy = true;
                 }
             }
             if (action != null)
@@ -552,6 +559,11 @@ namespace BleConnectionManager
         protected override void OnDeviceDisconnected()
         {
             base.OnDeviceDisconnected();
+
+            lock (_lock)
+            {
+                _queueBusy = false;
+            }
 
             if (AutoReconnect)
             {
