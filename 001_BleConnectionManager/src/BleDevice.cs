@@ -28,18 +28,16 @@ namespace BleConnectionManager
             {
                 if (device != null)
                 {
-                    if (device.Name!=null && device.Name.ToLower().Contains("classic"))
+                    if (device.Name!=null && device.Name.ToLower().Contains("classic") && device.Name.Contains(" "))
                     {
                         // Keeps only the text before the first space, so "Classic 123" becomes
-                        // "Classic". If a name contains "classic" but has no space, IndexOf
-                        // returns -1 and Substring throws.
+                        // "Classic". A name that contains "classic" but has no space is not cut.
                         return device.Name.Substring(0, device.Name.IndexOf(" "));
                     }
 					//to cut out duo numbers off of names
-					if (device.Name != null && device.Name.ToLower().Contains("duo"))
+					if (device.Name != null && device.Name.ToLower().Contains("duo") && device.Name.Contains(" "))
 					{
-						// Drops everything after the last space. If there is no space, LastIndexOf
-						// returns -1 and Substring throws.
+						// Drops everything after the last space. A name with no space is not cut.
 						return device.Name.Substring(0, device.Name.LastIndexOf(" "));
 					}
                     return device.Name;
