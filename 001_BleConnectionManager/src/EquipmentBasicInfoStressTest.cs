@@ -34,7 +34,7 @@ namespace BleConnectionManager
 		}
 
 		public void StopTest() {
-			_console.RemoveConsoleCallback(this);
+			_console?.RemoveConsoleCallback(this);
 			var elapsedTime = DateTime.Now - _startTime;
 
 			var sb = new StringBuilder();
