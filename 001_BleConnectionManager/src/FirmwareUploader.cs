@@ -186,6 +186,7 @@ namespace BleConnectionManager
 			connection.AddReceiveListener(uploader);
 
 			if (!connection.IsConnected || connection.dfuControlPointCharacteristic == null) {
+				connection.RemoveReceiveListener(uploader);
 				updateListener.OnError(UpdateError.CONNECTION_ERROR);
 				return;
 			}
@@ -197,6 +198,7 @@ namespace BleConnectionManager
 			await Task.Delay(4500);
 
 			if (!connection.IsConnected) {
+				connection.RemoveReceiveListener(uploader);
 				updateListener.OnError(UpdateError.CONNECTION_ERROR);
 				return;
 			}
