@@ -279,6 +279,7 @@ namespace BleConnectionManager
 
         public void StartWarmUp(double startKph, double startIncline)
         {
+            _basicInfo.TimeSeconds = WarmUpSeconds;
             _basicInfo.Kph = startKph;
             _basicInfo.Grade = startIncline;
             _basicInfo.CurrentState = ConsoleState.WARMUP;
@@ -293,6 +294,7 @@ namespace BleConnectionManager
 
         public void StartCoolDown(double startKph, double startIncline)
         {
+            _basicInfo.TimeSeconds = CoolDownSeconds;
             _basicInfo.Kph = startKph;
             _basicInfo.Grade = startIncline;
             _basicInfo.CurrentState = ConsoleState.COOLDOWN;
