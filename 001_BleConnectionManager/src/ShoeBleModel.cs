@@ -256,6 +256,8 @@ namespace BleConnectionManager
                 Connection.RemoveListener(Instance._callbacks);
                 Connection.Disconnect();
                 Connection = null;
+                IsConnecting = false;
+                CleanUp();
                 InvokeConnectionListeners(ConnectionTypes.Disconnected);
             }
         }
@@ -633,8 +635,7 @@ namespace BleConnectionManager
                 }
             }
             /// <summary>
-            /// A connection failure does not start a reconnect here; the next attempt relies on
-            /// onScanEnded.
+            /// A connection failure starts the next reconnect attempt here, as a disconnect does.
             /// </summary>
             public void OnConnectionFailed(ErrorCode errorCode, string errorMessage)
             {
@@ -642,6 +643,15 @@ namespace BleConnectionManager
                 Instance.CleanUp();
                 IsConnecting = false;
                 Instance.InvokeConnectionListeners(ConnectionTypes.Disconnected);
+                if (AttemptReconnect && Instance._reconnectAttempts < MaxReconnectAttempts)
+                {
+                    Instance.TryPersistentReconnect();
+                }
+                else if (!Instance._hasNotifiedFailedReconnect && Instance._reconnectAttempts >= MaxReconnectAttempts)
+                {
+                    Instance._hasNotifiedFailedReconnect = true;
+                    Instance.InvokeConnectionListeners(ConnectionTypes.ReconnectFailed);
+                }
             }
             public void OnAccelerometerDataReceived(BleConnectionShoe connection, ShoeAccelerometer shoeAccelerometer)
             {
