@@ -63,7 +63,7 @@ namespace DranoVo {
             output.WriteByte ((byte)audioSource.CurrentSource.GetValue ());
 
             // Just Write back the values it ignores them
-            output.Write (System.BitConverter.GetBytes ((short)0), 0, 1);
+            output.Write (System.BitConverter.GetBytes ((short)0), 0, 2);
 
             return output;
         }
