@@ -99,10 +99,9 @@ namespace DranoVo
                 }
                 //add the bytes to the counters. 
                 NumberOfBytesReceived = NumberOfBytesReceived + cmd.GetCommand().GetStatus().GetLength();
-                // Adds the sent size to the combined total a second time, so the combined total
-                // counts sent bytes twice plus received bytes, e.g. 10 sent and 6 received gives
-                // 26.
-                TotalNumberOfBytesSentAndReceived = TotalNumberOfBytesSentAndReceived + cmd.GetCommand().GetCmdMsg().Position;
+                // Adds the received size to the combined total, so the combined total counts sent
+                // plus received bytes, e.g. 10 sent and 6 received gives 16.
+                TotalNumberOfBytesSentAndReceived = TotalNumberOfBytesSentAndReceived + cmd.GetCommand().GetStatus().GetLength();
           
         
 
