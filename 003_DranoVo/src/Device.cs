@@ -221,19 +221,19 @@ namespace DranoVo
         }
 
         /// <summary>
-        /// Only the object list is extended here; subDeviceIdsList is not, so
-        /// UpdateMissingDeviceItems indexes the two lists out of step after this call.
+        /// Both the object list and subDeviceIdsList are extended here, keeping them index for index.
         /// </summary>
         public void AddSubDevice(Device dev)
         {
             this.subDevicesList.Add(dev);
+            this.subDeviceIdsList.Add(dev.Info.Id.Id);
         }
 
         public void AddAllSubDevice(ICollection<Device> devices)
         {
             foreach (var device in devices)
             {
-                AddSubDevice(device);
+                this.subDevicesList.Add(device);
                 this.subDeviceIdsList.Add(device.Info.Id.Id);
             }
         }
