@@ -240,7 +240,7 @@ namespace DranoVo
                 RemoveValueChangeListener(listener);
             }
             FitProListeners.Clear();
-            commandHandler.Dispose(); //terminates the handler thread if exists
+            commandHandler?.Dispose(); //terminates the handler thread if exists
             commandHandler = null;
             if (periodicFitProCmds != null)
             {
@@ -692,7 +692,10 @@ namespace DranoVo
         /// <param name="listener">FenreVioProListener</param>
         public void AddValueChangeListener(FenreVioProListener listener)
         {
-            FitProListeners.Add(listener);
+            lock (FitProListeners)
+            {
+                FitProListeners.Add(listener);
+            }
         }
 
         /// <summary>
@@ -701,7 +704,10 @@ namespace DranoVo
         /// <param name="listener">FenreVioProListener</param>
         public void RemoveValueChangeListener(FenreVioProListener listener)
         {
-            FitProListeners.Remove(listener);
+            lock (FitProListeners)
+            {
+                FitProListeners.Remove(listener);
+            }
         }
 
         /// <summary>
@@ -794,9 +800,14 @@ namespace DranoVo
                 }
                 // Value change listeners get every returned pair, changed or not. Data change
                 // listeners get only the changed ones.
+                List<FenreVioProListener> listeners;
+                lock (FitProListeners)
+                {
+                    listeners = FitProListeners.ToList();
+                }
                 foreach (KeyValuePair<BitFieldId, object> pair in (Dictionary<BitFieldId, object>)obj)
                 {
-                    foreach (FenreVioProListener listener in FitProListeners)
+                    foreach (FenreVioProListener listener in listeners)
                     {
                         listener.handleBitFieldChange(pair.Key, pair.Value);
                     }
