@@ -264,7 +264,7 @@ namespace DranoVo
         /// <summary>
         /// Status reply for VERIFY_SECURITY: base status bytes plus a single key byte.
         /// </summary>
-        private static readonly int STS_LENGTH = 5;
+        private static readonly int STS_LENGTH = 6;
 
         [JsonProperty]
         public Boolean IsUnlocked { get; set; }
