@@ -9,7 +9,7 @@ namespace DranoVo
     {
         /// <summary>
         /// Fires callback after dueTime ms, then about every period ms until Cancel is called;
-        /// Dispose alone does not stop it.
+        /// Dispose also stops it.
         /// </summary>
         public FitProTimer(TimerCallback callback, object state, int dueTime, int period)
         {
@@ -41,6 +41,8 @@ namespace DranoVo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && !IsCancellationRequested)
+                Cancel();
             base.Dispose(disposing);
         }
     }
