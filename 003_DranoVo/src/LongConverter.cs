@@ -44,7 +44,7 @@ namespace DranoVo
         {
             double tmp = 0;
 
-            // Only int and double are handled; any other type, including null, is silently encoded
+            // Only int, long and double are handled; any other type, including null, is silently encoded
             // as 0.
             if (obj is double)
             {
@@ -53,6 +53,15 @@ namespace DranoVo
             else if (obj is int)
             {
                 tmp = ((int)obj) + 0;
+            }
+            else if (obj is long)
+            {
+                tmp = (long)obj;
+            }
+
+            if (tmp <= int.MinValue - 1.0 || tmp >= int.MaxValue + 1.0)
+            {
+                throw new System.ArgumentOutOfRangeException("obj");
             }
 
             
