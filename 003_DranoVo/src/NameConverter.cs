@@ -60,11 +60,15 @@ namespace DranoVo
             {
                 System.String tObj = ((System.String)obj);
                 byte[] bName = Encoding.UTF8.GetBytes(tObj);
-                // Names longer than 45 bytes are written in full, since padding only runs while
-                // below DataSize.
-                stream.Write(bName, 0, bName.Length);
+                // Names longer than 45 bytes are cut at a character boundary so the field stays fixed.
+                int len = Math.Min(bName.Length, this.DataSize);
+                while (len > 0 && len < bName.Length && (bName[len] & 0xC0) == 0x80)
+                {
+                    len--;
+                }
+                stream.Write(bName, 0, len);
                 // Pads with zero bytes up to 45 so the field length is fixed for shorter names.
-                for (int i = bName.Length; i < this.DataSize; i++)
+                for (int i = len; i < this.DataSize; i++)
                 {
                     stream.WriteByte(0);
                 }
