@@ -94,24 +94,21 @@ namespace DranoVo.Tcp
         /// <returns>async</returns>
         public async Task<string> ReceivedMessageFromListener()
         {
-            // The reply is expected as one gzip message of at most 8192 bytes taken in one read;
-            // the unused tail stays zero.
+            // The reply is expected as one gzip message, decompressed as it is read from the stream
+            // until the end of the gzip data.
             string receivedMessage = string.Empty;
             await Task.Run(async () => 
             {                
-                byte[] receivedBytes = new byte[8192];
-                await client.ReadStream.ReadAsync(receivedBytes, 0, receivedBytes.Length);
-
-                using (MemoryStream input = new MemoryStream(receivedBytes))
+                Stream input = client.ReadStream;
                 {
                     using (MemoryStream output = new MemoryStream())
                     {
-                        using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
+                        using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress, true))
                         {
                             byte[] bytes = new byte[4096];
                             int cnt;
 
-                            while ((cnt = gzip.Read(bytes, 0, bytes.Length)) != 0)
+                            while ((cnt = await gzip.ReadAsync(bytes, 0, bytes.Length)) != 0)
                             {
                                 output.Write(bytes, 0, cnt);
                             }
