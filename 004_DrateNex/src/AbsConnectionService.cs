@@ -319,9 +319,9 @@ namespace DrateNex
             PrefHelper.MachineInfo = info;
             lock (ClientLock)
             {
-                // Each client removes itself inside this call, from the same list; the lock is
+                // Each client removes itself inside this call, so a copy is iterated; the lock is
                 // re-entrant on the same thread.
-                MachineInfoClients.ForEach(x => x.OnMachineInfoReceived(info));
+                MachineInfoClients.ToList().ForEach(x => x.OnMachineInfoReceived(info));
             }
         }
 
@@ -333,11 +333,12 @@ namespace DrateNex
             }
 
             // A running console with no workout client, on firmware at or above the minimum, means
-            // a workout started elsewhere. ConsoleInfo must be set here or this line throws.
+            // a workout started elsewhere. Without ConsoleInfo this is not assumed.
             var dontKnowWorkoutType = WorkoutServiceClient == null &&
                                       (state == ConsoleState.WarmingUp ||
                                        state == ConsoleState.WarmUpReady ||
                                        state == ConsoleState.Running) &&
+                                      ConsoleInfo != null &&
                                       ConsoleInfo.SoftwareVersion >= MinimumFirmwareVersion;
             if (dontKnowWorkoutType)
             {
