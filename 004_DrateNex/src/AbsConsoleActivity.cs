@@ -170,8 +170,9 @@ namespace DrateNex
                 if (savedConfig == null)
                 {
                     Logger.L("Workout", "TODO: Handle this bad state!");
-                    // With no saved config the activity returns with no header, dialogs or client
-                    // registration, and later lifecycle calls run on that partial state.
+                    // With no saved config there is no workout to show, so the activity closes
+                    // before any header, dialogs or client registration are set up.
+                    Finish();
                     return;
                 }
 
