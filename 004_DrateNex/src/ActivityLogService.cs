@@ -103,10 +103,19 @@ namespace DrateNex
                         if (!string.IsNullOrEmpty(json))
                         {
                             // Deserialize the log
-                            var log = JsonHelper.FromJson<ActivityLogService.Log>(json);
+                            ActivityLogService.Log log = null;
+                            try
+                            {
+                                log = JsonHelper.FromJson<ActivityLogService.Log>(json);
+                            }
+                            catch (Exception e)
+                            {
+                                Android.Util.Log.Error(Tag, e.Message);
+                            }
 
                             // Add a request
-                            requests.Add(file, ActivityLogUtil.Create(log.Values, log.WorkoutId, log.LogType));
+                            if (log != null)
+                                requests.Add(file, ActivityLogUtil.Create(log.Values, log.WorkoutId, log.LogType));
                         }
                     }
                 }
