@@ -147,9 +147,11 @@ namespace DrateNex
 		/// <param name="uri">The URI.</param>
 		private void PlayAudioClip(Uri uri)
 		{
+			MediaPlayer mediaPlayer = null;
 			try 
 			{
-				var mediaPlayer = new MediaPlayer();
+				mediaPlayer = new MediaPlayer();
+				mediaPlayer.Completion += (sender, args) => mediaPlayer.Release();
 				mediaPlayer.SetAudioStreamType (Stream.Music);
 				mediaPlayer.SetDataSource(ApplicationContext, uri);
 				// Prepare is synchronous. It reads a local file on this worker thread.
@@ -158,6 +160,10 @@ namespace DrateNex
 			}
 			catch (System.Exception e)
 			{
+				if (mediaPlayer != null)
+				{
+					mediaPlayer.Release();
+				}
 				xamarinvelrenia.Logger.L("Error", e.ToString());
 			}
 		}

@@ -37,5 +37,7 @@ namespace Android.Media
             IsPlaying = false;
             Completion?.Invoke(this, EventArgs.Empty);
         }
+
+        public void Release() { _prepared = false; IsPlaying = false; }
     }
 }
