@@ -197,6 +197,9 @@ namespace DrateNex
         /// </summary>
         private void UpdateActionBarView()
         {
+            if (_actionBarLayout == null)
+                return;
+
             _actionBarLayout.SetActionBarLeftItemsVisibility();
             _actionBarLayout.SetupSignInUpButtons();
             _actionBarLayout.SetupActionBarUserViews();
