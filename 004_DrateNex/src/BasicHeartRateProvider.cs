@@ -174,6 +174,9 @@ namespace DrateNex
 		{
 			try {
 				Application.Context.UnregisterReceiver(_gattUpdateReceiver);
+			} catch (Exception) {
+			}
+			try {
                 Application.Context.UnregisterReceiver(_bluetoothReceiver);
 			} catch (Exception) {
 			}
