@@ -81,10 +81,8 @@ namespace DrateNex
             var intent = new Intent(action);
 
             if (UUID_HEART_RATE_MEASUREMENT.Equals(characteristic.Uuid.ToString())) {
-                var properties = characteristic.Properties;
-
                 int format = -1;
-                if ((properties & GattProperty.Broadcast) != 0) {
+                if (((int)characteristic.GetIntValue(GattFormat.Uint8, 0) & 0x01) != 0) {
                     format = (int)GattFormat.Uint16;
                 } else {
                     format = (int)GattFormat.Uint8;
