@@ -280,6 +280,12 @@ namespace DrateNex
 		/// </summary>
 		static void UpdateAuthData(NewAuthResponse response)
         {
+            if (response == null)
+            {
+                Logger.L(TAG, "Ah Oh, refresh response is null!!!");
+                return;
+            }
+
             IfitAccountManager.AccessToken = response.access_token;
             IfitAccountManager.RefreshToken = response.refresh_token;
             IfitAccountManager.ExpiresIn = response.expires_in.ToString();
