@@ -23,7 +23,7 @@ namespace DrateNex
         {
             get
             {
-                switch (Model.GoalValues.GoalType)
+                switch (Model.GoalValues == null ? InferGoalTypeFromModel() : Model.GoalValues.GoalType)
                 {
                     case CalorieGoalType:
                         return TargetValueType.Calorie;
