@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.OS;
@@ -64,10 +65,20 @@ namespace DrateNex
         {
             base.OnResume();
 
-            if (!NetworkHelper.InternetIsAccessible(15000))
+            var activity = Activity;
+            Task.Run(() =>
             {
-                Toast.MakeText(Context, Resource.String.enable_wifi, ToastLength.Long).Show();
-            }
+                if (!NetworkHelper.InternetIsAccessible(15000))
+                {
+                    activity.RunOnUiThread(() =>
+                    {
+                        if (IsAdded)
+                        {
+                            Toast.MakeText(activity, Resource.String.enable_wifi, ToastLength.Long).Show();
+                        }
+                    });
+                }
+            });
         }
 
         public override void OnActivityCreated(Bundle savedInstanceState)
