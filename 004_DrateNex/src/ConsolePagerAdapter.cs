@@ -37,9 +37,10 @@ namespace DrateNex
 				// The view to remove is taken from the child's Tag. Failures are only logged, so a
 				// bad tag does not crash paging.
 				container.RemoveView((View)container.GetChildAt(position).Tag);
-			} catch (Exception e) {
+			} catch (System.Exception e) {
 				Logger.L("Error", "Failed to destroy child fragment! "+e);
 			}
+			base.DestroyItem(container, position, @object);
 		}
 
 		public void AddAdapterData(Fragment fragment)
