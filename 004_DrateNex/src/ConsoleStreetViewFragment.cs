@@ -149,7 +149,7 @@ namespace DrateNex
 				// hidden.
 				if (newTuple == null)
 				{
-                    Activity.RunOnUiThread(() =>
+                    Activity?.RunOnUiThread(() =>
                                            {
                                                _noStreetViewText.Visibility = ViewStates.Visible;
                                                _viewSwitcher.Visibility = ViewStates.Gone;
@@ -172,7 +172,7 @@ namespace DrateNex
 
                 if(image != null)
 			    {
-					Activity.RunOnUiThread(() => {
+					Activity?.RunOnUiThread(() => {
 						_noStreetViewText.Visibility = ViewStates.Gone;
 						_viewSwitcher.Visibility = ViewStates.Visible;
 						_viewSwitcher.SetBitmap(image);
