@@ -768,11 +768,11 @@ namespace DrateNex
                 newControls.Add(oldControls[i]);
             }
             
-            // While overridden, the current value is held flat from now until TargetValue, then
-            // drops to 0. If TargetValue is 0, these points land at X = 0.
+            // While overridden, the current value is held flat from now until the total workout
+            // domain, then drops to 0. If that domain is 0, these points land at X = 0.
             newControls.Add(new WorkoutValue(GetOverriddenValue(type), GetCompleted(), GetTypeString(type)));
-            newControls.Add(new WorkoutValue(GetOverriddenValue(type), sModel.TargetValue, GetTypeString(type))); // Always end at totaltime 
-            newControls.Add(new WorkoutValue(0, sModel.TargetValue, GetTypeString(type))); // end control at 0 forever
+            newControls.Add(new WorkoutValue(GetOverriddenValue(type), GetTotalWorkoutDomain(), GetTypeString(type))); // Always end at totaltime 
+            newControls.Add(new WorkoutValue(0, GetTotalWorkoutDomain(), GetTypeString(type))); // end control at 0 forever
             
             if(type == GraphType.Speed)
             {
