@@ -29,6 +29,7 @@ namespace DrateNex {
             // The clock restarts on each Resume, so any later SetMeters reads time from this new
             // clock.
             _clock = Stopwatch.StartNew();
+            _lastUpdate = 0;
             _shouldLoop = true;
             _loopThread = new Thread(Loop);
             _loopThread.Start();
