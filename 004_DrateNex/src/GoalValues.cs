@@ -126,7 +126,9 @@ namespace DrateNex {
 		protected int CalculateTimeSeconds() {
 			// Distance over speed gives hours, and times 3600 gives seconds. For example, 5 / 10 *
 			// 3600 = 1800.
-			return (int) UnitUtil.Round((Distance / Speed) * 3600, 0);
+			if (Speed != 0)
+				return (int) UnitUtil.Round((Distance / Speed) * 3600, 0);
+			return 0;
 		}
 
 		/// <summary>
