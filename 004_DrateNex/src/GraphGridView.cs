@@ -320,9 +320,9 @@ namespace DrateNex
 				ColumnMeasurementStr = Context.Resources.GetString(Resource.String.dratenex_s);
 
 			// Drops columns until each step is at least 0.25 units; for example a maximum of 0.6
-			// with 5 lines ends at 3 lines, a 0.3 step. It stops at 1 line, which makes later
-			// divisions by NumOfVerticalLines - 1 divide by zero.
-			while (NumOfVerticalLines >= 2 && maxDistance / (NumOfVerticalLines - 1) < 0.25)
+			// with 5 lines ends at 3 lines, a 0.3 step. It stops at 2 lines, so later divisions
+			// by NumOfVerticalLines - 1 never divide by zero.
+			while (NumOfVerticalLines > 2 && maxDistance / (NumOfVerticalLines - 1) < 0.25)
 				--NumOfVerticalLines;
 
 			return maxDistance;
