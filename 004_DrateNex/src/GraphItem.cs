@@ -59,6 +59,7 @@ namespace DrateNex
             : this(context, itemLabel, iconResId)
 		{
 		    SetPoints(points);
+		    LineColor = color.HasValue ? color.Value : context.Resources.GetColor(Resource.Color.dratenex_graph_default_speed);
             SetPaint();
         }
 
@@ -245,8 +246,8 @@ namespace DrateNex
 			
 			// If the line doesn't start at the left edge, a point at X 0 is added so it reaches
 			// there.
-			if(Math.Abs(points[0].X) > float.Epsilon)
-				points.Insert(0, new PointF(0,LinePoints[1].Y));
+			if(points.Count > 0 && Math.Abs(points[0].X) > float.Epsilon)
+				points.Insert(0, new PointF(0,points[0].Y));
 
 			return points;
 		}
@@ -276,7 +277,7 @@ namespace DrateNex
             {
                 rowValueInterval = 1;
 
-                while (valueRange > (rowValueInterval * numOfRows))
+                while (MaxValue > Math.Floor(MinValue) + (rowValueInterval * (numOfRows - 1)))
                 {
                     rowValueInterval++;
                 }
@@ -307,6 +308,7 @@ namespace DrateNex
             // are ignored until then.
             if (!linePath.IsEmpty) return;
             var points = ConvertLinePointsToPercentages();
+            if (points.Count == 0) return;
 
             linePath.MoveTo(GraphViewUtils.ClampXValue(points[0].X, bounds), GraphViewUtils.ClampYPoint(points[0].Y, bounds));
             foreach (var point in points)
