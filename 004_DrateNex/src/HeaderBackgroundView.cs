@@ -62,8 +62,10 @@ namespace DrateNex
             var height = canvas.Height;
             var density = Context.Resources.DisplayMetrics.Density;
 
-            // The paths are never reset, so each redraw appends another copy of the same shape to
-            // them.
+            // The paths are reset first, so each redraw starts from an empty shape.
+            _leftPath.Reset();
+            _rightPath.Reset();
+            _path.Reset();
             _leftPath.MoveTo(0, 0);
             _leftPath.LineTo(OFFSET * density, height);
             _leftPath.LineTo(0, height);
