@@ -50,9 +50,9 @@ namespace DrateNex
 		}
 
 		[Java.Interop.ExportField("CREATOR")]
-		public new static GenericParcelableCreator<MediaValue> GetCreator()
+		public new static GenericParcelableCreator<HeartRateWpl> GetCreator()
 		{
-			return new GenericParcelableCreator<MediaValue>((parcel) => { return new MediaValue(parcel); });
+			return new GenericParcelableCreator<HeartRateWpl>((parcel) => { return new HeartRateWpl(parcel); });
 		}
 
 		/// <summary>
