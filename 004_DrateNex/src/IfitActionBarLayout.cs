@@ -204,6 +204,7 @@ namespace DrateNex
 			var bos = new MemoryStream();
 			// PNG is lossless, so the quality argument has no effect.
 			bitmap.Compress(Bitmap.CompressFormat.Png, 0, bos);
+			bos.Position = 0;
 			var bitmapData = StreamToByteArray(bos);
 			
 			Java.IO.FileOutputStream fileOutputStream = null;
