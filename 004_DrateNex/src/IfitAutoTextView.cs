@@ -20,10 +20,9 @@ namespace DrateNex
 		}
 
 		/// <summary>
-		/// The attributes are not forwarded to the base constructor, so XML layout attributes other
-		/// than those read in Init are dropped.
+		/// The attributes are forwarded to the base constructor, so XML layout attributes are applied.
 		/// </summary>
-		public IfitAutoTextView(Context context, IAttributeSet attrs) : base(context)
+		public IfitAutoTextView(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
 			Init(context, attrs);
 		}
@@ -60,9 +59,9 @@ namespace DrateNex
 			float textSize = Resources.GetDimensionPixelSize(Resource.Dimension.list_item_workout_name_text_size);
 			var longerLine = StringUtils.GetLongerLine(Text);
 			Paint.GetTextBounds(longerLine, 0, longerLine.Length, _bounds);
-			// If the padding leaves zero or negative room, this loop keeps going, since no text
-			// size fits.
-			while (_bounds.Width() > (MeasuredWidth - PaddingLeft - PaddingRight))
+			// If the padding leaves zero or negative room, no text size fits, so the loop stops
+			// at the smallest size.
+			while (_bounds.Width() > (MeasuredWidth - PaddingLeft - PaddingRight) && textSize > 1)
 			{
 				textSize--;
 				SetTextSize(ComplexUnitType.Px, textSize);
