@@ -38,7 +38,7 @@ namespace DrateNex
 			var typefaceValue = values.GetInt(Resource.Styleable.IfitTextView_typeface, 0);
 			SetTypeface(IfitTypeface.GetCustomTypeface((IfitTypeface.Type) typefaceValue), Android.Graphics.TypefaceStyle.Normal);
 			// Stops the full-screen extract editor from appearing in landscape.
-			ImeOptions = (ImeAction) ImeFlags.NoExtractUi;
+			ImeOptions = ImeOptions | (ImeAction) ImeFlags.NoExtractUi;
 			values.Recycle();
 		}
 
