@@ -32,7 +32,11 @@ namespace DrateNex
 			try
 			{
 				// A missing rightImage gives the id -1 here.
-				_rightImage = Resources.GetDrawable(arr.GetResourceId(Resource.Styleable.IfitImageEditText_rightImage, -1));
+				var rightImageId = arr.GetResourceId(Resource.Styleable.IfitImageEditText_rightImage, -1);
+				if (rightImageId != -1)
+				{
+					_rightImage = Resources.GetDrawable(rightImageId);
+				}
 			}
 			finally
 			{
@@ -54,7 +58,8 @@ namespace DrateNex
 				image = _rightImage;
 			}
 
-			_isRightImageShown = isImageShown;
+			// Without an image (no rightImage in the layout) nothing is shown, so touches pass on.
+			_isRightImageShown = isImageShown && image != null;
 			SetCompoundDrawablesWithIntrinsicBounds(null, null, (isImageShown ? image : null), null);
 		}
 
@@ -72,7 +77,7 @@ namespace DrateNex
 
 					// A touch counts as a hit within one image width of the view's right edge. The
 					// touch is consumed even without a listener.
-					if (e.GetX() > (v.Right - imageWidth))
+					if (e.GetX() > (v.Width - imageWidth))
 					{
 						if(_rightImageClickListener != null)
 						{
