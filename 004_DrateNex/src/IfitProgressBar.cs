@@ -222,7 +222,8 @@ namespace DrateNex
         {
             /// <summary>
             /// With one step the loop publishes only the start position, i starting at 0. With N
-            /// steps the last published value is one step short of the end.
+            /// steps the last value in the loop is one step short of the end, so the end position
+            /// is published once after the loop.
             /// </summary>
             private static readonly int DURATION_MILLIS = 1;
 
@@ -284,6 +285,7 @@ namespace DrateNex
                     } 
                     catch (Java.Lang.InterruptedException) { }
                 }
+                PublishProgress(stopPos);
                 return null;
             }
         }
