@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -214,6 +215,13 @@ namespace DrateNex
 		/// the body has no entity.
 		/// </summary>
 		public static IfitBitmapWrapper DownloadBitmap(string url) {
+			return DownloadBitmap(url, new HashSet<string>());
+		}
+
+		private static IfitBitmapWrapper DownloadBitmap(string url, HashSet<string> visitedUrls) {
+			if (!visitedUrls.Add(url)) {
+				return null;
+			}
 			AndroidHttpClient httpClient = AndroidHttpClient.NewInstance("Android");
 			HttpGet request = new HttpGet(url);
 
@@ -226,9 +234,8 @@ namespace DrateNex
 					}
 					var numHeaders = headers.Length;
 					var redirectUrl = headers[numHeaders - 1].Value;
-					// Follows the last Location header recursively with no limit on the number of
-					// redirects.
-					return DownloadBitmap(redirectUrl);
+					// Follows the last Location header recursively, stopping when a URL repeats.
+					return DownloadBitmap(redirectUrl, visitedUrls);
 				}
 				var entity = response.Entity;
 				if (entity != null) {
