@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 
 using Android.App;
 using Android.Content;
@@ -107,9 +108,9 @@ namespace DrateNex
         [JavascriptInterface]
         public void SetRouteOpacity(double opacity)
         {
-            // The number is formatted with the current culture; where that culture uses a decimal
-            // comma, 0.5 becomes "0,5" and the call receives two arguments.
-            RunJavascriptMethod("javascript:setRouteOpacity(" + opacity + ")");
+            // The number is formatted with the invariant culture, so a decimal comma never turns
+            // 0.5 into "0,5" and splits the call into two arguments.
+            RunJavascriptMethod("javascript:setRouteOpacity(" + opacity.ToString(CultureInfo.InvariantCulture) + ")");
         }
 
         [Export("SetRouteLineWeight")]
@@ -169,7 +170,7 @@ namespace DrateNex
         [JavascriptInterface]
         public void SetMapCenter(double lat, double lng)
         {
-            RunJavascriptMethod("javascript:setMapCenter(" + lat + ", " + lng + ")");
+            RunJavascriptMethod("javascript:setMapCenter(" + lat.ToString(CultureInfo.InvariantCulture) + ", " + lng.ToString(CultureInfo.InvariantCulture) + ")");
         }
 
         [Export("UpdateMapCenter")]
