@@ -28,9 +28,13 @@ namespace DrateNex {
                         }
                         xamarinvelrenia.Logger.L(LogTags.File, string.Format("Deleting log file \"{0}\".", file));
                         // get file length, and then delete it and increment the totalDeleted bytes deleted
-                        long length = finfo.Length;
-                        totalDeleted += length;
-                        File.Delete(file);
+                        try {
+                            long length = finfo.Length;
+                            File.Delete(file);
+                            totalDeleted += length;
+                        } catch (IOException) {
+                        } catch (UnauthorizedAccessException) {
+                        }
                     }
                     xamarinvelrenia.Logger.L(LogTags.File, string.Format("Cleaned {0} bytes in deletion of logs!", totalDeleted));
                 }
