@@ -62,11 +62,11 @@ namespace DrateNex
 		{
 			if (view.Id == Resource.Id.ifit_neg_button)
 			{
-				Callbacks.NegativeButtonClick();
+				Callbacks?.NegativeButtonClick();
 			}
 			else if (view.Id == Resource.Id.ifit_pos_button)
 			{
-				Callbacks.PositiveButtonClick();
+				Callbacks?.PositiveButtonClick();
 			}
 			// Runs for any click, including views other than the two buttons.
 			Dismiss();
