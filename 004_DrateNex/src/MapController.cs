@@ -93,7 +93,7 @@ namespace DrateNex {
                 var currentDistance = currentMeters - _distanceA;
 
                 IfitLatLng position;
-                if (Route[_lastRouteIndex + 1] == null) {
+                if (currentMeters > _distanceB || Route[_lastRouteIndex + 1] == null) {
                     // too much movement
                     _mapCallbacks.UpdateMapMarker(Route[Route.Count - 1]);
                     return;
@@ -126,8 +126,8 @@ namespace DrateNex {
 
         public void UpdateDistanceValues(double currentMeters) {
             // This steps forward over every segment end the user has passed, so one large jump can
-            // cross several points. Nothing here stops the index at the end of the route.
-            while (currentMeters > _distanceB) {
+            // cross several points. The index stops at the start of the last segment.
+            while (currentMeters > _distanceB && _lastRouteIndex + 2 < Route.Count) {
                 _distanceA = _distanceB;
                 _lastRouteIndex++;
                 UpdateDistanceB();
@@ -165,8 +165,17 @@ namespace DrateNex {
                         }
                         if (s != null) {
                             // RunSynchronously throws for a task that has already started, and the
-                            // tasks queued by OnDistanceUpdate are already started.
-                            s.RunSynchronously();
+                            // tasks queued by OnDistanceUpdate are already started, so those are awaited.
+                            if (s.Status == TaskStatus.Created) {
+                                s.RunSynchronously();
+                            } else {
+                                try {
+                                    await s.ConfigureAwait(false);
+                                }
+                                catch (System.Exception eh) {
+                                    Logger.L("ConsoleMapFragment:StartHandleTask", eh.StackTrace);
+                                }
+                            }
                         }
                     }
                 });
