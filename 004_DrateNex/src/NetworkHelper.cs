@@ -21,8 +21,8 @@ namespace DrateNex
 		}
 
 		/// <summary>
-		/// Blocks the caller for up to TimeoutMillis (15 s by default). Any non-success reply or a
-		/// SocketException gives false.
+		/// Blocks the caller for up to TimeoutMillis (15 s by default). Any non-success reply, a
+		/// SocketException or a PingException gives false.
 		/// </summary>
 		public static bool InternetIsAccessible(int TimeoutMillis = 15000)
 		{
@@ -36,6 +36,10 @@ namespace DrateNex
 					return true;
 			}
 			catch (SocketException e)
+			{
+				xamarinvelrenia.Logger.L(e.StackTrace, "InternetIsAccessible");
+			}
+			catch (PingException e)
 			{
 				xamarinvelrenia.Logger.L(e.StackTrace, "InternetIsAccessible");
 			}
