@@ -26,17 +26,22 @@ namespace DrateNex
 
 		public StatImageView(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
-			Initialize();
+			Initialize(attrs);
 		}
 
 		public StatImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
 		{
-			Initialize();
+			Initialize(attrs);
 		}
 
 		private void Initialize()
 		{
-			var styled = Context.ObtainStyledAttributes(Resource.Styleable.StatImageView);
+			Initialize(null);
+		}
+
+		private void Initialize(IAttributeSet attrs)
+		{
+			var styled = Context.ObtainStyledAttributes(attrs, Resource.Styleable.StatImageView);
 			StatInfoType type = StatInfoType.From(styled.GetInt(Resource.Styleable.StatImageView_statType, 0));
 
 			Color tint = styled.GetColor(Resource.Styleable.StatImageView_android_tint, (int)Color.White);
