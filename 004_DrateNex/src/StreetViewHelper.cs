@@ -85,6 +85,7 @@ namespace DrateNex {
             if (_failCount > 5) {
                 Logger.L("Workout", string.Format("StreetView Should take {0} seconds at {1} kBps to download a single image", _bytes.Average / _bytesPerSecond.Average, _bytesPerSecond.Average / 1000));
             
+                _failCount = 0;
                 Start(distance);
             }
 
