@@ -51,11 +51,11 @@ namespace DrateNex
                 PxFromDp(30);
 
             // For example, a 600px bar with 150px ticks gives 4 ticks, and a target of 1000 gives
-            // an interval of 250. If the bar is narrower than one tick the count is 0, the
-            // division is infinite and the cast gives an undefined int.
+            // an interval of 250. If the bar is narrower than one tick the count is 0 and the
+            // interval is set to 0.
             int tickCount = (int)Math.Floor(_progressBar.ProgressBarWidth / tickWidth);
 
-            int tickInterval = (int)Math.Ceiling(targetValue / tickCount);
+            int tickInterval = tickCount > 0 ? (int)Math.Ceiling(targetValue / tickCount) : 0;
             int rightOffset = 0;
 
             // A zero interval skips the loop, so only the target tick is added.
