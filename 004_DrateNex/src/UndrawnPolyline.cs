@@ -115,7 +115,12 @@ namespace DrateNex
 		{
             Start = (ParcelableLatLng) parcel.ReadParcelable(Java.Lang.Class.FromType(typeof(ParcelableLatLng)).ClassLoader);
 			End = (ParcelableLatLng) parcel.ReadParcelable(Java.Lang.Class.FromType(typeof(ParcelableLatLng)).ClassLoader);
-			Points = (List<ParcelableLatLng>) parcel.ReadArrayList(Java.Lang.Class.FromType(typeof(ParcelableLatLng)).ClassLoader);
+			var points = parcel.ReadArrayList(Java.Lang.Class.FromType(typeof(ParcelableLatLng)).ClassLoader);
+			if (points != null) {
+				Points = new List<ParcelableLatLng>();
+				foreach (var point in points)
+					Points.Add((ParcelableLatLng) point);
+			}
 			Meters = parcel.ReadDouble();
 		}
 
