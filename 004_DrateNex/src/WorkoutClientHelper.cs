@@ -213,8 +213,9 @@ namespace DrateNex
 					Thread.Sleep(1000);
 					// Checked again after the delay because the disconnect check or an abort may
 					// have cleared the action in the meantime.
-					if (_startWorkoutAction != null) {
-						_startWorkoutAction();
+					var startAction = Interlocked.Exchange(ref _startWorkoutAction, null);
+					if (startAction != null) {
+						startAction();
 						ClearStartAndAbortWorkoutActions();
 					}
 				}).Start();
