@@ -184,7 +184,7 @@ namespace DrateNex
         public string GetLapPaceString()
         {
             // One lap is 400 meters, so at 4 m/s this gives 100 seconds.
-            return UnitUtil.FormatElapsedTime((int)Math.Round(400d / Mps));
+            return UnitUtil.FormatElapsedTime(Mps > 0 ? (int)Math.Round(400d / Mps) : 0);
         }
 
         public void SetProgress(double progress, ProgressType type)
