@@ -125,7 +125,7 @@ namespace DrateNex
 
             // Routes an external finish (for example from the back stack) through the Finish
             // override, so that the console reset and the clean intent still happen.
-            if(IsFinishing)
+            if(IsFinishing && !HasExited)
             {
                 Finish();
             }
@@ -143,6 +143,7 @@ namespace DrateNex
 
         public override void Finish()
         {
+            HasExited = true;
             // The console calls run on a background thread so they don't block the UI. They can
             // still run after base.Finish has returned.
             new System.Threading.Thread(() =>
