@@ -483,8 +483,7 @@ namespace DrateNex
             list.Add(GetWorkoutValue(WorkoutValueType.WorkoutProgress));
             list.Add(GetWorkoutValue(WorkoutValueType.WarmUpProgress));
             list.Add(GetWorkoutValue(WorkoutValueType.CoolDownProgress));
-            // The maximum bpm needs at least one stored reading; an empty list would make Max()
-            // throw.
+            // The maximum bpm is 0 when no reading is stored.
             list.Add(GetMaxValue(WorkoutValueType.Bpm));
             return list;
         }
