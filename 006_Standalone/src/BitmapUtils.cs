@@ -20,8 +20,8 @@ namespace Standalone
             paint.AntiAlias = true;
             var heightRatio = (double)height / (double)width;
 
-            // Example: source 1000 high and ratio 0.5 gives y = 250, so rows 250 to 750 are kept.
-            var y = (source.Height - source.Height * heightRatio) / 2;
+            // Example: source 1000 wide and 1000 high and ratio 0.5 gives y = 250, so rows 250 to 750 are kept.
+            var y = (source.Height - source.Width * heightRatio) / 2;
             var sourceRect = new Rect(0, (int)y, source.Width, source.Height - (int)y);
             var destRect = new Rect(0, 0, width, height);
             canvas.DrawBitmap(source, sourceRect, destRect, paint);
