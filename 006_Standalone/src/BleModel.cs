@@ -60,7 +60,7 @@ namespace Standalone {
 					Logger.L ("FrickBle", "Attempting to restore device with no name");
 					adapter.StartDiscovery ();
 					Thread.Sleep (MillisPerAttempt);
-					retryAction.Invoke ();
+					device = adapter.GetRemoteDevice (model.Identifier);
 					adapter.CancelDiscovery ();
 					callback (device);
 				} else {
