@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using xamarinvelrenia;
 
 using Android.App;
@@ -141,6 +142,7 @@ namespace Standalone
 			_elevationGraphView = (SimpleElevationGraph) FindViewById(Resource.Id.elevation_graph);
 			_elevationLabel = FindViewById<IfitTextView>(Resource.Id.elevation_label);
 
+			_isMetric = PrefHelper.IsMetric;
 			SetUnitSpecificStuff();
 
 			FindViewById<StatImageView>(Resource.Id.map_ret_img).SetImageAndTint(Resource.Drawable.icon_map_return_to_start, Color.Black);
@@ -704,7 +706,7 @@ namespace Standalone
 		public string CoordStringBuilder(LatLng pos)
 		{
 			// Gives "lat,lng" for the directions request, for example 51.5,-0.12.
-			return pos.Latitude + "," + pos.Longitude;
+			return pos.Latitude.ToString(CultureInfo.InvariantCulture) + "," + pos.Longitude.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public void SetNewMapPoint(LatLng position, List<LatLng> polyPoints)
