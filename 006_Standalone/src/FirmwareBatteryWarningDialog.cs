@@ -33,12 +33,13 @@ namespace Standalone
 		}
 
 		/// <summary>
-		/// The activity is finished before the base dismiss runs; it is null when the dialog was
-		/// attached to a non-activity context.
+		/// The activity is finished before the base dismiss runs, unless it is changing configurations;
+		/// it is null when the dialog was attached to a non-activity context.
 		/// </summary>
 		public override void OnDismiss (IDialogInterface dialog)
 		{
-			_activity?.Finish ();
+			if (_activity != null && !_activity.IsChangingConfigurations)
+				_activity.Finish ();
 			base.OnDismiss (dialog);
 		}
 

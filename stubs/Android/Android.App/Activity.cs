@@ -19,6 +19,7 @@ namespace Android.App
         public Intent Intent { get { return _intent; } set { _intent = value; } }
         public bool IsFinishing { get; internal set; }
         public bool IsDestroyed { get; internal set; }
+        public bool IsChangingConfigurations { get; internal set; }
         internal bool IsResumed { get; set; }
         internal int RequestCode { get; set; } = -1;
         internal Activity Caller { get; set; }
