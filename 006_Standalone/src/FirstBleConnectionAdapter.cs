@@ -55,15 +55,15 @@ namespace Standalone
 
 		/// <summary>
 		/// The count is taken before clearing so the removal notice covers every row that was
-		/// shown; the notice is posted to the UI thread, so Clear may be called from a scan thread.
+		/// shown; the clearing and the notice are posted to the UI thread, so Clear may be called from a scan thread.
 		/// </summary>
 		public void Clear ()
 		{
-			int count = DevicesList.Count;
-			DevicesList.Clear ();
-			_activity.RunOnUiThread (() => 
-				NotifyItemRangeRemoved (0, count)
-			);
+			_activity.RunOnUiThread (() => {
+				int count = DevicesList.Count;
+				DevicesList.Clear ();
+				NotifyItemRangeRemoved (0, count);
+			});
 		}
 
 		public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder (Android.Views.ViewGroup parent, int viewType)
