@@ -101,7 +101,7 @@ namespace Standalone
 			}
 			// Checks the validated value rather than the field text, so a typed but unconfirmed
 			// username counts as missing.
-			if (string.IsNullOrWhiteSpace(_validUsernameOrEmail))
+			if (string.IsNullOrWhiteSpace(_validUsernameOrEmail) || !_validUsernameOrEmail.Equals(_usernameEditText.Text.Trim()))
 			{
 				hasError = true;
 				UsernameError();
