@@ -63,7 +63,13 @@ namespace Standalone
         /// </summary>
         public void SetSoftwareAndHardwareVersions(ConsoleInfo info)
         {
-            Activity.RunOnUiThread(() => 
+            var activity = Activity;
+            if (activity == null)
+            {
+                return;
+            }
+
+            activity.RunOnUiThread(() => 
             {
                 _softwareVersion.Text = info.SoftwareVersion.ToString();
                 _hardwareVersion.Text = info.HardwareVersion.ToString();
