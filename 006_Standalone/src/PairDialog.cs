@@ -65,12 +65,16 @@ namespace Standalone
                     BleModel inst = BleModel.Instance;
                     // The connection is dropped only when a different device is chosen; picking
                     // the current one again keeps it.
-                    if (inst.IsConnected && inst.BleConnection.device.Identifier != newMap.GetBleDevice().Identifier)
+                    bool sameDevice = inst.IsConnected && inst.BleConnection.device.Identifier == newMap.GetBleDevice().Identifier;
+                    if (inst.IsConnected && !sameDevice)
                     {
                         BleModel.Instance.DisconnectAndCleanUp();
                     }
 
-                    DeviceChanged(newMap);
+                    if (!sameDevice)
+                    {
+                        DeviceChanged(newMap);
+                    }
                 }
                 if (OnPositiveChoice != null)
                 {
