@@ -114,7 +114,7 @@ namespace Standalone
 		{
 			// Captured once, so the close handler uses the state from creation time, not the state
 			// when it is clicked.
-			var showTutorial = highlight.Visibility == ViewStates.Gone && !StandalonePrefHelper.DismissedScheduleTutorial;
+			var showTutorial = highlight.Visibility != ViewStates.Gone && !StandalonePrefHelper.DismissedScheduleTutorial;
 			_firstBleSuccessView.AddCloseButtonListener ((object e, EventArgs s) => {
 				_firstBleSuccessView.Visibility = ViewStates.Gone;
 				if (showTutorial) {
@@ -403,14 +403,28 @@ namespace Standalone
 				return;
 			}
 
+			var newItems = new List<ScheduleWorkoutItem> ();
 			foreach (NewEventsResponse wo in events) {
-				var item = new ScheduleWorkoutItem () { EventModel = new EventModel (wo) };
-				_adapter.Items.Add (item);
-				// Each event's workout details load separately, and the row updates when they
-				// arrive.
-				ThreadPool.QueueUserWorkItem (new WaitCallback (GetWorkout), item);
+				newItems.Add (new ScheduleWorkoutItem () { EventModel = new EventModel (wo) });
 			}
-			ShowListOrEmptyText ();
+			var fetchThread = Thread.CurrentThread;
+			RunOnUiThread (() => {
+				// A fetch replaced by GetWorkouts meanwhile adds nothing after the list was cleared.
+				if (fetchThread != _workoutsThread) {
+					return;
+				}
+				var start = _adapter.ItemCount;
+				foreach (var item in newItems) {
+					_adapter.Items.Add (item);
+				}
+				_adapter.NotifyItemRangeInserted (start, newItems.Count);
+				ShowListOrEmptyText ();
+				foreach (var item in newItems) {
+					// Each event's workout details load separately, and the row updates when they
+					// arrive.
+					ThreadPool.QueueUserWorkItem (new WaitCallback (GetWorkout), item);
+				}
+			});
 			// A full page means more may follow, so the next page is fetched in the same thread by
 			// recursion.
 			if (events.Count >= MAX_PER_PAGE) {

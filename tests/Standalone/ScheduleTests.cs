@@ -51,7 +51,7 @@ namespace Tests.Standalone
             try
             {
                 string output = DeviceSession.Run(server, new Dictionary<string, string> { { "DEVICE_CONSOLE", "I_EB Bike" }, { "DEVICE_CONSOLE_TYPE", "7" } },
-                    SignInPaid(server, "tap firstible_connect", "wait 8", "tap doneButton", "screen"));
+                    SignInPaid(server, "tap firstible_connect", "wait 8", "tap close", "tap doneButton", "screen"));
                 var screens = Screens(output);
 
                 Assert.Single(screens);

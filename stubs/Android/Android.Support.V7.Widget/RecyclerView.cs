@@ -66,6 +66,7 @@ namespace Android.Support.V7.Widget
             public void NotifyItemInserted(int position) => Owner?.Rebuild();
             public void NotifyItemRemoved(int position) => Owner?.Rebuild();
             public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Owner?.Rebuild();
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Owner?.Rebuild();
         }
 
         public abstract class ViewHolder : Java.Lang.Object
