@@ -70,7 +70,7 @@ namespace Standalone
                     intent.PutExtras(extras);
                     Activity.StartActivity(intent);
                 }
-                catch (Java.Lang.Exception e)
+                catch (System.Exception e)
                 {
                     Logger.L("Error", e.ToString());
                 }
