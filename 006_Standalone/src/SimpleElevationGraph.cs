@@ -17,6 +17,7 @@ namespace Standalone {
     float _dataMinY, _dataMaxY, _dataMidY;
     float _graphMinY, _graphMaxY, _graphMinX, _graphMaxX;
     bool _elevChangeTooSmall = false;
+    List<Tuple<float,float>> _rawPoints;
     float[] _graphLineLocations;
     float[] _lineLabels;
 
@@ -39,6 +40,8 @@ namespace Standalone {
     protected override void OnLayout(bool changed, int left, int top, int right, int bottom) {
       base.OnLayout(changed, left, top, right, bottom);
       SetGraphLimits();
+      if (changed && _rawPoints != null && _rawPoints.Count >= 2)
+        DoctorData(_rawPoints);
     }
 
     void Initialize() {
@@ -63,6 +66,7 @@ namespace Standalone {
     }
 
     public void ResetGraph() {
+      _rawPoints = null;
       // Does nothing until OnDraw has run at least once.
       if (_canvas == null)
         return;
@@ -79,6 +83,7 @@ namespace Standalone {
         return;
       }
 
+      _rawPoints = points;
       DoctorData(points);
 
       Invalidate();
