@@ -102,6 +102,7 @@ namespace Standalone
         public override void Finish()
         {
             RemoveDisconnectListener();
+            RemoveOnDeviceReadyToCommunicate();
             base.Finish();
         }
 
