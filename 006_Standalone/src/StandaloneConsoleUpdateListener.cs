@@ -69,13 +69,15 @@ namespace Standalone
                     }
                     break;
                 // This is the only place that clears PauseReconnect and reconnects. With a null
-                // dialog this block is skipped and reconnect stays paused.
+                // dialog only the dismiss is skipped.
                 case CydaTorUpdateState.Done:
-                    if (_updatingFirmwareDialog != null)
                     {
                         _runOnUiThread(() =>
                         {
-                            _updatingFirmwareDialog.Dismiss();
+                            if (_updatingFirmwareDialog != null)
+                            {
+                                _updatingFirmwareDialog.Dismiss();
+                            }
                             BleModel.PauseReconnect = false;
                             BleModel.TryConnect();
                             if (_updateViews != null)
