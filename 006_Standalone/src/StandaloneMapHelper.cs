@@ -1,5 +1,6 @@
 using Android.Gms.Maps.Model;
 using System.Collections.Generic;
+using System.Globalization;
 using System;
 using DrateNex;
 using xamarinvelrenia;
@@ -46,9 +47,9 @@ namespace Standalone
         // add incline
         workoutValue = new NewWorkoutsResponse.Control();
         workoutValue.Type = "incline";
-        // At is the running distance, so each incline takes effect at the end of its own segment.
-        prevDistance += distance[i];
+        // At is the running distance, so each incline takes effect at the start of its own segment.
         workoutValue.At = prevDistance;
+        prevDistance += distance[i];
 
 
         // Zero-length segments and the last point have no next rise and add no incline. Angle =
@@ -62,8 +63,10 @@ namespace Standalone
         }
       }
 
-      // add the incline reset in the end
+      // add the speed stop and the incline reset in the end
       workoutValue = new WorkoutValue(0, prevDistance, "mps");
+      control.Add(workoutValue);
+      workoutValue = new WorkoutValue(0, prevDistance, "incline");
       control.Add(workoutValue);
 
       return control;
@@ -125,7 +128,7 @@ namespace Standalone
     }
 
     public static string ConvertLatLngToString(LatLng pos) {
-      return pos.Latitude.ToString() + "," + pos.Longitude.ToString();
+      return pos.Latitude.ToString(CultureInfo.InvariantCulture) + "," + pos.Longitude.ToString(CultureInfo.InvariantCulture);
     }
 
     /// <summary>
