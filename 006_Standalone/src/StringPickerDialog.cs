@@ -74,9 +74,10 @@ namespace Standalone
 
                 if (OnPositiveBtnClicked != null)
                 {
-                    // With empty content the picker shows one blank entry at index 0, so this
-                    // index fails on an empty list.
-                    OnPositiveBtnClicked(_picker.Value, _pickerContent[_picker.Value]);
+                    // With empty content the picker shows one blank entry at index 0, which is
+                    // reported as an empty string.
+                    string chosen = _pickerContent != null && _picker.Value < _pickerContent.Count ? _pickerContent[_picker.Value] : string.Empty;
+                    OnPositiveBtnClicked(_picker.Value, chosen);
                 }
 
                 Dismiss();
@@ -98,6 +99,7 @@ namespace Standalone
             }
             if (this.PickerContent != null && this.PickerContent.Count > 0)
             {
+                _picker.SetDisplayedValues(null);
                 _picker.MinValue = 0;
                 // Maximum value is count minus one, so three items give 0..2.
                 _picker.MaxValue = this.PickerContent.Count - 1;
