@@ -152,9 +152,9 @@ namespace xamarinvelrenia
 			outputBarcode = "";
 			
 			ulong temp;
-			// ulong.TryParse also rejects empty input and signs. Together with the length limit
+			// ulong.TryParse rejects empty input, and the digit check rejects signs and spaces. Together with the length limit
 			// this leaves only digit strings of at most 13 characters.
-			if (inputBarcode.Length > 13 || !ulong.TryParse(inputBarcode, out temp))
+			if (inputBarcode.Length > 13 || !ulong.TryParse(inputBarcode, out temp) || !onlyContainsDigits(inputBarcode))
 			{
 				return false;
 			}
