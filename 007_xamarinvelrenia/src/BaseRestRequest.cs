@@ -143,11 +143,13 @@ namespace xamarinvelrenia
 					// A custom response builder reads the raw stream itself, so RestSharp's
 					// deserialization is bypassed and the response is rebuilt field by field
 					// below.
-					this.ResponseWriter += delegate(Stream responseStream) {
+					Action<Stream> writer = delegate(Stream responseStream) {
 						responseData = createResponse(responseStream);
 					};
+					this.ResponseWriter += writer;
 
 					IRestResponse temp = client.Execute(this);
+					this.ResponseWriter -= writer;
 				
 					// The parsed data is kept only for HTTP 200. Any other status yields null data
 					// even when the stream was read.
@@ -223,6 +225,13 @@ namespace xamarinvelrenia
 
 						// Only the callback is passed back in, so a custom stream builder from the
 						// first call is not reused on the retry.
+						if(ShouldOnlyExecuteOneAtATime())
+						{
+							lock(multipleExecutionsLock)
+							{
+								timesExecutionsStarted.Remove(GetType().Name);
+							}
+						}
 						Execute(callback);
 					}
 				, UserInfoRenewed);
