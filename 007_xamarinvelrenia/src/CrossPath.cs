@@ -17,14 +17,20 @@ namespace xamarinvelrenia
 		}
 
 		/// <summary>
-		/// endAngle is passed as the sweep and clockwise is unused; MoveTo the centre also links
+		/// The sweep runs from startAngle to endAngle in the direction given by clockwise; MoveTo the centre also links
 		/// the centre to the arc start.
 		/// </summary>
 		public void AddArc (float x, float y, float radius, float startAngle, float endAngle, bool clockwise = true)
 		{
 			RectF ovalRect = new RectF (x - radius, y - radius, x + radius, y + radius);
 			Path.MoveTo (x, y);
-			Path.AddArc (ovalRect, startAngle, endAngle);
+			float sweep = endAngle - startAngle;
+			if (clockwise && sweep < 0) {
+				sweep += 360f;
+			} else if (!clockwise && sweep > 0) {
+				sweep -= 360f;
+			}
+			Path.AddArc (ovalRect, startAngle, sweep);
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace xamarinvelrenia
 	public interface ICrossPath
 	{				
 		/// <summary>
-		/// Android treats endAngle as a sweep and ignores clockwise.
+		/// The arc runs from startAngle to endAngle in the direction given by clockwise.
 		/// </summary>
 		void AddArc(float x, float y, float radius, float startAngle, float endAngle, bool clockwise);
 
