@@ -142,9 +142,9 @@ namespace xamarinvelrenia
 		/// </summary>
 		public void HideProgress(object sender, System.EventArgs e)
 		{
-			if (mCanDismissProgress)
+			if (mCanDismissProgress && mProgressLayout.Parent != null)
 			{
-				this.HideProgress();
+				(mProgressLayout.Parent as ViewGroup).RemoveView(mProgressLayout);
 			}
 		}
 		public void HideProgress()
@@ -173,6 +173,10 @@ namespace xamarinvelrenia
 		/// </summary>
 		public void ShowDialog(string title, string message, string[] buttons, object callback)
 		{
+			if (Activity == null)
+			{
+				return;
+			}
 			var alert = new Android.App.AlertDialog.Builder(Activity);
 			if (!String.IsNullOrEmpty(title))
 			{
