@@ -15,6 +15,9 @@ namespace xamarinvelrenia
 	{
 		private readonly Context _context;
 
+		private CrossColor _color;
+		private bool _colorSet;
+
 		public 	SeekBar Slider { get; set; }
 
 		public CrossSlider (SeekBar slider, Context context)
@@ -68,13 +71,18 @@ namespace xamarinvelrenia
 		}
 
 		/// <summary>
-		/// The getter expects a ColorDrawable, but the setter stores a LayerDrawable.
+		/// The setter stores a LayerDrawable, so the last color set is kept for the getter.
 		/// </summary>
 		public CrossColor Color {
 			get {
-				return (CrossColor)(Slider.ProgressDrawable as ColorDrawable).Color;
+				if (_colorSet)
+					return _color;
+				var colorDrawable = Slider.ProgressDrawable as ColorDrawable;
+				return colorDrawable != null ? (CrossColor)colorDrawable.Color : default(CrossColor);
 			}
 			set {						
+				_color = value;
+				_colorSet = true;
 				var percentBehindDrawable = new SeekBarBackgroundDrawable (this._context, CrossColor.NamedCECECE, 2);
 				var percentAheadDrawable  = new SeekBarProgressDrawable (new ColorDrawable(value),GravityFlags.Left, ClipDrawableOrientation.Horizontal, _context, 2);
 				var drawLayers = new LayerDrawable (new Drawable[]{ percentBehindDrawable, percentAheadDrawable  });
