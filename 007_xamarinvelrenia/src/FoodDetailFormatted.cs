@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace xamarinvelrenia
 {
@@ -132,12 +133,12 @@ namespace xamarinvelrenia
 
 			PerServing serving = new PerServing ();
 			try {
-				serving.metric_serving_amount = Convert.ToDouble(details.metric_serving_amount);
+				serving.metric_serving_amount = Convert.ToDouble(details.metric_serving_amount, CultureInfo.InvariantCulture);
 			} catch(FormatException) {
 				serving.metric_serving_amount = 0.0;
 			}
 			try {
-				serving.number_of_units = Convert.ToDouble(details.number_of_units);
+				serving.number_of_units = Convert.ToDouble(details.number_of_units, CultureInfo.InvariantCulture);
 			} catch(FormatException) {
 				serving.number_of_units = 0.0;
 			}
@@ -149,87 +150,87 @@ namespace xamarinvelrenia
 				unitsFactor = serving.metric_serving_amount / serving.number_of_units;
 			}
 			try {
-				serving.calcium = Convert.ToDouble(details.calcium) / unitsFactor;
+				serving.calcium = Convert.ToDouble(details.calcium, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.calcium = 0.0;
 			}
 			try {
-				serving.calories = Convert.ToDouble(details.calories) / unitsFactor;
+				serving.calories = Convert.ToDouble(details.calories, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.calories = 0.0;
 			}
 			try {
-				serving.carbohydrate = Convert.ToDouble(details.carbohydrate) / unitsFactor;
+				serving.carbohydrate = Convert.ToDouble(details.carbohydrate, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.carbohydrate = 0.0;
 			}
 			try {
-				serving.cholesterol = Convert.ToDouble(details.cholesterol) / unitsFactor;
+				serving.cholesterol = Convert.ToDouble(details.cholesterol, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.cholesterol = 0.0;
 			}
 			try {
-				serving.fat = Convert.ToDouble(details.fat) / unitsFactor;
+				serving.fat = Convert.ToDouble(details.fat, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.fat = 0.0;
 			}
 			try {
-				serving.fiber = Convert.ToDouble(details.fiber) / unitsFactor;
+				serving.fiber = Convert.ToDouble(details.fiber, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.fiber = 0.0;
 			}
 			try {
-				serving.iron = Convert.ToDouble(details.iron) / unitsFactor;
+				serving.iron = Convert.ToDouble(details.iron, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.iron = 0.0;
 			}
 			try {
-				serving.monounsaturated_fat = Convert.ToDouble(details.monounsaturated_fat) / unitsFactor;
+				serving.monounsaturated_fat = Convert.ToDouble(details.monounsaturated_fat, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.monounsaturated_fat = 0.0;
 			}
 			try {
-				serving.polyunsaturated_fat = Convert.ToDouble(details.polyunsaturated_fat) / unitsFactor;
+				serving.polyunsaturated_fat = Convert.ToDouble(details.polyunsaturated_fat, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.polyunsaturated_fat = 0.0;
 			}
 			try {
-				serving.potassium = Convert.ToDouble(details.potassium) / unitsFactor;
+				serving.potassium = Convert.ToDouble(details.potassium, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.potassium = 0.0;
 			}
 			try {
-				serving.protein = Convert.ToDouble(details.protein) / unitsFactor;
+				serving.protein = Convert.ToDouble(details.protein, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.protein = 0.0;
 			}
 			try {
-				serving.saturated_fat = Convert.ToDouble(details.saturated_fat) / unitsFactor;
+				serving.saturated_fat = Convert.ToDouble(details.saturated_fat, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.saturated_fat = 0.0;
 			}
 			try {
-				serving.sodium = Convert.ToDouble(details.sodium) / unitsFactor;
+				serving.sodium = Convert.ToDouble(details.sodium, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.sodium = 0.0;
 			}
 			try {
-				serving.sugar = Convert.ToDouble(details.sugar) / unitsFactor;
+				serving.sugar = Convert.ToDouble(details.sugar, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.sugar = 0.0;
 			}
 			try {
-				serving.trans_fat = Convert.ToDouble(details.trans_fat) / unitsFactor;
+				serving.trans_fat = Convert.ToDouble(details.trans_fat, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.trans_fat = 0.0;
 			}
 			try {
-				serving.vitamin_a = Convert.ToDouble(details.vitamin_a) / unitsFactor;
+				serving.vitamin_a = Convert.ToDouble(details.vitamin_a, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.vitamin_a = 0.0;
 			}
 			try {
-				serving.vitamin_c = Convert.ToDouble(details.vitamin_c) / unitsFactor;
+				serving.vitamin_c = Convert.ToDouble(details.vitamin_c, CultureInfo.InvariantCulture) / unitsFactor;
 			} catch(FormatException) {
 				serving.vitamin_c = 0.0;
 			}
