@@ -274,6 +274,7 @@ namespace xamarinvelrenia
             {
                 return null;
             }
+            Bitmap source = bm;
             // Takes the centered square. 400x300 starts at x = 200 - 150 = 50 and yields 300x300.
             if (bm.Width >= bm.Height)
             {
@@ -327,7 +328,8 @@ namespace xamarinvelrenia
                 canvas.DrawCircle(outputSize / 2, outputSize / 2, borderOffset, borderPaint);
             }
 
-            bm.Recycle();
+            if (bm != source)
+                bm.Recycle();
 
             return output;
         }
@@ -416,6 +418,7 @@ namespace xamarinvelrenia
             // Any sample size the caller set is overwritten, so decoding always starts at full
             // size.
             options.InSampleSize = 1;
+            long start = stream.CanSeek ? stream.Position : 0;
             bool shouldRetry = false;
             do
             {
@@ -429,7 +432,9 @@ namespace xamarinvelrenia
                     Logger.L(logTag, e.Message);
                     Logger.L(logTag, string.Format("Failed to load background at 1/{0} scale, performing garbage collection.", options.InSampleSize));
                     options.InSampleSize *= 2;
-                    shouldRetry = options.InSampleSize <= 64;
+                    shouldRetry = options.InSampleSize <= 64 && stream.CanSeek;
+                    if (shouldRetry)
+                        stream.Position = start;
                     GC.Collect();
                 }
             } while (shouldRetry);
@@ -508,7 +513,7 @@ namespace xamarinvelrenia
             do {
                 try {
                     shouldRetry = false;
-                    bitmap = BitmapFactory.DecodeFile (path);
+                    bitmap = BitmapFactory.DecodeFile (path, opts);
                 }
                 catch (Java.IO.FileNotFoundException e)
                 {
@@ -543,7 +548,7 @@ namespace xamarinvelrenia
                     shouldRetry = false;
                     // A failed open ends the loop and returns null. Only out-of-memory errors lead
                     // to a retry.
-                    bitmap = BitmapFactory.DecodeStream (assetManager.Open (assetPath));
+                    bitmap = BitmapFactory.DecodeStream (assetManager.Open (assetPath), null, opts);
                 } catch (IOException e) {
                     Logger.L (e.Message, "BitmapFromAssetsCarefully");
                 } catch (Java.IO.FileNotFoundException e) {
