@@ -66,6 +66,8 @@ namespace xamarinvelrenia
             if (reader.TokenType == JsonToken.StartObject)
                 //it's a complex object, run this method recursively
                 new UnhandledObjectBuilder().Build(reader);
+            else if (reader.TokenType == JsonToken.StartArray)
+                new UnhandledArrayBuilder().Build(reader);
         }
     }
 
