@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace xamarinvelrenia
 {
@@ -25,9 +26,9 @@ namespace xamarinvelrenia
 			AddParameter ("access_token", accessToken);
 			AddParameter ("userId", userId);
 			AddParameter ("servingId", servingId);
-			// The servings float is turned into text with the current culture, so a locale that
-			// uses a comma decimal separator sends "1,5" instead of "1.5".
-			AddParameter ("servings", ""+servings);
+			// The servings float is turned into text with the invariant culture, so every locale
+			// sends "1.5" with a dot decimal separator.
+			AddParameter ("servings", servings.ToString (CultureInfo.InvariantCulture));
 			AddParameter ("meal", meal);
 			AddParameter ("foodId", foodId);
 			AddParameter ("timestamp", timestamp);
