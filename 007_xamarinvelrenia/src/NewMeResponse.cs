@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace xamarinvelrenia
 {
@@ -90,10 +91,14 @@ namespace xamarinvelrenia
             // height can come back as either a number or a string, so it is declared as object and
             // read only through this check.
             get { 
-                // Only boxed numeric types pass, so a string height such as "180" gives 0 here and
-                // is not parsed.
+                // Boxed numeric types pass directly, and a string height such as "180" is
+                // parsed below.
                 if (IsNumber(height)) {
                     return Convert.ToDouble (height);
+                }
+                double parsed;
+                if (height is string && Double.TryParse ((string)height, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed)) {
+                    return parsed;
                 }
                 // Null and non-numeric values both read as 0, so 0 also stands for "height
                 // unknown".
