@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using RestSharp;
 using Newtonsoft.Json;
 
@@ -37,9 +38,9 @@ namespace xamarinvelrenia
             }
             if (height > 0)
             {
-                // Height is written unquoted with the current culture, so a comma-decimal locale
-                // would write 1,8 and break the JSON.
-                jsonObject += "\"height\": " + height + ",";
+                // Height is written unquoted with the invariant culture, so the decimal separator
+                // is always a point.
+                jsonObject += "\"height\": " + height.ToString(CultureInfo.InvariantCulture) + ",";
             }
             if (!String.IsNullOrEmpty(timeZone))
             {
