@@ -17,6 +17,11 @@ namespace xamarinvelrenia
         {
             var retList = new List<T>();
 
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return retList;
+            }
+
             try
             {
                 JArray jArray = JArray.Load(reader);
