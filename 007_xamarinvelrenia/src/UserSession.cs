@@ -38,7 +38,7 @@ namespace xamarinvelrenia
 		private string password;
 		public string Password { 
 			get {return password;}
-			set{password = value; CrossPrefs.putString(PREFS_PASSWORD, value);}
+			set{password = value; CrossPrefs.putString(PREFS_PASSWORD, "");}
 		}
 
 		private string userId;
@@ -60,7 +60,7 @@ namespace xamarinvelrenia
 			facebookAccessToken = CrossPrefs.getString (PREFS_FACEBOOK_ACCESS_TOKEN);
 			refreshToken = CrossPrefs.getString (PREFS_REFRESH_TOKEN);
 			username = CrossPrefs.getString (PREFS_USERNAME);
-			password = CrossPrefs.getString (PREFS_PASSWORD);
+			CrossPrefs.putString (PREFS_PASSWORD, "");
 			userId = CrossPrefs.getString (PREFS_USER_ID);
 			isSignedIn = CrossPrefs.getBool (PREFS_IS_SIGNED_IN);
         }
