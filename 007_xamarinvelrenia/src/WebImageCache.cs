@@ -41,13 +41,16 @@ namespace xamarinvelrenia
 			await _semaphore.WaitAsync(ct);
 
 			if (!ct.IsCancellationRequested) {
-                // get the image async
-                var imageData = await ImageHelper.GetImageAtUrlAsync(url);
-                var newImage = new CrossImage(imageData);
-
-				// The slot is released before post-processing and caching, so only the download
-				// counts against the limit.
-				_semaphore.Release ();
+                CrossImage newImage;
+                try {
+                    // get the image async
+                    var imageData = await ImageHelper.GetImageAtUrlAsync(url);
+                    newImage = new CrossImage(imageData);
+                } finally {
+					// The slot is released before post-processing and caching, so only the download
+					// counts against the limit.
+					_semaphore.Release ();
+                }
 
 				if (newImage == null) {
 					return null;
