@@ -52,7 +52,7 @@ namespace xamarinvelrenia
         } set {
                 // The round-trip "O" format keeps the offset and the fractional seconds, so the
                 // getter reads back the same instant, e.g. 2015-03-01T08:30:00.0000000Z.
-                timestamp = string.Format("{0:O}", value);
+                timestamp = string.Format("{0:O}", value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value);
         } }
 
         /// <summary>
