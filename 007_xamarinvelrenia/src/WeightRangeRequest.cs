@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 
 namespace xamarinvelrenia
 {
@@ -32,10 +33,10 @@ namespace xamarinvelrenia
             AddParameter("access_token", access_token);
             // Just the date goes to the server, so any time of day in start or end is dropped, and
             // with it any offset.
-            AddParameter("startDate", start.ToString("yyyy-MM-dd"));
+            AddParameter("startDate", start.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             // With "yyyy-MM-dd", start 2015-03-01 23:59 and end 2015-03-01 00:00 both become the
             // same single day.
-            AddParameter("endDate", end.ToString("yyyy-MM-dd"));
+            AddParameter("endDate", end.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         }
 
         /// <summary>
