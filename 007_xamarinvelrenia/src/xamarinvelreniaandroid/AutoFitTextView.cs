@@ -288,7 +288,7 @@ public class AutofitTextView : TextView
 				}
 			}
 
-			if (maxWidth <= targetWidth)
+			if (maxWidth <= targetWidth && lineCount <= maxLines)
 			{
 				// this is the right size
 				return paint.TextSize;
