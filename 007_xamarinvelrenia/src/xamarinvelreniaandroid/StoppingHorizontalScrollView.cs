@@ -85,7 +85,7 @@ namespace xamarinvelreniaandroid
 
 		public override bool OnInterceptTouchEvent(MotionEvent ev)
 		{
-			return true;
+			return base.OnInterceptTouchEvent(ev);
 		}
 
 		/// <summary>
