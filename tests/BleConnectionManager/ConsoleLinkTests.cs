@@ -127,5 +127,22 @@ namespace BleConnectionManager.Tests
             Assert.Equal(ConsoleState.WORKOUT, console.GetLastInfo().CurrentState);
             console.CleanUp();
         }
+
+        [Fact]
+        public void MockConsoleWarmUpCountsDownFromItsTimeout()
+        {
+            var connection = new BleConnectionMockConsole(new BleDeviceMockConsole(BleDeviceType.Mock_ConsoleMachine), null, new NopeLogger());
+            connection.Connect();
+            IConsole console = null;
+            connection.GetConsole(c => console = c);
+            BleRig.Until(() => console != null, 10);
+
+            console.StartWarmUp(3.0, 0);
+            System.Threading.Thread.Sleep(2500);
+
+            Assert.Equal(ConsoleState.WARMUP, console.GetLastInfo().CurrentState);
+            Assert.InRange(console.GetLastInfo().TimeSeconds, 170, 179);
+            console.CleanUp();
+        }
     }
 }

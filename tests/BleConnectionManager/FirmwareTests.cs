@@ -46,6 +46,17 @@ namespace BleConnectionManager.Tests
             }
         }
 
+        [Fact]
+        public void HexFileWithoutALastLineBreakConvertsToItsImage()
+        {
+            var hex = System.Text.Encoding.ASCII.GetBytes(":04100000DEADBEEFB4\r\n:00000001FF");
+
+            var data = new CydaTorFirmwareData(null, hex, null, null, false);
+
+            Assert.False(data.Error, data.ErrorMsg);
+            Assert.Equal(new byte[] { 0xDE, 0xAD, 0xBE, 0xEF }, data.BinData);
+        }
+
         class UpdateListener : IConsoleUpdateListener
         {
             public readonly ConcurrentQueue<CydaTorUpdateState> States = new ConcurrentQueue<CydaTorUpdateState>();
