@@ -160,8 +160,10 @@ namespace DranoVo
             {
                 var containedCmd = TimerCommandList[cmd.CommandIndexNumber];
                 TimerCommandList.Remove(cmd.CommandIndexNumber);
+                // Stops the timer before dropping it, so the removed command is not sent again.
                 // Clears both the stored instance and the caller's one, in case they are different
                 // objects with the same index.
+                containedCmd.CommandTimer?.Dispose();
                 containedCmd.CommandTimer = null;
                 containedCmd.CommandIndexNumber = 0;
                 cmd.CommandTimer = null;
