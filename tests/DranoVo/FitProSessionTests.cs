@@ -149,6 +149,29 @@ namespace DranoVo.Tests
         }
 
         [Fact]
+        public void LinkStatsCountEachSentAndReceivedByteOnce()
+        {
+            StartSession(new[] { BitFieldId.KPH, BitFieldId.DISTANCE }, new BitFieldId[0]);
+            CommIntegrityChecker stats = sys.GetCommunicationInfo();
+            Assert.True(WaitFor(() => stats.SuccessfulCommands > 2));
+            sys.Dispose();
+            polling = false;
+
+            Assert.True(WaitFor(() => stats.TotalNumberOfBytesSentAndReceived == stats.NumberOfBytesSent + stats.NumberOfBytesReceived),
+                "sent " + stats.NumberOfBytesSent + " received " + stats.NumberOfBytesReceived + " total " + stats.TotalNumberOfBytesSentAndReceived);
+        }
+
+        [Fact]
+        public void CachedSystemWithoutAHandlerDisposes()
+        {
+            sys = FitProSetupHandler.FitProSysQuickPeek(comm);
+            FitProSetupHandler.SetupSystemDevice(sys);
+            FitProSys cached = FitProSys.CachedFitPro(sys.GetFitProJsonStr());
+
+            cached.Dispose();
+        }
+
+        [Fact]
         public void TcpDebugChannelHandsTheClientTheSystemJson()
         {
             var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
