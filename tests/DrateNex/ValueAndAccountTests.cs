@@ -109,6 +109,27 @@ namespace Tests.DrateNex
         }
 
         [Fact]
+        public void A_half_written_log_does_not_stop_the_upload_of_the_others()
+        {
+            Assert.True(Rig.SignIn());
+            PrefHelper.ActivityLogId = null;
+            var dir = Path.Combine(Application.Context.GetExternalFilesDir(null).AbsolutePath, "activityLogs");
+            Directory.CreateDirectory(dir);
+            File.Create(Path.Combine(dir, ".oldWorkoutsGone")).Dispose();
+            var broken = Path.Combine(dir, ActivityLogService.BaseFilename + "1");
+            File.WriteAllText(broken, "{\"Values\":{");
+            try
+            {
+                Application.Context.StartService(ActivityLogService.GetIntent(Application.Context, new ActivityLogService.Log { Values = FinishedRun(), LogType = "run" }));
+                Rig.WaitFor(() => PrefHelper.ActivityLogId != null, 20);
+            }
+            finally
+            {
+                File.Delete(broken);
+            }
+        }
+
+        [Fact]
         public void UnfinishedWorkoutIsBroughtBack()
         {
             Rig.Device();

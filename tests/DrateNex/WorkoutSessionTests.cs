@@ -58,6 +58,28 @@ namespace Tests.DrateNex
             Assert.Null(service.WorkoutServiceClient);
         }
 
+        sealed class InfoWaiter : IMachineInfoClient
+        {
+            public MachineInfo Info;
+            public void OnMachineInfoReceived(MachineInfo info) => Info = info;
+        }
+
+        [Fact]
+        public void EveryScreenWaitingForTheMachineInfoGetsIt()
+        {
+            Rig.Device();
+            var console = new RecordingConsole();
+            var service = new ConsoleService(new ConsoleMachine { CydaTor = console });
+            var summary = new InfoWaiter();
+            var downloads = new InfoWaiter();
+            service.AddClient(summary);
+            service.AddClient(downloads);
+
+            service.OnMachineInfoReceived(new MachineInfo(console.Info));
+            Assert.Equal(396511, summary.Info.ConsoleInfo.PartNumber);
+            Assert.Equal(396511, downloads.Info.ConsoleInfo.PartNumber);
+        }
+
         [Fact]
         public void MachineGetsTheSpeedAndInclineTheWorkoutSets()
         {

@@ -108,5 +108,25 @@ namespace Tests.Standalone
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void A_restart_with_no_kept_workout_closes_the_console_screen()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server, "wait 2",
+                    "start StandaloneConsoleActivity ConsoleActivity:ExtraRestoreIfGone=true", "screen");
+
+                // Nothing to restore: the app stays on the screen it was on.
+                string screen = Assert.Single(FirstConnectionTests.Screens(output));
+                Assert.False(screen.StartsWith("activity Standalone.StandaloneConsoleActivity"), screen);
+                Assert.DoesNotContain("Uncaught exception", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
     }
 }
