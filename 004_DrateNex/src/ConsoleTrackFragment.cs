@@ -33,7 +33,8 @@ namespace DrateNex {
 		
 		private void RenderTrack(double meters) {
 			// The callback may arrive off the UI thread, so the view update is posted to it.
-			Activity.RunOnUiThread(() => _view.SetMeters(meters));
+			// Activity is null once the page is detached, while the loop may still draw a last frame.
+			Activity?.RunOnUiThread(() => _view.SetMeters(meters));
 		}
 	}
 }
