@@ -31,5 +31,28 @@ namespace Tests.DrateNex
             Assert.Equal(5, view.NumOfHorizontalLines);
             Assert.Equal(new[] { "4", "3", "2", "1", "0" }, incline.GetRowLabels(view.NumOfHorizontalLines));
         }
+
+        [Fact]
+        public void RowLabelsReachTheHighestValue()
+        {
+            Rig.Device();
+            Rig.Fonts();
+            var speed = new GraphItem(new Activity(), new List<WorkoutValue> { new WorkoutValue(0, 0, "mps"), new WorkoutValue(10, 300, "mps"), new WorkoutValue(10, 600, "mps") });
+            Assert.Equal(new[] { "12", "9", "6", "3", "0" }, speed.GetRowLabels(5));
+        }
+
+        [Fact]
+        public void AGraphWithAOneControlLineStillDraws()
+        {
+            Rig.Device();
+            Rig.Fonts();
+            var activity = new Activity();
+            var speed = new GraphItem(activity, new List<WorkoutValue> { new WorkoutValue(2.5, 0, "mps"), new WorkoutValue(3.5, 300, "mps") });
+            var incline = new GraphItem(activity, new List<WorkoutValue> { new WorkoutValue(2, 0, "incline") });
+            var view = new GraphingView(activity);
+            view.SetGraphItems(new List<GraphItem> { speed, incline });
+            view.Layout(0, 0, 800, 400);
+            view.Draw(new Canvas());
+        }
     }
 }

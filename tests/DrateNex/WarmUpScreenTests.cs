@@ -56,5 +56,56 @@ namespace Tests.DrateNex
                 Android.Runtime.ResourceIdManager.AppResource = appResource;
             }
         }
+
+        [Fact]
+        public void TrackAnimationAfterAResumeGoesOnFromWhereItStood()
+        {
+            var drawn = new System.Collections.Concurrent.ConcurrentQueue<double>();
+            var ctrl = new DrawTrackCtrl(drawn.Enqueue);
+            ctrl.Resume();
+            System.Threading.Thread.Sleep(1500);
+            ctrl.SetMeters(100);
+            System.Threading.Thread.Sleep(300);
+            ctrl.Pause();
+            System.Threading.Thread.Sleep(200);
+            var atPause = ctrl.DrawnMeters;
+            while (drawn.TryDequeue(out _)) { }
+            ctrl.Resume();
+            try
+            {
+                Rig.WaitFor(() => ctrl.DrawnMeters == 100, 2);
+                Assert.All(drawn, m => Assert.InRange(m, atPause, 100));
+            }
+            finally { ctrl.Pause(); }
+        }
+
+        [Fact]
+        public void GoalProgressBarGrowsToTheNewProgress()
+        {
+            Rig.Device();
+            Rig.Fonts();
+            var appResource = Android.Runtime.ResourceIdManager.AppResource;
+            Android.Runtime.ResourceIdManager.AppResource = typeof(Resource);
+            ActivityThread.StartActivity(Application.Context, new Intent(Application.Context, typeof(PageHostActivity)), -1);
+            Rig.WaitFor(() => ActivityThread.Top is PageHostActivity);
+            var host = (PageHostActivity)ActivityThread.Top;
+            try
+            {
+                IfitProgressBar bar = null;
+                host.RunOnUiThread(() =>
+                {
+                    bar = new IfitProgressBar(host, null);
+                    bar.BackgroundView.Layout(0, 0, 300, 8);
+                });
+                Rig.WaitFor(() => bar != null);
+                host.RunOnUiThread(() => bar.UpdateProgressBar(0.5));
+                Rig.WaitFor(() => bar.ForegroundView.LayoutParameters?.Width == 150, 3);
+            }
+            finally
+            {
+                host.RunOnUiThread(host.Finish);
+                Android.Runtime.ResourceIdManager.AppResource = appResource;
+            }
+        }
     }
 }
