@@ -221,7 +221,7 @@ namespace DrateNex
         {
             // The marker id goes into the script unquoted, so the caller must pass it as a
             // JavaScript literal.
-            RunJavascriptMethod("javascript:moveMarker(" + lat + "," + lng + "," + markerId + ")");
+            RunJavascriptMethod("javascript:moveMarker(" + lat.ToString(CultureInfo.InvariantCulture) + "," + lng.ToString(CultureInfo.InvariantCulture) + "," + markerId + ")");
         }
 
         [Export("GetMapData")]

@@ -6,6 +6,7 @@ using System.Text;
 using System.Linq;
 using xamarinvelrenia;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace DrateNex {
     /// <summary>
@@ -177,9 +178,9 @@ namespace DrateNex {
                 var date = DateTime.Now;
                 // The heading looks toward the next point, and the last point reuses the heading
                 // of its final segment. A route of a single point would index -1 here.
-                string heading = (index + 1 < _latLngs.Count) ? ComputeHeading(_latLngs[index], _latLngs[index + 1]).ToString() :
-                                                                        ComputeHeading(_latLngs[index - 1], _latLngs[index]).ToString();
-                string pos = _latLngs[index].Latitude + "," + _latLngs[index].Longitude;
+                string heading = (index + 1 < _latLngs.Count) ? ComputeHeading(_latLngs[index], _latLngs[index + 1]).ToString(CultureInfo.InvariantCulture) :
+                                                                        ComputeHeading(_latLngs[index - 1], _latLngs[index]).ToString(CultureInfo.InvariantCulture);
+                string pos = _latLngs[index].Latitude.ToString(CultureInfo.InvariantCulture) + "," + _latLngs[index].Longitude.ToString(CultureInfo.InvariantCulture);
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(SignUrl(string.Format(BaseGoogleApi, size, pos, heading, GoogleApiClient),
                                                                                GoogleApiKey));
                 // The timeout is in milliseconds, so each attempt waits at most 5 seconds for a
