@@ -1,8 +1,11 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using Android.App;
+using Android.OS;
+using Android.Webkit;
 using DrateNex;
 using Xunit;
 
@@ -40,6 +43,37 @@ namespace Tests.DrateNex
             Assert.Equal("10:44", imperial[FlipperValueType.Pace]);
             Assert.Equal("1.00", imperial[FlipperValueType.Distance]);
             Assert.Equal("328", imperial[FlipperValueType.VerticalGain]);
+        }
+
+        [Fact]
+        public void MapCentreReachesThePageWithDecimalPointsInADecimalCommaCulture()
+        {
+            Rig.Device();
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var page = new WebView(Application.Context);
+                new JsMapHelper(Application.Context, page, null).SetMapCenter(47.5, 8.25);
+                Rig.WaitFor(() => page.LoadedUrls.Count > 0);
+                Assert.Equal("javascript:setMapCenter(47.5, 8.25)", page.LoadedUrls[0]);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void RouteComesBackFromAParcel()
+        {
+            var route = new List<ParcelableLatLng> { new ParcelableLatLng(new IfitLatLng(40.1, -111.6), 0), new ParcelableLatLng(new IfitLatLng(40.2, -111.7), 14000) };
+            var parcel = Parcel.Obtain();
+            new UndrawnPolyline(route).WriteToParcel(parcel, ParcelableWriteFlags.None);
+            parcel.SetDataPosition(0);
+            var back = (UndrawnPolyline)UndrawnPolyline.GetCreator().CreateFromParcel(parcel);
+            Assert.Equal(new[] { 40.1, 40.2 }, back.Points.Select(p => p.Latitude));
+            Assert.Equal(14000, back.Meters);
         }
 
         [Fact]
