@@ -55,6 +55,9 @@ namespace Tests.Standalone
                 Assert.StartsWith("activity Standalone.ScheduleActivity", screens[3]);
                 Assert.True(Shows(screens[3], "first_ble_success FirstBleSuccessfulView"), screens[3]);
                 Assert.Contains("first_ble_success FirstBleSuccessfulView gone", screens[4]);
+                // The pending tutorial waits under the success view and shows once it is closed.
+                Assert.Contains("schedule_instruction_highlights TutorialView gone", screens[3]);
+                Assert.True(Shows(screens[4], "schedule_instruction_highlights TutorialView"), screens[4]);
                 // The stored console is the pair dialog's selected row.
                 Assert.True(Shows(screens[4], "pair_device_selected ImageView"), screens[4]);
                 Assert.Contains("pair_device_name IfitTextView \"Fitline Treadmill\"", screens[4]);

@@ -76,6 +76,11 @@ namespace Tests.Standalone
             Assert.Equal(40, ((JArray)saved["geo"]["path"]["coordinates"]).Count);
             // The inclines come from the same answers (flat ground would give 0).
             Assert.Contains(saved["controls"], c => (string)c["type"] == "incline" && (double)c["value"] != 0);
+            // Each leg's incline starts where the leg starts, and the incline goes back to 0 where the route ends.
+            var controls = (JArray)saved["controls"];
+            Assert.Equal(0, (double)controls.First(c => (string)c["type"] == "incline")["at"]);
+            double end = controls.Max(c => (double)c["at"]);
+            Assert.Contains(controls, c => (string)c["type"] == "incline" && (double)c["value"] == 0 && (double)c["at"] == end);
         }
 
         [Fact]

@@ -55,6 +55,27 @@ namespace Tests.Standalone
         }
 
         [Fact]
+        public void A_username_changed_after_its_check_does_not_sign_in_the_checked_account()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                using (var web = new WebClient())
+                    web.UploadString(server.BaseUrl + "_test/premium/walker?value=true", "");
+
+                string output = DeviceSession.Run(server, "type etUsername walker", "type etPassword walk-2-work", "wait 2",
+                    "type etUsername somebody", "tap btnLogin", "wait 5", "screen");
+
+                Assert.DoesNotContain("# Start Standalone.FirstBleConnectionActivity", output);
+                Assert.Contains("No account has this username or email.", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void Forgot_password_sends_the_reset_request_and_shows_the_answer()
         {
             var server = new Server(0).Start();
