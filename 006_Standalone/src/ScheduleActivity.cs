@@ -391,7 +391,7 @@ namespace Standalone
 			}
 			// Events start from yesterday, so workouts scheduled for the previous day stay on the
 			// list.
-			var events = NewEventsRequest.GetEventsSynchronously (IfitAccountManager.AccessToken, NewEventsRequest.CalenderType.All, MAX_PER_PAGE, _page, yesterday.ToString ("yyyy-MM-dd"));
+			var events = NewEventsRequest.GetEventsSynchronously (IfitAccountManager.AccessToken, NewEventsRequest.CalenderType.All, MAX_PER_PAGE, _page, yesterday.ToString ("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
 
 			RunOnUiThread (IfitToolbar.RefreshButton.Completed);
 

@@ -14,7 +14,7 @@ namespace xamarinvelrenia
 			this.RequestFormat = RestSharp.DataFormat.Json;
 			// The body carries today's date in device local time as yyyy-MM-dd, for example
 			// "2015-03-07"; the time of day is dropped.
-			this.AddBody (new { scheduledDate = DateTime.Now.ToString("yyyy-MM-dd") } );
+			this.AddBody (new { scheduledDate = DateTime.Now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) } );
 		}
 
 		public void Execute(Action<NewEventsResponse> callback)
