@@ -32,6 +32,7 @@ namespace DrateNex
 			if (bm == null) {
 				return null;
 			}
+			Bitmap source = bm;
 			// Takes the centred square: for 300x200 the crop starts at x = 150 - 100 = 50 and is
 			// 200 wide.
 			if (bm.Width >= bm.Height) {
@@ -73,9 +74,10 @@ namespace DrateNex
 				float r = outputSize / 2f - borderWidth / 2f;
 				canvas.DrawCircle(outputSize / 2, outputSize / 2, r, borderPaint);
 			}
-			// Recycles the intermediate scaled bitmap, which may be the caller's own bitmap when
-			// no crop or scale was needed, so callers should not reuse the input.
-			bm.Recycle();
+			// Recycles the intermediate scaled bitmap, unless no crop or scale was needed and it is
+			// still the caller's own bitmap.
+			if (bm != source)
+				bm.Recycle();
 			return output;
 		}
 

@@ -338,8 +338,8 @@ namespace xamarinvelrenia
         /// Landscape input is scaled to desiredHeight and trimmed on the sides. Square or portrait
         /// input is scaled to desiredWidth and trimmed top and bottom. 800x400 to 200x200 gives
         /// scale 0.5 and x = (800 - 400) / 2 = 200, so 400x400 is kept and drawn at 200x200. A zero
-        /// size or null bitmap returns the input untouched. Otherwise the input is recycled, so
-        /// callers must not use it afterwards.
+        /// size or null bitmap returns the input untouched. Otherwise the input is recycled, unless it
+        /// is the bitmap handed back, so callers must not use it afterwards.
         /// </summary>
         public static Bitmap CropToAspectRatio(Bitmap bm, float desiredWidth, float desiredHeight)
         {
@@ -366,8 +366,11 @@ namespace xamarinvelrenia
             matrix.PostScale(scaleFactor, scaleFactor);
             // Removing x from both sides keeps the crop centered.
             var croppedBitmap = Bitmap.CreateBitmap(bm, x, y, bm.Width - 2 * x, bm.Height - 2 * y, matrix, false);
-            bm.Recycle();
-            bm.Dispose();
+            if (croppedBitmap != bm)
+            {
+                bm.Recycle();
+                bm.Dispose();
+            }
             return croppedBitmap;
         }
 
