@@ -127,7 +127,7 @@ namespace DrateNex
                         NewUserLogResponse latestWeightLog = logsResponse.FirstOrDefault(x => x.type.Equals("weight"));
                         if (latestWeightLog != null && latestWeightLog.value != null)
                         {
-                            newMeResponse.weight = double.Parse(latestWeightLog.value);
+                            newMeResponse.weight = double.Parse(latestWeightLog.value, System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         UpdateAccountWithMeResponse(newMeResponse);
@@ -212,7 +212,7 @@ namespace DrateNex
 				{
                     if (response.type.Equals("weight"))
                     {
-                        IfitAccountManager.WeightLbs = ValidateLbsFromKg(Convert.ToDouble(response.value));
+                        IfitAccountManager.WeightLbs = ValidateLbsFromKg(Convert.ToDouble(response.value, System.Globalization.CultureInfo.InvariantCulture));
                     }
 				}
 				else
@@ -331,7 +331,7 @@ namespace DrateNex
                     NewUserLogResponse latestWeightLog = logsResponse.FirstOrDefault(x => x.type.Equals("weight"));
                     if (latestWeightLog != null && latestWeightLog.value != null)
                     {
-                        newMeResponse.weight = double.Parse(latestWeightLog.value);
+                        newMeResponse.weight = double.Parse(latestWeightLog.value, System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     UpdateAccountWithMeResponse(newMeResponse);
