@@ -29,6 +29,14 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
+        public void TheSessionKeepsNoPasswordInTheSettings()
+        {
+            Api.UseTestDataFolder();
+            new UserSession { Username = "walker", Password = "walk-2-work" };
+            Assert.DoesNotContain("walk-2-work", CrossPrefs.getString("PREFS_PASSWORD") ?? "");
+        }
+
+        [Fact]
         public void WrongPasswordGivesNoToken()
         {
             Assert.Null(Api.SignIn("walker", "not-the-password"));

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using Newtonsoft.Json;
 using xamarinvelrenia;
 using Xunit;
 
@@ -69,5 +72,35 @@ namespace Tests.Xamarinvelrenia
             Assert.Equal(1772323200000L, Convert.ToInt64(request.Parameters.Single(p => p.Name == "startTime").Value));
             Assert.Equal(1772409600000L, Convert.ToInt64(request.Parameters.Single(p => p.Name == "endTime").Value));
         }
-    }
+
+        [Fact]
+        public void AnUnknownKeyHoldingAListOfObjectsIsSkippedWhole()
+        {
+            var reader = new JsonTextReader(new StringReader(
+                "{\"goals\":{\"list\":[{\"type\":\"steps\"}]},\"steps\":[{\"_id\":\"s1\"}],\"success\":true}"));
+            reader.Read();
+            var reply = new DailyActivitiesResponseBuilder().Build(reader);
+            Assert.Equal("s1", reply.steps.Single().id);
+            Assert.True(reply.success);
+        }
+
+        class MapCache : ICache<string, CrossImage>
+        {
+            readonly Dictionary<string, CrossImage> map = new Dictionary<string, CrossImage>();
+            public bool Put(string key, CrossImage value) { map[key] = value; return true; }
+            public void ClearValue(CrossImage value) { }
+            public CrossImage Get(string key) { CrossImage image; return map.TryGetValue(key, out image) ? image : null; }
+        }
+
+        [Fact]
+        public void AFailedImageDownloadDoesNotHoldUpTheNextOne()
+        {
+            var server = Api.Server;
+            var images = new WebImageCache(new MapCache(), 1, null);
+            Assert.ThrowsAny<Exception>(() => images.GetImageWithUrl(new Uri(server.BaseUrl + "images/missing.png"), CancellationToken.None, i => i).GetAwaiter().GetResult());
+            var next = images.GetImageWithUrl(new Uri(server.BaseUrl + "images/users/walker"), CancellationToken.None, i => i);
+            Assert.True(next.Wait(TimeSpan.FromSeconds(20)), "the next download never started");
+            Assert.NotNull(next.Result.Image);
+        }
+}
 }
