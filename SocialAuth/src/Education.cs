@@ -3,16 +3,16 @@ using Android.Runtime;
 
 namespace SocialAuth {
 	/// <java-name>
-	/// org/pritenex/socialauth/Education
+	/// org/brickred/socialauth/Education
 	/// </java-name>
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/Education", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("org/brickred/socialauth/Education", DoNotGenerateAcw=true)]
 	public class Education : global::Java.Lang.Object, global::Java.IO.ISerializable {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
 				// The class reference is resolved on first use and kept in java_class_handle.
 				// Every method-ID lookup below depends on it.
-				return JNIEnv.FindClass ("org/pritenex/socialauth/Education", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/Education", ref java_class_handle);
 			}
 		}
 
@@ -36,7 +36,7 @@ namespace SocialAuth {
 		protected Education (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/constructor[@name='Education' and count(parameter)=0]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/constructor[@name='Education' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
 		public Education ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -120,7 +120,7 @@ namespace SocialAuth {
 #pragma warning restore 0169
 
 		static IntPtr id_setDegree_Ljava_lang_String_;
-		// Metadata.xml XPath field reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/field[@name='degree']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/field[@name='degree']"
 		public virtual unsafe string Degree {
 			[global::Android.Runtime.Register ("getDegree", "()Ljava/lang/String;", "GetGetDegreeHandler")]
 			get {
@@ -180,16 +180,16 @@ namespace SocialAuth {
 #pragma warning restore 0169
 
 		static IntPtr id_getEndDate;
-		static Delegate cb_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_;
+		static Delegate cb_setEndDate_Lorg_brickred_socialauth_util_DateComponents_;
 #pragma warning disable 0169
-		static Delegate GetSetEndDate_Lorg_pritenex_socialauth_util_DateComponents_Handler ()
+		static Delegate GetSetEndDate_Lorg_brickred_socialauth_util_DateComponents_Handler ()
 		{
-			if (cb_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_ == null)
-				cb_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetEndDate_Lorg_pritenex_socialauth_util_DateComponents_);
-			return cb_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_;
+			if (cb_setEndDate_Lorg_brickred_socialauth_util_DateComponents_ == null)
+				cb_setEndDate_Lorg_brickred_socialauth_util_DateComponents_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetEndDate_Lorg_brickred_socialauth_util_DateComponents_);
+			return cb_setEndDate_Lorg_brickred_socialauth_util_DateComponents_;
 		}
 
-		static void n_SetEndDate_Lorg_pritenex_socialauth_util_DateComponents_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetEndDate_Lorg_brickred_socialauth_util_DateComponents_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Education __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Education> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The date argument is borrowed from the Java caller, and any existing wrapper for it
@@ -199,22 +199,22 @@ namespace SocialAuth {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_;
-		// Metadata.xml XPath field reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/field[@name='endDate']"
+		static IntPtr id_setEndDate_Lorg_brickred_socialauth_util_DateComponents_;
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/field[@name='endDate']"
 		public virtual unsafe global::SocialAuth.Util.DateComponents EndDate {
-			[global::Android.Runtime.Register ("getEndDate", "()Lorg/pritenex/socialauth/util/DateComponents;", "GetGetEndDateHandler")]
+			[global::Android.Runtime.Register ("getEndDate", "()Lorg/brickred/socialauth/util/DateComponents;", "GetGetEndDateHandler")]
 			get {
 				if (id_getEndDate == IntPtr.Zero)
-					id_getEndDate = JNIEnv.GetMethodID (class_ref, "getEndDate", "()Lorg/pritenex/socialauth/util/DateComponents;");
+					id_getEndDate = JNIEnv.GetMethodID (class_ref, "getEndDate", "()Lorg/brickred/socialauth/util/DateComponents;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallObjectMethod  (Handle, id_getEndDate), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getEndDate", "()Lorg/pritenex/socialauth/util/DateComponents;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getEndDate", "()Lorg/brickred/socialauth/util/DateComponents;")), JniHandleOwnership.TransferLocalRef);
 			}
-			[global::Android.Runtime.Register ("setEndDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V", "GetSetEndDate_Lorg_pritenex_socialauth_util_DateComponents_Handler")]
+			[global::Android.Runtime.Register ("setEndDate", "(Lorg/brickred/socialauth/util/DateComponents;)V", "GetSetEndDate_Lorg_brickred_socialauth_util_DateComponents_Handler")]
 			set {
-				if (id_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_ == IntPtr.Zero)
-					id_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_ = JNIEnv.GetMethodID (class_ref, "setEndDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V");
+				if (id_setEndDate_Lorg_brickred_socialauth_util_DateComponents_ == IntPtr.Zero)
+					id_setEndDate_Lorg_brickred_socialauth_util_DateComponents_ = JNIEnv.GetMethodID (class_ref, "setEndDate", "(Lorg/brickred/socialauth/util/DateComponents;)V");
 				// No local reference is created here, because value already owns its handle. The
 				// finally cleanup used by the string setters is therefore not needed.
 				JValue* __args = stackalloc JValue [1];
@@ -222,9 +222,9 @@ namespace SocialAuth {
 				// returns, which holds because it is referenced by value.
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setEndDate_Lorg_pritenex_socialauth_util_DateComponents_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setEndDate_Lorg_brickred_socialauth_util_DateComponents_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEndDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEndDate", "(Lorg/brickred/socialauth/util/DateComponents;)V"), __args);
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace SocialAuth {
 #pragma warning restore 0169
 
 		static IntPtr id_setFieldOfStudy_Ljava_lang_String_;
-		// Metadata.xml XPath field reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/field[@name='fieldOfStudy']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/field[@name='fieldOfStudy']"
 		public virtual unsafe string FieldOfStudy {
 			[global::Android.Runtime.Register ("getFieldOfStudy", "()Ljava/lang/String;", "GetGetFieldOfStudyHandler")]
 			get {
@@ -332,7 +332,7 @@ namespace SocialAuth {
 #pragma warning restore 0169
 
 		static IntPtr id_setSchoolName_Ljava_lang_String_;
-		// Metadata.xml XPath field reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/field[@name='schoolName']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/field[@name='schoolName']"
 		public virtual unsafe string SchoolName {
 			[global::Android.Runtime.Register ("getSchoolName", "()Ljava/lang/String;", "GetGetSchoolNameHandler")]
 			get {
@@ -382,16 +382,16 @@ namespace SocialAuth {
 #pragma warning restore 0169
 
 		static IntPtr id_getStartDate;
-		static Delegate cb_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_;
+		static Delegate cb_setStartDate_Lorg_brickred_socialauth_util_DateComponents_;
 #pragma warning disable 0169
-		static Delegate GetSetStartDate_Lorg_pritenex_socialauth_util_DateComponents_Handler ()
+		static Delegate GetSetStartDate_Lorg_brickred_socialauth_util_DateComponents_Handler ()
 		{
-			if (cb_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_ == null)
-				cb_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetStartDate_Lorg_pritenex_socialauth_util_DateComponents_);
-			return cb_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_;
+			if (cb_setStartDate_Lorg_brickred_socialauth_util_DateComponents_ == null)
+				cb_setStartDate_Lorg_brickred_socialauth_util_DateComponents_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetStartDate_Lorg_brickred_socialauth_util_DateComponents_);
+			return cb_setStartDate_Lorg_brickred_socialauth_util_DateComponents_;
 		}
 
-		static void n_SetStartDate_Lorg_pritenex_socialauth_util_DateComponents_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetStartDate_Lorg_brickred_socialauth_util_DateComponents_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Education __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Education> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.DateComponents p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -399,30 +399,30 @@ namespace SocialAuth {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_;
-		// Metadata.xml XPath field reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Education']/field[@name='startDate']"
+		static IntPtr id_setStartDate_Lorg_brickred_socialauth_util_DateComponents_;
+		// Metadata.xml XPath field reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Education']/field[@name='startDate']"
 		public virtual unsafe global::SocialAuth.Util.DateComponents StartDate {
-			[global::Android.Runtime.Register ("getStartDate", "()Lorg/pritenex/socialauth/util/DateComponents;", "GetGetStartDateHandler")]
+			[global::Android.Runtime.Register ("getStartDate", "()Lorg/brickred/socialauth/util/DateComponents;", "GetGetStartDateHandler")]
 			get {
 				if (id_getStartDate == IntPtr.Zero)
-					id_getStartDate = JNIEnv.GetMethodID (class_ref, "getStartDate", "()Lorg/pritenex/socialauth/util/DateComponents;");
+					id_getStartDate = JNIEnv.GetMethodID (class_ref, "getStartDate", "()Lorg/brickred/socialauth/util/DateComponents;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallObjectMethod  (Handle, id_getStartDate), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getStartDate", "()Lorg/pritenex/socialauth/util/DateComponents;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.DateComponents> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getStartDate", "()Lorg/brickred/socialauth/util/DateComponents;")), JniHandleOwnership.TransferLocalRef);
 			}
-			[global::Android.Runtime.Register ("setStartDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V", "GetSetStartDate_Lorg_pritenex_socialauth_util_DateComponents_Handler")]
+			[global::Android.Runtime.Register ("setStartDate", "(Lorg/brickred/socialauth/util/DateComponents;)V", "GetSetStartDate_Lorg_brickred_socialauth_util_DateComponents_Handler")]
 			set {
-				if (id_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_ == IntPtr.Zero)
-					id_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_ = JNIEnv.GetMethodID (class_ref, "setStartDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V");
+				if (id_setStartDate_Lorg_brickred_socialauth_util_DateComponents_ == IntPtr.Zero)
+					id_setStartDate_Lorg_brickred_socialauth_util_DateComponents_ = JNIEnv.GetMethodID (class_ref, "setStartDate", "(Lorg/brickred/socialauth/util/DateComponents;)V");
 				JValue* __args = stackalloc JValue [1];
 				// As in the EndDate setter, the argument borrows value's own handle and nothing is
 				// deleted afterwards.
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setStartDate_Lorg_pritenex_socialauth_util_DateComponents_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setStartDate_Lorg_brickred_socialauth_util_DateComponents_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStartDate", "(Lorg/pritenex/socialauth/util/DateComponents;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStartDate", "(Lorg/brickred/socialauth/util/DateComponents;)V"), __args);
 			}
 		}
 

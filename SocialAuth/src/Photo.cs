@@ -3,8 +3,8 @@ using Android.Runtime;
 
 namespace SocialAuth {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']"
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/Photo", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']"
+	[global::Android.Runtime.Register ("org/brickred/socialauth/Photo", DoNotGenerateAcw=true)]
 	public class Photo : global::Java.Lang.Object, global::Java.IO.ISerializable {
 
 		/// <summary>
@@ -22,7 +22,7 @@ namespace SocialAuth {
 		{
 		}
 
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/constructor[@name='Photo' and count(parameter)=0]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/constructor[@name='Photo' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
 		public Photo ()
 			: base (
@@ -37,7 +37,7 @@ namespace SocialAuth {
 				return;
 
 			// When a C# subclass is constructed, the Java object must be an instance of that
-			// subclass's own Java peer class, not of org/pritenex/socialauth/Photo. Otherwise Java
+			// subclass's own Java peer class, not of org/brickred/socialauth/Photo. Otherwise Java
 			// calls would never reach the subclass's overrides, so the instance is created from
 			// the runtime type with the "()V" signature.
 			if (GetType () != typeof (Photo)) {
@@ -113,7 +113,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getId;
 		static IntPtr id_setId_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getId' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getId' and count(parameter)=0]"
 		public virtual unsafe string Id {
 			// The Register attribute links this getter to the Java getId signature and names the
 			// handler factory. The name string must match GetGetIdHandler exactly, or overrides
@@ -202,7 +202,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getLargeImage;
 		static IntPtr id_setLargeImage_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getLargeImage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getLargeImage' and count(parameter)=0]"
 		public virtual unsafe string LargeImage {
 			[global::Android.Runtime.Register ("getLargeImage", "()Ljava/lang/String;", "GetGetLargeImageHandler")]
 			get {
@@ -271,7 +271,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getLink;
 		static IntPtr id_setLink_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getLink' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getLink' and count(parameter)=0]"
 		public virtual unsafe string Link {
 			[global::Android.Runtime.Register ("getLink", "()Ljava/lang/String;", "GetGetLinkHandler")]
 			get {
@@ -340,7 +340,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getMediumImage;
 		static IntPtr id_setMediumImage_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getMediumImage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getMediumImage' and count(parameter)=0]"
 		public virtual unsafe string MediumImage {
 			[global::Android.Runtime.Register ("getMediumImage", "()Ljava/lang/String;", "GetGetMediumImageHandler")]
 			get {
@@ -412,7 +412,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getMetaData;
 		static IntPtr id_setMetaData_Ljava_util_Map_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getMetaData' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getMetaData' and count(parameter)=0]"
 		public virtual unsafe global::System.Collections.Generic.IDictionary<string, string> MetaData {
 			// The signature "()Ljava/util/Map;" has to match the Java method exactly. A mismatch
 			// only shows up at run time, when the method ID lookup fails.
@@ -484,7 +484,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getSmallImage;
 		static IntPtr id_setSmallImage_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getSmallImage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getSmallImage' and count(parameter)=0]"
 		public virtual unsafe string SmallImage {
 			[global::Android.Runtime.Register ("getSmallImage", "()Ljava/lang/String;", "GetGetSmallImageHandler")]
 			get {
@@ -552,7 +552,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getThumbImage;
 		static IntPtr id_setThumbImage_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getThumbImage' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getThumbImage' and count(parameter)=0]"
 		public virtual unsafe string ThumbImage {
 			[global::Android.Runtime.Register ("getThumbImage", "()Ljava/lang/String;", "GetGetThumbImageHandler")]
 			get {
@@ -620,7 +620,7 @@ namespace SocialAuth {
 
 		static IntPtr id_getTitle;
 		static IntPtr id_setTitle_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth']/class[@name='Photo']/method[@name='getTitle' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth']/class[@name='Photo']/method[@name='getTitle' and count(parameter)=0]"
 		public virtual unsafe string Title {
 			[global::Android.Runtime.Register ("getTitle", "()Ljava/lang/String;", "GetGetTitleHandler")]
 			get {
@@ -667,7 +667,7 @@ namespace SocialAuth {
 				// FindClass looks the class up once and keeps a global reference in
 				// java_class_handle, so later reads return the cached handle. Every method ID and
 				// nonvirtual call in this class depends on this reference.
-				return JNIEnv.FindClass ("org/pritenex/socialauth/Photo", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/Photo", ref java_class_handle);
 			}
 		}
 

@@ -13,9 +13,9 @@ namespace SocialAuth.Provider {
 	/// </para>
 	/// </summary>
 	/// <java-name>
-	/// org/pritenex/socialauth/provider/FacebookImpl
+	/// org/brickred/socialauth/provider/FacebookImpl
 	/// </java-name>
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/FacebookImpl", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/FacebookImpl", DoNotGenerateAcw=true)]
 	public class FacebookImpl : global::SocialAuth.AbstractProvider {
 
 
@@ -28,7 +28,7 @@ namespace SocialAuth.Provider {
 			get {
 				// FindClass resolves the Java class only while the cached handle is zero, and
 				// after that it returns the stored handle.
-				return JNIEnv.FindClass ("org/pritenex/socialauth/provider/FacebookImpl", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/provider/FacebookImpl", ref java_class_handle);
 			}
 		}
 
@@ -56,9 +56,9 @@ namespace SocialAuth.Provider {
 		/// The constructor method ID is resolved once and reused. It is only needed when the exact
 		/// FacebookImpl type is being constructed.
 		/// </summary>
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/constructor[@name='FacebookImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.OAuthConfig']]"
-		[Register (".ctor", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/constructor[@name='FacebookImpl' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.OAuthConfig']]"
+		[Register (".ctor", "(Lorg/brickred/socialauth/util/OAuthConfig;)V", "")]
 		public unsafe FacebookImpl (global::SocialAuth.Util.OAuthConfig p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means the object was already bound before this body ran, for
@@ -81,22 +81,22 @@ namespace SocialAuth.Provider {
 				// Java constructor may call overridden methods that look this object up by its
 				// handle.
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", __args),
+						JNIEnv.StartCreateInstance (GetType (), "(Lorg/brickred/socialauth/util/OAuthConfig;)V", __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", __args);
+				JNIEnv.FinishCreateInstance (Handle, "(Lorg/brickred/socialauth/util/OAuthConfig;)V", __args);
 				return;
 			}
 
 			// The first construction looks up the constructor ID and later ones reuse it. Two
 			// threads racing here both store the same value.
-			if (id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ == IntPtr.Zero)
-				id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V");
+			if (id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ == IntPtr.Zero)
+				id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/OAuthConfig;)V");
 			// This is the same handle handover as in the subclass branch, but against the fixed
 			// Java class. Again SetHandle runs before FinishCreateInstance.
 			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args),
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args);
 		}
 
 		static Delegate cb_getAccessGrant;
@@ -123,19 +123,19 @@ namespace SocialAuth.Provider {
 			return JNIEnv.ToLocalJniHandle (__this.AccessGrant);
 		}
 
-		static Delegate cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
-		static Delegate GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler ()
+		static Delegate cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
+		static Delegate GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler ()
 		{
-			if (cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == null)
-				cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_);
-			return cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+			if (cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == null)
+				cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_);
+			return cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		}
 
 		/// <summary>
 		/// This callback receives a new AccessGrant from Java. Both references stay owned by Java,
 		/// so the managed wrappers are looked up with DoNotTransfer before the managed setter runs.
 		/// </summary>
-		static void n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.FacebookImpl __this = Java.Lang.Object.GetObject<global::SocialAuth.Provider.FacebookImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.AccessGrant p0 = Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -143,17 +143,17 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_getAccessGrant;
-		static IntPtr id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+		static IntPtr id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		/// <summary>
 		/// The getter and setter each cache their own method ID on first use. A null AccessGrant is
 		/// passed to Java as a null reference.
 		/// </summary>
 		public override unsafe global::SocialAuth.Util.AccessGrant AccessGrant {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getAccessGrant' and count(parameter)=0]"
-			[Register ("getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getAccessGrant' and count(parameter)=0]"
+			[Register ("getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
 			get {
 				if (id_getAccessGrant == IntPtr.Zero)
-					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;");
+					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;");
 
 				// An exact FacebookImpl uses a virtual call, so Java dispatches normally. A
 				// managed subclass gets a nonvirtual call to the Java implementation instead. A
@@ -162,21 +162,21 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallObjectMethod  (Handle, id_getAccessGrant), JniHandleOwnership.TransferLocalRef);
 				else
-					return Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
 			}
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='setAccessGrant' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.AccessGrant']]"
-			[Register ("setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='setAccessGrant' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.AccessGrant']]"
+			[Register ("setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler")]
 			set {
-				if (id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == IntPtr.Zero)
-					id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V");
+				if (id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == IntPtr.Zero)
+					id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V");
 				// The argument array holds the handle of value as it is, without a new local
 				// reference, so nothing needs to be deleted after the call.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V"), __args);
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getContactList;
 		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getContactList' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
@@ -231,16 +231,16 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getOauthStrategy;
 		protected override global::SocialAuth.OauthStrategy.IOAuthStrategyBase OauthStrategy {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getOauthStrategy' and count(parameter)=0]"
-			[Register ("getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getOauthStrategy' and count(parameter)=0]"
+			[Register ("getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
 			get {
 				if (id_getOauthStrategy == IntPtr.Zero)
-					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;");
+					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;");
 
 				if (GetType () == ThresholdType)
 					return Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallObjectMethod  (Handle, id_getOauthStrategy), JniHandleOwnership.TransferLocalRef);
 				else
-					return Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace SocialAuth.Provider {
 		/// reference.
 		/// </summary>
 		protected override global::System.Collections.Generic.IList<string> PluginsList {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getPluginsList' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getPluginsList' and count(parameter)=0]"
 			[Register ("getPluginsList", "()Ljava/util/List;", "GetGetPluginsListHandler")]
 			get {
 				if (id_getPluginsList == IntPtr.Zero)
@@ -295,7 +295,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getProviderId;
 		public override string ProviderId {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getProviderId' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getProviderId' and count(parameter)=0]"
 			[Register ("getProviderId", "()Ljava/lang/String;", "GetGetProviderIdHandler")]
 			get {
 				if (id_getProviderId == IntPtr.Zero)
@@ -326,16 +326,16 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getUserProfile;
 		public override global::SocialAuth.Profile UserProfile {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getUserProfile' and count(parameter)=0]"
-			[Register ("getUserProfile", "()Lorg/pritenex/socialauth/Profile;", "GetGetUserProfileHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getUserProfile' and count(parameter)=0]"
+			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
-					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;");
+					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 
 				if (GetType () == ThresholdType)
 					return Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -364,12 +364,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
-		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
+		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response Api (string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IDictionary<string, string> p3, string p4)
 		{
 			if (id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ == IntPtr.Zero)
-				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			// Every argument is turned into a JNI local reference before the try block, and each
 			// one is released in the finally block even if the Java call throws. Local references
 			// are a limited per-thread resource, so skipping the cleanup would slowly use up the
@@ -396,7 +396,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
@@ -424,7 +424,7 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_getLoginRedirectURL_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("getLoginRedirectURL", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetLoginRedirectURL_Ljava_lang_String_Handler")]
 		public override unsafe string GetLoginRedirectURL (string p0)
 		{
@@ -464,7 +464,7 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_logout;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='logout' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='logout' and count(parameter)=0]"
 		[Register ("logout", "()V", "GetLogoutHandler")]
 		public override void Logout ()
 		{
@@ -478,15 +478,15 @@ namespace SocialAuth.Provider {
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "logout", "()V"));
 		}
 
-		static Delegate cb_setPermission_Lorg_pritenex_socialauth_Permission_;
-		static Delegate GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler ()
+		static Delegate cb_setPermission_Lorg_brickred_socialauth_Permission_;
+		static Delegate GetSetPermission_Lorg_brickred_socialauth_Permission_Handler ()
 		{
-			if (cb_setPermission_Lorg_pritenex_socialauth_Permission_ == null)
-				cb_setPermission_Lorg_pritenex_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_pritenex_socialauth_Permission_);
-			return cb_setPermission_Lorg_pritenex_socialauth_Permission_;
+			if (cb_setPermission_Lorg_brickred_socialauth_Permission_ == null)
+				cb_setPermission_Lorg_brickred_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_brickred_socialauth_Permission_);
+			return cb_setPermission_Lorg_brickred_socialauth_Permission_;
 		}
 
-		static void n_SetPermission_Lorg_pritenex_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.FacebookImpl __this = Java.Lang.Object.GetObject<global::SocialAuth.Provider.FacebookImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Permission comes from Java and is wrapped without taking ownership of its
@@ -495,21 +495,21 @@ namespace SocialAuth.Provider {
 			__this.SetPermission (p0);
 		}
 
-		static IntPtr id_setPermission_Lorg_pritenex_socialauth_Permission_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.Permission']]"
-		[Register ("setPermission", "(Lorg/pritenex/socialauth/Permission;)V", "GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler")]
+		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
+		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
 		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
-			if (id_setPermission_Lorg_pritenex_socialauth_Permission_ == IntPtr.Zero)
-				id_setPermission_Lorg_pritenex_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V");
+			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
+				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
 			JValue* __args = stackalloc JValue [1];
 			// The Permission's existing handle is passed directly and no local reference is
 			// created, so there is no finally block here, unlike the methods that pass strings.
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_setPermission_Lorg_pritenex_socialauth_Permission_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_setPermission_Lorg_brickred_socialauth_Permission_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/brickred/socialauth/Permission;)V"), __args);
 		}
 
 		static Delegate cb_updateStatus_Ljava_lang_String_;
@@ -528,12 +528,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_updateStatus_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UpdateStatus (string p0)
 		{
 			if (id_updateStatus_Ljava_lang_String_ == IntPtr.Zero)
-				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			// The status text becomes a local Java string that is always deleted in the finally
 			// block, including when updateStatus throws.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
@@ -544,7 +544,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_updateStatus_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
@@ -571,12 +571,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
-		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
+		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UploadImage (string p0, string p1, global::System.IO.Stream p2)
 		{
 			if (id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ == IntPtr.Zero)
-				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;");
+				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The managed Stream is wrapped as a Java InputStream so the Java side can read it.
@@ -592,7 +592,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				// All three local references are released even when the upload throws. The
@@ -621,12 +621,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='FacebookImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
-		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='FacebookImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
+		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
 		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
-				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;");
+				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			// The managed dictionary is converted into a local Java Map reference, and the finally
 			// block releases it after the call.
 			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
@@ -639,7 +639,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Android.Runtime;
 
 namespace SocialAuth.Provider {
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/GenericOAuth2Provider", DoNotGenerateAcw = true)]
+	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/GenericOAuth2Provider", DoNotGenerateAcw = true)]
 	public class GenericOAuth2Provider : global::SocialAuth.AbstractProvider, global::Java.IO.ISerializable, global::SocialAuth.IAuthProvider {
 		/// <summary>
 		/// Caches the global class reference that FindClass fills in on first use; every method ID
@@ -12,7 +12,7 @@ namespace SocialAuth.Provider {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/provider/GenericOAuth2Provider", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/provider/GenericOAuth2Provider", ref java_class_handle);
 			}
 		}
 
@@ -37,9 +37,9 @@ namespace SocialAuth.Provider {
 		{
 		}
 
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/constructor[@name='GenericOAuth2Provider' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.OAuthConfig']]"
-		[Register (".ctor", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/constructor[@name='GenericOAuth2Provider' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.OAuthConfig']]"
+		[Register (".ctor", "(Lorg/brickred/socialauth/util/OAuthConfig;)V", "")]
 		public unsafe GenericOAuth2Provider (global::SocialAuth.Util.OAuthConfig p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means this instance is being built around an existing
@@ -47,7 +47,7 @@ namespace SocialAuth.Provider {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			const string __id = "(Lorg/pritenex/socialauth/util/OAuthConfig;)V";
+			const string __id = "(Lorg/brickred/socialauth/util/OAuthConfig;)V";
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// A C# subclass needs its own Java peer type, so construction goes through the runtime
@@ -66,13 +66,13 @@ namespace SocialAuth.Provider {
 			}
 			// The constructor method ID is looked up once and cached, because GetMethodID is a
 			// costly JNI lookup; a zero value means not yet resolved.
-			if (id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ == IntPtr.Zero)
-				id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V");
+			if (id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ == IntPtr.Zero)
+				id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/OAuthConfig;)V");
 			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args),
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args),
 					JniHandleOwnership.TransferLocalRef);
 
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args);
 		}
 
 		static Delegate cb_getAccessGrant;
@@ -101,21 +101,21 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 #pragma warning disable 0649
-		static Delegate cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+		static Delegate cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 #pragma warning restore 0649
 #pragma warning disable 0169
-		static Delegate GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler ()
+		static Delegate GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler ()
 		{
-			if (cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == null)
-				cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_);
-			return cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+			if (cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == null)
+				cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_);
+			return cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		}
 
 		/// <summary>
 		/// The incoming AccessGrant reference belongs to the Java caller, so it is wrapped with
 		/// DoNotTransfer and must not be deleted here.
 		/// </summary>
-		static void n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.GenericOAuth2Provider __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GenericOAuth2Provider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.AccessGrant p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -124,13 +124,13 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_getAccessGrant;
-		static IntPtr id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+		static IntPtr id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		public override unsafe global::SocialAuth.Util.AccessGrant AccessGrant {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getAccessGrant' and count(parameter)=0]"
-			[Register ("getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getAccessGrant' and count(parameter)=0]"
+			[Register ("getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
 			get {
 				if (id_getAccessGrant == IntPtr.Zero)
-					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;");
+					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;");
 				// For an exact GenericOAuth2Provider the Java call is virtual. For a C# subclass
 				// it is non-virtual against this class, because a virtual call would be sent back
 				// into the subclass's override and, if that override calls base, recurse without
@@ -138,22 +138,22 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallObjectMethod (Handle, id_getAccessGrant), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='setAccessGrant' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.AccessGrant']]"
-			[Register ("setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='setAccessGrant' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.AccessGrant']]"
+			[Register ("setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler")]
 			set {
-				if (id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == IntPtr.Zero)
-					id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V");
+				if (id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == IntPtr.Zero)
+					id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V");
 				// The argument array is on the stack, so it lasts only until the setter returns;
 				// Java must not keep it, and the object inside it stays referenced through value.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (Handle, id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_, __args);
+					JNIEnv.CallVoidMethod (Handle, id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V"), __args);
 			}
 		}
 
@@ -177,7 +177,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getContactList;
 		public override global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getContactList' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getContactList' and count(parameter)=0]"
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
 				if (id_getContactList == IntPtr.Zero)
@@ -209,15 +209,15 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getOauthStrategy;
 		protected override global::SocialAuth.OauthStrategy.IOAuthStrategyBase OauthStrategy {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getOauthStrategy' and count(parameter)=0]"
-			[Register ("getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getOauthStrategy' and count(parameter)=0]"
+			[Register ("getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
 			get {
 				if (id_getOauthStrategy == IntPtr.Zero)
-					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;");
+					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallObjectMethod (Handle, id_getOauthStrategy), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getPluginsList;
 		protected override global::System.Collections.Generic.IList<string> PluginsList {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getPluginsList' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getPluginsList' and count(parameter)=0]"
 			[Register ("getPluginsList", "()Ljava/util/List;", "GetGetPluginsListHandler")]
 			get {
 				if (id_getPluginsList == IntPtr.Zero)
@@ -271,7 +271,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getProviderId;
 		public override string ProviderId {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getProviderId' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getProviderId' and count(parameter)=0]"
 			[Register ("getProviderId", "()Ljava/lang/String;", "GetGetProviderIdHandler")]
 			get {
 				if (id_getProviderId == IntPtr.Zero)
@@ -301,15 +301,15 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getUserProfile;
 		public override global::SocialAuth.Profile UserProfile {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getUserProfile' and count(parameter)=0]"
-			[Register ("getUserProfile", "()Lorg/pritenex/socialauth/Profile;", "GetGetUserProfileHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getUserProfile' and count(parameter)=0]"
+			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
-					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;");
+					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -340,12 +340,12 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
-		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
+		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response Api (string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IDictionary<string, string> p3, string p4)
 		{
 			if (id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ == IntPtr.Zero)
-				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			// Each string and map is turned into a fresh local reference before the call. The
 			// finally block deletes all five whether the Java call returns or throws, so repeated
 			// calls do not fill the local reference table.
@@ -367,7 +367,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod (Handle, id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
@@ -396,7 +396,7 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_getLoginRedirectURL_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("getLoginRedirectURL", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetLoginRedirectURL_Ljava_lang_String_Handler")]
 		public override unsafe string GetLoginRedirectURL (string p0)
 		{
@@ -434,7 +434,7 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_logout;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='logout' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='logout' and count(parameter)=0]"
 		[Register ("logout", "()V", "GetLogoutHandler")]
 		public override void Logout ()
 		{
@@ -448,16 +448,16 @@ namespace SocialAuth.Provider {
 				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "logout", "()V"));
 		}
 
-		static Delegate cb_setPermission_Lorg_pritenex_socialauth_Permission_;
+		static Delegate cb_setPermission_Lorg_brickred_socialauth_Permission_;
 #pragma warning disable 0169
-		static Delegate GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler ()
+		static Delegate GetSetPermission_Lorg_brickred_socialauth_Permission_Handler ()
 		{
-			if (cb_setPermission_Lorg_pritenex_socialauth_Permission_ == null)
-				cb_setPermission_Lorg_pritenex_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_pritenex_socialauth_Permission_);
-			return cb_setPermission_Lorg_pritenex_socialauth_Permission_;
+			if (cb_setPermission_Lorg_brickred_socialauth_Permission_ == null)
+				cb_setPermission_Lorg_brickred_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_brickred_socialauth_Permission_);
+			return cb_setPermission_Lorg_brickred_socialauth_Permission_;
 		}
 
-		static void n_SetPermission_Lorg_pritenex_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.GenericOAuth2Provider __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.GenericOAuth2Provider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Permission reference stays owned by the Java caller; wrapping it with
@@ -467,19 +467,19 @@ namespace SocialAuth.Provider {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setPermission_Lorg_pritenex_socialauth_Permission_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.Permission']]"
-		[Register ("setPermission", "(Lorg/pritenex/socialauth/Permission;)V", "GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler")]
+		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
+		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
 		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
-			if (id_setPermission_Lorg_pritenex_socialauth_Permission_ == IntPtr.Zero)
-				id_setPermission_Lorg_pritenex_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V");
+			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
+				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_setPermission_Lorg_pritenex_socialauth_Permission_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setPermission_Lorg_brickred_socialauth_Permission_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/brickred/socialauth/Permission;)V"), __args);
 		}
 
 		static Delegate cb_updateStatus_Ljava_lang_String_;
@@ -501,12 +501,12 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_updateStatus_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UpdateStatus (string p0)
 		{
 			if (id_updateStatus_Ljava_lang_String_ == IntPtr.Zero)
-				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
@@ -514,7 +514,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod (Handle, id_updateStatus_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}
@@ -543,12 +543,12 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
-		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
+		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UploadImage (string p0, string p1, global::System.IO.Stream p2)
 		{
 			if (id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ == IntPtr.Zero)
-				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;");
+				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The C# stream is adapted to a Java InputStream by a new local reference, deleted in
@@ -563,7 +563,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod (Handle, id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
@@ -592,12 +592,12 @@ namespace SocialAuth.Provider {
 #pragma warning restore 0169
 
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map<java.lang.String, java.lang.String>']]"
-		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='GenericOAuth2Provider']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map<java.lang.String, java.lang.String>']]"
+		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
 		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
-				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;");
+				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			// A null dictionary here gives a null Java map, and the delete in finally then has no
 			// reference to free.
 			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p0);
@@ -607,7 +607,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 
-// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']"
+// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']"
 namespace SocialAuth.Provider {
 	/// <summary>
 	/// The Java type is bound under this name, and no Java wrapper class is generated for it. A
 	/// managed subclass still gets its own Java wrapper, which is why the constructor tests
 	/// GetType().
 	/// </summary>
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/provider/HotmailImpl", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("org/brickred/socialauth/provider/HotmailImpl", DoNotGenerateAcw=true)]
 	public class HotmailImpl : global::SocialAuth.AbstractProvider {
 		/// <summary>
 		/// Holds the JNI class reference. It is zero until class_ref first resolves it, and
@@ -22,7 +22,7 @@ namespace SocialAuth.Provider {
 		/// </summary>
 		internal new static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/provider/HotmailImpl", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/provider/HotmailImpl", ref java_class_handle);
 			}
 		}
 
@@ -49,9 +49,9 @@ namespace SocialAuth.Provider {
 		/// Cached once per process. It is only used when the exact type is HotmailImpl, because
 		/// subclasses go through StartCreateInstance by type.
 		/// </summary>
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/constructor[@name='HotmailImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.OAuthConfig']]"
-		[Register (".ctor", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/constructor[@name='HotmailImpl' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.OAuthConfig']]"
+		[Register (".ctor", "(Lorg/brickred/socialauth/util/OAuthConfig;)V", "")]
 		public unsafe HotmailImpl (global::SocialAuth.Util.OAuthConfig p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle here means the Java object already exists, for example when Java
@@ -73,26 +73,26 @@ namespace SocialAuth.Provider {
 				// back into managed overrides, and those callbacks look this object up by its
 				// handle.
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", __args),
+						JNIEnv.StartCreateInstance (GetType (), "(Lorg/brickred/socialauth/util/OAuthConfig;)V", __args),
 						JniHandleOwnership.TransferLocalRef);
 				// This runs the Java constructor with the OAuthConfig on the object whose handle
 				// is now attached.
-				JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/OAuthConfig;)V", __args);
+				JNIEnv.FinishCreateInstance (Handle, "(Lorg/brickred/socialauth/util/OAuthConfig;)V", __args);
 				return;
 			}
 
 			// The method ID is resolved on first use and reused after that. A race between threads
 			// would only store the same value twice.
-			if (id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ == IntPtr.Zero)
-				id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/OAuthConfig;)V");
+			if (id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ == IntPtr.Zero)
+				id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/OAuthConfig;)V");
 			// TransferLocalRef lets the wrapper replace the local reference from
 			// StartCreateInstance with one it owns, so no separate DeleteLocalRef is needed here.
 			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args),
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args),
 					JniHandleOwnership.TransferLocalRef);
 			// The split start/finish form matches the subclass path above, so the handle is
 			// attached before the Java constructor body runs.
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_OAuthConfig_, __args);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_OAuthConfig_, __args);
 		}
 
 		/// <summary>
@@ -123,19 +123,19 @@ namespace SocialAuth.Provider {
 			return JNIEnv.ToLocalJniHandle (__this.AccessGrant);
 		}
 
-		static Delegate cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
-		static Delegate GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler ()
+		static Delegate cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
+		static Delegate GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler ()
 		{
-			if (cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == null)
-				cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_);
-			return cb_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+			if (cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == null)
+				cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_);
+			return cb_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		}
 
 		/// <summary>
 		/// The grant is wrapped without taking ownership, because the reference belongs to the
 		/// calling Java frame.
 		/// </summary>
-		static void n_SetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.HotmailImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.HotmailImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.AccessGrant p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -143,14 +143,14 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_getAccessGrant;
-		static IntPtr id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_;
+		static IntPtr id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getAccessGrant' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getAccessGrant' and count(parameter)=0]"
 		public override unsafe global::SocialAuth.Util.AccessGrant AccessGrant {
-			[Register ("getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
+			[Register ("getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;", "GetGetAccessGrantHandler")]
 			get {
 				if (id_getAccessGrant == IntPtr.Zero)
-					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;");
+					id_getAccessGrant = JNIEnv.GetMethodID (class_ref, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;");
 				// When the exact type is HotmailImpl, a virtual call is used. For a subclass, the
 				// call is nonvirtual on ThresholdClass, because a virtual call would dispatch to
 				// the subclass's Java wrapper, back into the managed override, and recurse without
@@ -158,23 +158,23 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallObjectMethod  (Handle, id_getAccessGrant), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/pritenex/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.AccessGrant> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAccessGrant", "()Lorg/brickred/socialauth/util/AccessGrant;")), JniHandleOwnership.TransferLocalRef);
 			}
 
 			// The setter is registered separately, so a subclass may override set without get.
-			[Register ("setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_Handler")]
+			[Register ("setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V", "GetSetAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_Handler")]
 			set {
-				if (id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ == IntPtr.Zero)
-					id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V");
+				if (id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ == IntPtr.Zero)
+					id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_ = JNIEnv.GetMethodID (class_ref, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V");
 				// The stack argument block only has to outlive the single JNI call below.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
 				// Dispatch follows the same rule as the getter: virtual for the exact type,
 				// nonvirtual for subclasses to avoid re-entering the managed override.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setAccessGrant_Lorg_pritenex_socialauth_util_AccessGrant_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setAccessGrant_Lorg_brickred_socialauth_util_AccessGrant_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/pritenex/socialauth/util/AccessGrant;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAccessGrant", "(Lorg/brickred/socialauth/util/AccessGrant;)V"), __args);
 			}
 		}
 
@@ -199,7 +199,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getContactList;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getContactList' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getContactList' and count(parameter)=0]"
 		public override unsafe global::System.Collections.Generic.IList<global::SocialAuth.Contact> ContactList {
 			[Register ("getContactList", "()Ljava/util/List;", "GetGetContactListHandler")]
 			get {
@@ -230,16 +230,16 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getOauthStrategy;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getOauthStrategy' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getOauthStrategy' and count(parameter)=0]"
 		protected override unsafe global::SocialAuth.OauthStrategy.IOAuthStrategyBase OauthStrategy {
-			[Register ("getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
+			[Register ("getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;", "GetGetOauthStrategyHandler")]
 			get {
 				if (id_getOauthStrategy == IntPtr.Zero)
-					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;");
+					id_getOauthStrategy = JNIEnv.GetMethodID (class_ref, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallObjectMethod  (Handle, id_getOauthStrategy), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/pritenex/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.OauthStrategy.IOAuthStrategyBase> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOauthStrategy", "()Lorg/brickred/socialauth/oauthstrategy/OAuthStrategyBase;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getPluginsList;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getPluginsList' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getPluginsList' and count(parameter)=0]"
 		protected override unsafe global::System.Collections.Generic.IList<string> PluginsList {
 			[Register ("getPluginsList", "()Ljava/util/List;", "GetGetPluginsListHandler")]
 			get {
@@ -292,7 +292,7 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getProviderId;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getProviderId' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getProviderId' and count(parameter)=0]"
 		public override unsafe string ProviderId {
 			[Register ("getProviderId", "()Ljava/lang/String;", "GetGetProviderIdHandler")]
 			get {
@@ -321,16 +321,16 @@ namespace SocialAuth.Provider {
 
 		static IntPtr id_getUserProfile;
 		// This method is explicitly implemented as a property
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getUserProfile' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getUserProfile' and count(parameter)=0]"
 		public override unsafe global::SocialAuth.Profile UserProfile {
-			[Register ("getUserProfile", "()Lorg/pritenex/socialauth/Profile;", "GetGetUserProfileHandler")]
+			[Register ("getUserProfile", "()Lorg/brickred/socialauth/Profile;", "GetGetUserProfileHandler")]
 			get {
 				if (id_getUserProfile == IntPtr.Zero)
-					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;");
+					id_getUserProfile = JNIEnv.GetMethodID (class_ref, "getUserProfile", "()Lorg/brickred/socialauth/Profile;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_getUserProfile), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/pritenex/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUserProfile", "()Lorg/brickred/socialauth/Profile;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -363,12 +363,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
-		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='api' and count(parameter)=5 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[4][@type='java.util.Map<java.lang.String, java.lang.String>'] and parameter[5][@type='java.lang.String']]"
+		[Register ("api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetApi_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response Api (string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IDictionary<string, string> p3, string p4)
 		{
 			if (id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ == IntPtr.Zero)
-				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			// Each local reference is created before the try. If a later conversion throws, the
 			// references already made are not covered by the finally below.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
@@ -390,7 +390,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_api_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Ljava_util_Map_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "api", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				// __ret already owns its own reference through TransferLocalRef, so deleting the
 				// argument references afterwards does not affect it.
 				return __ret;
@@ -423,7 +423,7 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_getLoginRedirectURL_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='getLoginRedirectURL' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("getLoginRedirectURL", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetLoginRedirectURL_Ljava_lang_String_Handler")]
 		public override unsafe string GetLoginRedirectURL (string p0)
 		{
@@ -464,7 +464,7 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_logout;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='logout' and count(parameter)=0]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='logout' and count(parameter)=0]"
 		[Register ("logout", "()V", "GetLogoutHandler")]
 		public override unsafe void Logout ()
 		{
@@ -477,15 +477,15 @@ namespace SocialAuth.Provider {
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "logout", "()V"));
 		}
 
-		static Delegate cb_setPermission_Lorg_pritenex_socialauth_Permission_;
-		static Delegate GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler ()
+		static Delegate cb_setPermission_Lorg_brickred_socialauth_Permission_;
+		static Delegate GetSetPermission_Lorg_brickred_socialauth_Permission_Handler ()
 		{
-			if (cb_setPermission_Lorg_pritenex_socialauth_Permission_ == null)
-				cb_setPermission_Lorg_pritenex_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_pritenex_socialauth_Permission_);
-			return cb_setPermission_Lorg_pritenex_socialauth_Permission_;
+			if (cb_setPermission_Lorg_brickred_socialauth_Permission_ == null)
+				cb_setPermission_Lorg_brickred_socialauth_Permission_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPermission_Lorg_brickred_socialauth_Permission_);
+			return cb_setPermission_Lorg_brickred_socialauth_Permission_;
 		}
 
-		static void n_SetPermission_Lorg_pritenex_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetPermission_Lorg_brickred_socialauth_Permission_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Provider.HotmailImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Provider.HotmailImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The permission is wrapped without taking ownership, because Java keeps the
@@ -494,21 +494,21 @@ namespace SocialAuth.Provider {
 			__this.SetPermission (p0);
 		}
 
-		static IntPtr id_setPermission_Lorg_pritenex_socialauth_Permission_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.Permission']]"
-		[Register ("setPermission", "(Lorg/pritenex/socialauth/Permission;)V", "GetSetPermission_Lorg_pritenex_socialauth_Permission_Handler")]
+		static IntPtr id_setPermission_Lorg_brickred_socialauth_Permission_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='setPermission' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.Permission']]"
+		[Register ("setPermission", "(Lorg/brickred/socialauth/Permission;)V", "GetSetPermission_Lorg_brickred_socialauth_Permission_Handler")]
 		public override unsafe void SetPermission (global::SocialAuth.Permission p0)
 		{
-			if (id_setPermission_Lorg_pritenex_socialauth_Permission_ == IntPtr.Zero)
-				id_setPermission_Lorg_pritenex_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V");
+			if (id_setPermission_Lorg_brickred_socialauth_Permission_ == IntPtr.Zero)
+				id_setPermission_Lorg_brickred_socialauth_Permission_ = JNIEnv.GetMethodID (class_ref, "setPermission", "(Lorg/brickred/socialauth/Permission;)V");
 			// JValue wraps the Java object's handle directly. No new local reference is made, so
 			// there is nothing to delete afterwards.
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_setPermission_Lorg_pritenex_socialauth_Permission_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_setPermission_Lorg_brickred_socialauth_Permission_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/pritenex/socialauth/Permission;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPermission", "(Lorg/brickred/socialauth/Permission;)V"), __args);
 		}
 
 		static Delegate cb_updateStatus_Ljava_lang_String_;
@@ -532,12 +532,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_updateStatus_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='updateStatus' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;", "GetUpdateStatus_Ljava_lang_String_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UpdateStatus (string p0)
 		{
 			if (id_updateStatus_Ljava_lang_String_ == IntPtr.Zero)
-				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;");
+				id_updateStatus_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
@@ -546,7 +546,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_updateStatus_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateStatus", "(Ljava/lang/String;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				// The status string's reference is freed whether or not the call succeeds.
@@ -577,12 +577,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
-		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='uploadImage' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.io.InputStream']]"
+		[Register ("uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;", "GetUploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_Handler")]
 		public override unsafe global::SocialAuth.Util.Response UploadImage (string p0, string p1, global::System.IO.Stream p2)
 		{
 			if (id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ == IntPtr.Zero)
-				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;");
+				id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_ = JNIEnv.GetMethodID (class_ref, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			// The adapter reference is a local reference. It is released in the finally block, and
@@ -597,7 +597,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallObjectMethod  (Handle, id_uploadImage_Ljava_lang_String_Ljava_lang_String_Ljava_io_InputStream_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/pritenex/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.Response> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadImage", "(Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;)Lorg/brickred/socialauth/util/Response;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				// All three argument references are released in the finally. Only the Response
@@ -629,12 +629,12 @@ namespace SocialAuth.Provider {
 		}
 
 		static IntPtr id_verifyResponse_Ljava_util_Map_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.provider']/class[@name='HotmailImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map<java.lang.String, java.lang.String>']]"
-		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.provider']/class[@name='HotmailImpl']/method[@name='verifyResponse' and count(parameter)=1 and parameter[1][@type='java.util.Map<java.lang.String, java.lang.String>']]"
+		[Register ("verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;", "GetVerifyResponse_Ljava_util_Map_Handler")]
 		public override unsafe global::SocialAuth.Profile VerifyResponse (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
 			if (id_verifyResponse_Ljava_util_Map_ == IntPtr.Zero)
-				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;");
+				id_verifyResponse_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;");
 			IntPtr native_p0 = JavaDictionary<string, string>.ToLocalJniHandle (p0);
 			try {
 				JValue* __args = stackalloc JValue [1];
@@ -643,7 +643,7 @@ namespace SocialAuth.Provider {
 				if (GetType () == ThresholdType)
 					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallObjectMethod  (Handle, id_verifyResponse_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/pritenex/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
+					__ret = global::Java.Lang.Object.GetObject<global::SocialAuth.Profile> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "verifyResponse", "(Ljava/util/Map;)Lorg/brickred/socialauth/Profile;"), __args), JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			} finally {
 				// The map reference is released after the call, whether it returned a profile,

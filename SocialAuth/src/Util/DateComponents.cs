@@ -4,16 +4,16 @@ using Android.Runtime;
 namespace SocialAuth.Util {
 
 	/// <summary>
-	/// Binding of the Java class org.pritenex.socialauth.util.DateComponents: a date split into day, month and year. Only the library hands
+	/// Binding of the Java class org.brickred.socialauth.util.DateComponents: a date split into day, month and year. Only the library hands
 	/// these out; the managed side wraps them.
 	/// </summary>
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/util/DateComponents", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("org/brickred/socialauth/util/DateComponents", DoNotGenerateAcw=true)]
 	public class DateComponents : global::Java.Lang.Object {
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/util/DateComponents", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/util/DateComponents", ref java_class_handle);
 			}
 		}
 

@@ -6,8 +6,8 @@ using Android.Runtime;
 
 namespace SocialAuth.Plugin.GooglePlus {
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']"
-	[global::Android.Runtime.Register ("org/pritenex/socialauth/plugin/googleplus/FeedPluginImpl", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']"
+	[global::Android.Runtime.Register ("org/brickred/socialauth/plugin/googleplus/FeedPluginImpl", DoNotGenerateAcw=true)]
 	public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, global::SocialAuth.Plugin.IFeedPlugin {
 
 		/// <summary>
@@ -17,7 +17,7 @@ namespace SocialAuth.Plugin.GooglePlus {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/plugin/googleplus/FeedPluginImpl", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/plugin/googleplus/FeedPluginImpl", ref java_class_handle);
 			}
 		}
 
@@ -42,9 +42,9 @@ namespace SocialAuth.Plugin.GooglePlus {
 		{
 		}
 
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/constructor[@name='FeedPluginImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-		[Register (".ctor", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/constructor[@name='FeedPluginImpl' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+		[Register (".ctor", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "")]
 		public FeedPluginImpl (global::SocialAuth.Util.ProviderSupport p0)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -57,19 +57,19 @@ namespace SocialAuth.Plugin.GooglePlus {
 				// A managed subclass needs its own generated Java peer, so the instance is created
 				// by the subclass type and the cached constructor ID is not used.
 				if (GetType () != typeof (FeedPluginImpl)) {
-					SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0));
+					SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lorg/brickred/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lorg/brickred/socialauth/util/ProviderSupport;)V", new global::Android.Runtime.JValue (p0));
 					return;
 				}
 
 				// The constructor ID is looked up once and kept for every later instance of this
 				// exact type.
-				if (id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-					id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+				if (id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 				// StartCreateInstance returns a local reference and SetHandle takes ownership of
 				// it; FinishCreateInstance then runs the Java constructor with the same argument.
-				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, new JValue (p0));
+				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, new global::Android.Runtime.JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, new JValue (p0));
 			} finally {
 			}
 		}
@@ -100,7 +100,7 @@ namespace SocialAuth.Plugin.GooglePlus {
 
 		static IntPtr id_getFeeds;
 		public virtual global::System.Collections.Generic.IList<global::SocialAuth.Feed> Feeds {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
 			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
 			get {
 				// The method ID is resolved lazily and only once per process.
@@ -137,20 +137,20 @@ namespace SocialAuth.Plugin.GooglePlus {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static Delegate cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 #pragma warning disable 0169
-		static Delegate GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler ()
+		static Delegate GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler ()
 		{
-			if (cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == null)
-				cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_);
-			return cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+			if (cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == null)
+				cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_);
+			return cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		}
 
 		/// <summary>
 		/// The incoming Java reference stays owned by the caller, so DoNotTransfer keeps it from
 		/// being released here.
 		/// </summary>
-		static void n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Plugin.GooglePlus.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.GooglePlus.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::SocialAuth.Util.ProviderSupport p0 = global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -159,34 +159,34 @@ namespace SocialAuth.Plugin.GooglePlus {
 #pragma warning restore 0169
 
 		static IntPtr id_getProviderSupport;
-		static IntPtr id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static IntPtr id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		public virtual unsafe global::SocialAuth.Util.ProviderSupport ProviderSupport {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
-			[Register ("getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
+			[Register ("getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
 			get {
 				if (id_getProviderSupport == IntPtr.Zero)
-					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;");
+					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;");
 
 				// The same virtual or non-virtual split as Feeds, to keep an overriding subclass
 				// from recursing into itself.
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallObjectMethod  (Handle, id_getProviderSupport), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-			[Register ("setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.googleplus']/class[@name='FeedPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+			[Register ("setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler")]
 			set {
-				if (id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-					id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+				if (id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 
 				// The setter follows the same dispatch rule; the value travels as a JValue holding
 				// its Java handle.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_, new JValue (value));
+					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_, new JValue (value));
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V"), new JValue (value));
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V"), new JValue (value));
 			}
 		}
 

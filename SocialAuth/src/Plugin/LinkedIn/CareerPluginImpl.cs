@@ -5,8 +5,8 @@ using Java.Interop;
 
 
 namespace SocialAuth.Plugin.LinkedIn {
-	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']"
-	[global::Android.Runtime.RegisterAttribute("org/pritenex/socialauth/plugin/linkedin/CareerPluginImpl", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']"
+	[global::Android.Runtime.RegisterAttribute("org/brickred/socialauth/plugin/linkedin/CareerPluginImpl", DoNotGenerateAcw=true)]
 	public class CareerPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, ICareerPlugin, IPlugin {
 		/// <summary>
 		/// Cached reference to the Java class, resolved on first access through class_ref.
@@ -14,7 +14,7 @@ namespace SocialAuth.Plugin.LinkedIn {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/plugin/linkedin/CareerPluginImpl", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/plugin/linkedin/CareerPluginImpl", ref java_class_handle);
 			}
 		}
 
@@ -38,9 +38,9 @@ namespace SocialAuth.Plugin.LinkedIn {
 		{
 		}
 
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/constructor[@name='CareerPluginImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-		[global::Android.Runtime.Register (".ctor", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/constructor[@name='CareerPluginImpl' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+		[global::Android.Runtime.Register (".ctor", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "")]
 		public unsafe CareerPluginImpl (global::SocialAuth.Util.ProviderSupport p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When the runtime has already bound a Java object, construction stops here so no
@@ -53,18 +53,18 @@ namespace SocialAuth.Plugin.LinkedIn {
 			// A managed subclass needs its own Java peer type, so it is created from the subclass
 			// type and the signature string instead of CareerPluginImpl's constructor ID.
 			if (GetType () != typeof (CareerPluginImpl)) {
-				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", __args),
+				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lorg/brickred/socialauth/util/ProviderSupport;)V", __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", __args);
+				JNIEnv.FinishCreateInstance (Handle, "(Lorg/brickred/socialauth/util/ProviderSupport;)V", __args);
 				return;
 			}
 
-			if (id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-				id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+			if (id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+				id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 			// The handle is bound before the Java constructor body runs; the local reference
 			// becomes owned by this wrapper.
-			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, __args);
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, __args);
 		}
 
 		static Delegate cb_getCareerDetails;
@@ -91,18 +91,18 @@ namespace SocialAuth.Plugin.LinkedIn {
 
 		static IntPtr id_getCareerDetails;
 		public virtual unsafe Career CareerDetails {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='getCareerDetails' and count(parameter)=0]"
-			[Register ("getCareerDetails", "()Lorg/pritenex/socialauth/Career;", "GetGetCareerDetailsHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='getCareerDetails' and count(parameter)=0]"
+			[Register ("getCareerDetails", "()Lorg/brickred/socialauth/Career;", "GetGetCareerDetailsHandler")]
 			get {
 				if (id_getCareerDetails == IntPtr.Zero)
-					id_getCareerDetails = JNIEnv.GetMethodID (class_ref, "getCareerDetails", "()Lorg/pritenex/socialauth/Career;");
+					id_getCareerDetails = JNIEnv.GetMethodID (class_ref, "getCareerDetails", "()Lorg/brickred/socialauth/Career;");
 				// Virtual dispatch is used only for an exact CareerPluginImpl; a subclass calling
 				// through base uses a non-virtual call so the Java side does not call back into
 				// the managed override and loop.
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<Career> (JNIEnv.CallObjectMethod  (Handle, id_getCareerDetails), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<Career> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCareerDetails", "()Lorg/pritenex/socialauth/Career;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Career> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCareerDetails", "()Lorg/brickred/socialauth/Career;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -122,16 +122,16 @@ namespace SocialAuth.Plugin.LinkedIn {
 		}
 		#pragma warning restore 0169
 
-		static Delegate cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static Delegate cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		#pragma warning disable 0169
-		static Delegate GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler ()
+		static Delegate GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler ()
 		{
-			if (cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == null)
-				cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_);
-			return cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+			if (cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == null)
+				cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_);
+			return cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		}
 
-		static void n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Plugin.LinkedIn.CareerPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.LinkedIn.CareerPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// DoNotTransfer leaves the argument reference with the Java caller, which still owns
@@ -142,30 +142,30 @@ namespace SocialAuth.Plugin.LinkedIn {
 		#pragma warning restore 0169
 
 		static IntPtr id_getProviderSupport;
-		static IntPtr id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static IntPtr id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		public virtual unsafe global::SocialAuth.Util.ProviderSupport ProviderSupport {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
-			[Register ("getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
+			[Register ("getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
 			get {
 				if (id_getProviderSupport == IntPtr.Zero)
-					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;");
+					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallObjectMethod  (Handle, id_getProviderSupport), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
 			}
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-			[Register ("setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.linkedin']/class[@name='CareerPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+			[Register ("setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler")]
 			set {
-				if (id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-					id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+				if (id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 				// One JValue for the single ProviderSupport argument.
 				global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V"), __args);
 			}
 		}
 

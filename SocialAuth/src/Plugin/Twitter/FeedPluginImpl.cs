@@ -9,8 +9,8 @@ using Java.Interop;
 namespace SocialAuth.Plugin.Twitter {
 
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='org.pritenex.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']"
-	[global::Android.Runtime.RegisterAttribute("org/pritenex/socialauth/plugin/twitter/FeedPluginImpl", DoNotGenerateAcw=true)]
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.brickred.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']"
+	[global::Android.Runtime.RegisterAttribute("org/brickred/socialauth/plugin/twitter/FeedPluginImpl", DoNotGenerateAcw=true)]
 	public class FeedPluginImpl : global::Java.Lang.Object, global::Java.IO.ISerializable, IFeedPlugin, IPlugin {
 		/// <summary>
 		/// Filled on the first class_ref access and reused after that, so FindClass runs only once.
@@ -18,7 +18,7 @@ namespace SocialAuth.Plugin.Twitter {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("org/pritenex/socialauth/plugin/twitter/FeedPluginImpl", ref java_class_handle);
+				return JNIEnv.FindClass ("org/brickred/socialauth/plugin/twitter/FeedPluginImpl", ref java_class_handle);
 			}
 		}
 
@@ -39,9 +39,9 @@ namespace SocialAuth.Plugin.Twitter {
 		{
 		}
 
-		static IntPtr id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_;
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.pritenex.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/constructor[@name='FeedPluginImpl' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-		[global::Android.Runtime.Register (".ctor", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "")]
+		static IntPtr id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='org.brickred.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/constructor[@name='FeedPluginImpl' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+		[global::Android.Runtime.Register (".ctor", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "")]
 		public unsafe FeedPluginImpl (global::SocialAuth.Util.ProviderSupport p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A Handle already set means the Java peer exists, so a second Java object must not be
@@ -54,18 +54,18 @@ namespace SocialAuth.Plugin.Twitter {
 			// A managed subclass gets its own Java peer, built from the subclass type and the
 			// constructor signature, not from FeedPluginImpl's cached constructor ID.
 			if (GetType () != typeof (FeedPluginImpl)) {
-				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", __args),
+				SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lorg/brickred/socialauth/util/ProviderSupport;)V", __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", __args);
+				JNIEnv.FinishCreateInstance (Handle, "(Lorg/brickred/socialauth/util/ProviderSupport;)V", __args);
 				return;
 			}
 
-			if (id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-				id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+			if (id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+				id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 			// The handle is set before FinishCreateInstance runs the Java constructor, so
 			// callbacks during construction find this wrapper.
-			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_pritenex_socialauth_util_ProviderSupport_, __args);
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lorg_brickred_socialauth_util_ProviderSupport_, __args);
 		}
 
 		static Delegate cb_getFeeds;
@@ -92,7 +92,7 @@ namespace SocialAuth.Plugin.Twitter {
 
 		static IntPtr id_getFeeds;
 		public virtual unsafe global::System.Collections.Generic.IList<Feed> Feeds {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='getFeeds' and count(parameter)=0]"
 			[Register ("getFeeds", "()Ljava/util/List;", "GetGetFeedsHandler")]
 			get {
 				if (id_getFeeds == IntPtr.Zero)
@@ -122,16 +122,16 @@ namespace SocialAuth.Plugin.Twitter {
 		}
 		#pragma warning restore 0169
 
-		static Delegate cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static Delegate cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		#pragma warning disable 0169
-		static Delegate GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler ()
+		static Delegate GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler ()
 		{
-			if (cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == null)
-				cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_);
-			return cb_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+			if (cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == null)
+				cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_);
+			return cb_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		}
 
-		static void n_SetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::SocialAuth.Plugin.Twitter.FeedPluginImpl __this = global::Java.Lang.Object.GetObject<global::SocialAuth.Plugin.Twitter.FeedPluginImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The argument reference stays owned by the Java caller, so it is wrapped without
@@ -142,30 +142,30 @@ namespace SocialAuth.Plugin.Twitter {
 		#pragma warning restore 0169
 
 		static IntPtr id_getProviderSupport;
-		static IntPtr id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_;
+		static IntPtr id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_;
 		public virtual unsafe global::SocialAuth.Util.ProviderSupport ProviderSupport {
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
-			[Register ("getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='getProviderSupport' and count(parameter)=0]"
+			[Register ("getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;", "GetGetProviderSupportHandler")]
 			get {
 				if (id_getProviderSupport == IntPtr.Zero)
-					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;");
+					id_getProviderSupport = JNIEnv.GetMethodID (class_ref, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;");
 				if (GetType () == ThresholdType)
 					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallObjectMethod  (Handle, id_getProviderSupport), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/pritenex/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::SocialAuth.Util.ProviderSupport> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getProviderSupport", "()Lorg/brickred/socialauth/util/ProviderSupport;")), JniHandleOwnership.TransferLocalRef);
 			}
-			// Metadata.xml XPath method reference: path="/api/package[@name='org.pritenex.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.pritenex.socialauth.util.ProviderSupport']]"
-			[Register ("setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_Handler")]
+			// Metadata.xml XPath method reference: path="/api/package[@name='org.brickred.socialauth.plugin.twitter']/class[@name='FeedPluginImpl']/method[@name='setProviderSupport' and count(parameter)=1 and parameter[1][@type='org.brickred.socialauth.util.ProviderSupport']]"
+			[Register ("setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V", "GetSetProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_Handler")]
 			set {
-				if (id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ == IntPtr.Zero)
-					id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V");
+				if (id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ == IntPtr.Zero)
+					id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_ = JNIEnv.GetMethodID (class_ref, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V");
 				// A single argument slot, matching the one-parameter setProviderSupport signature.
 				global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
 				__args [0] = new JValue (value);
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_pritenex_socialauth_util_ProviderSupport_, __args);
+					JNIEnv.CallVoidMethod  (Handle, id_setProviderSupport_Lorg_brickred_socialauth_util_ProviderSupport_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/pritenex/socialauth/util/ProviderSupport;)V"), __args);
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProviderSupport", "(Lorg/brickred/socialauth/util/ProviderSupport;)V"), __args);
 			}
 		}
 
