@@ -33,8 +33,7 @@ namespace xamarinvelrenia
 			                        httpMethod, timeStamp, nonce, OAuthBase.SignatureTypes.HMACSHA1, out normalizedUrl, out normalizedParams);
 			// Returns the normalized parameters with the signature appended, ready to follow "?"
 			// in the request path.
-			string params2 = normalizedParams + "&oauth_signature=" + signature;
-			return params2;
+			return normalizedParams + "&oauth_signature=" + signature;
 		}
 	}
 }
