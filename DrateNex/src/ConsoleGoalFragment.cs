@@ -166,7 +166,7 @@ namespace DrateNex
 			{
 				return;
 			}
-			_goalInfoView1.SetValue(avgEvent.AvgSpeed);
+			_goalInfoView1.SetValue(avgEvent.AvgPace);
 		}
 
 		public void OnTimeUpdate(object obj)

@@ -463,13 +463,13 @@ namespace DrateNex
 
         public class AvgSpeedValueUpdateEvent
         {
-            public double AvgSpeed { get; private set; }
+            public double AvgPace { get; private set; }
 
             public AvgSpeedValueUpdateEvent(double avgSpeed)
             {
                 // The value here is a pace worked out from the average speed, not the speed
                 // itself.
-                AvgSpeed =  UnitUtil.PaceFromSpeed(PrefHelper.GetSpeedUnit(), avgSpeed);
+                AvgPace =  UnitUtil.PaceFromSpeed(PrefHelper.GetSpeedUnit(), avgSpeed);
             }
         }
 
