@@ -70,7 +70,7 @@ namespace Tests.Standalone
                 // Treadmill intervals: a 20-minute target, which the app sets on the console.
                 string output = DeviceSession.Run(server, 150, SignInPaid(server, "tap firstible_connect", "wait 8", "tap dialog_no_btn", "tap doneButton",
                     "item workout_list 1", "wait 2", "tap start_workout_button", "wait 10", "tap skipButton", "wait 5",
-                    "console away", "wait 40", "console back", "wait 12", "screen"));
+                    "console away", "wait 44", "console back", "wait 12", "screen"));
                 var screens = Screens(output);
 
                 Assert.Contains("toast \"The connection to your console was lost and the workout has ended.\"", output);
