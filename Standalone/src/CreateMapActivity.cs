@@ -147,8 +147,6 @@ namespace Standalone
 
 			FindViewById<StatImageView>(Resource.Id.map_ret_img).SetImageAndTint(Resource.Drawable.icon_map_return_to_start, Color.Black);
 
-			_isMetric = PrefHelper.IsMetric;
-
 
 
 			// Runs before the map is ready, so ResetMap has to allow a null _map.
