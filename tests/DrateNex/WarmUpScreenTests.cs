@@ -53,6 +53,7 @@ namespace Tests.DrateNex
             finally
             {
                 host.RunOnUiThread(host.Finish);
+                Rig.WaitFor(() => host.IsDestroyed);
                 Android.Runtime.ResourceIdManager.AppResource = appResource;
             }
         }
@@ -104,6 +105,7 @@ namespace Tests.DrateNex
             finally
             {
                 host.RunOnUiThread(host.Finish);
+                Rig.WaitFor(() => host.IsDestroyed);
                 Android.Runtime.ResourceIdManager.AppResource = appResource;
             }
         }
