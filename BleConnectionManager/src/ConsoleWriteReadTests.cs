@@ -359,19 +359,19 @@ namespace BleConnectionManager
 			else
 			{
 				var infoChanges = new Dictionary<TestValueType, object>();
-				// Only values that pass the IsDefaultValue check with a 0.1 tolerance are
+				// Only values the console reported (not within 0.1 of the unset default) are
 				// forwarded as test readings.
-				if (ValueUtil.IsDefaultValue(info.Kph, 0.1))
+				if (!ValueUtil.IsDefaultValue(info.Kph, 0.1))
 				{
 					infoChanges.Add(TestValueType.Kph, info.Kph);
 				}
 
-				if (ValueUtil.IsDefaultValue(info.Resistance, 0.1))
+				if (!ValueUtil.IsDefaultValue(info.Resistance, 0.1))
 				{
 					infoChanges.Add(TestValueType.Resistance, info.Resistance);
 				}
 
-				if (ValueUtil.IsDefaultValue(info.Grade, 0.1))
+				if (!ValueUtil.IsDefaultValue(info.Grade, 0.1))
 				{
 					infoChanges.Add(TestValueType.Incline, info.Grade);
 				}

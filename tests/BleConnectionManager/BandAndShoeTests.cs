@@ -8,8 +8,8 @@ using Xunit;
 namespace BleConnectionManager.Tests
 {
     /// <summary>
-    /// The band file protocol and the shoe streams, driven through the BleTests harness and its
-    /// listener as a developer runs them.
+    /// The band file protocol, the shoe streams and the console write/read check, driven through the
+    /// BleTests harness and its listener as a developer runs them.
     /// </summary>
     public class BandAndShoeTests : BleTests.IBleTestListener
     {
@@ -72,6 +72,37 @@ namespace BleConnectionManager.Tests
             Assert.Contains("StepCadence: 172", response.Item1);
             BleTests.CleanupShoes();
             Disconnect(shoe, connection);
+        }
+
+        [Fact]
+        public void ConsoleWriteTestReadsBackEachWrittenValue()
+        {
+            using (var rig = new BleRig())
+            {
+                var connection = rig.Connect();
+                BleTests.testListener = this;
+                BleTests.ConsoleWriteTest(connection);
+
+                var check = Next(r => r.StartsWith("**WRITE/READ TESTS**"), 60);
+                Assert.Contains("Kph Value Written: 2\n* Kph Value Read: 2\n", check + "\n");
+                connection.GetConsole(c => c.CleanUp());
+                connection.Disconnect();
+            }
+        }
+
+        /// <summary>The first response that matches, skipping the others.</summary>
+        string Next(Func<string, bool> match, double seconds)
+        {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            Tuple<string, WearableBaseData> response;
+            while (responses.TryTake(out response, TimeSpan.FromSeconds(Math.Max(0, (deadline - DateTime.Now).TotalSeconds))))
+            {
+                if (match(response.Item1))
+                {
+                    return response.Item1;
+                }
+            }
+            throw new TimeoutException("no matching response in " + seconds + " s");
         }
 
         BleConnectionWearable Connect(FitProPeripheral device, Func<BleDevice, BleConnectionWearable> create = null)
