@@ -138,6 +138,13 @@ namespace BleConnectionManager
 			// Set first so later basic-info callbacks feed results instead of restarting the
 			// running check.
 			_haveTestsStarted = true;
+			// With no group to test, the results are reported at once, with no writes.
+			if (_commandLists.Count == 0)
+			{
+				_totalWrites = 0;
+				FinishTests();
+				return;
+			}
 			_handleInfo = HandleTestInfo;
 			_isInfoFromRead = false;
 			// The first info update after the reset write belongs to that reset and is skipped.

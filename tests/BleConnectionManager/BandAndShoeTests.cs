@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using Android.Bluetooth;
+using SimulatedConsole;
 using SimulatedDevices;
 using Xunit;
 
@@ -85,6 +86,23 @@ namespace BleConnectionManager.Tests
 
                 var check = Next(r => r.StartsWith("**WRITE/READ TESTS**"), 60);
                 Assert.Contains("Kph Value Written: 2\n* Kph Value Read: 2\n", check + "\n");
+                connection.GetConsole(c => c.CleanUp());
+                connection.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void ConsoleWriteTestEndsWithNoWritesWhenNothingCanBeSet()
+        {
+            using (var rig = new BleRig())
+            {
+                rig.Device.Console.Withheld.UnionWith(new[] { FitProConsole.Kph, FitProConsole.Grade, FitProConsole.Resistance });
+                var connection = rig.Connect();
+                BleTests.testListener = this;
+                BleTests.ConsoleWriteTest(connection);
+
+                var results = Next(r => r.StartsWith("### WRITE/READ TEST RESULTS"), 60);
+                Assert.Contains("Number of writes: 0\n", results);
                 connection.GetConsole(c => c.CleanUp());
                 connection.Disconnect();
             }
