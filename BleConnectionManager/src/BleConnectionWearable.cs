@@ -1172,7 +1172,7 @@ namespace BleConnectionManager
                 var endSecond = GetByteAtIndex(NUM_BYTES_OVERHEAD + 44);
 
                 if (BadMonth(startMonth, endMonth)) return true;
-                if (BadDay(startDay, endDay)) return true;
+                if (BadDay(yearModified, startMonth, startDay, endMonth, endDay)) return true;
                 if (BadHour(startHour, endHour)) return true;
                 if (BadMinute(startMinute, endMinute)) return true;
                 if (BadSecond(startSecond, endSecond)) return true;
@@ -1187,7 +1187,7 @@ namespace BleConnectionManager
         bool CheckForBadDataOrExistingWorkout(WearableWorkout workout)
         {
             if (BadMonth(workout.startMonth, workout.endMonth)) return true;
-            if (BadDay(workout.startDay, workout.endDay)) return true;
+            if (BadDay(workout.startYear, workout.startMonth, workout.startDay, workout.endMonth, workout.endDay)) return true;
             if (BadHour(workout.startHour, workout.endHour)) return true;
             if (BadMinute(workout.startMinute, workout.endMinute)) return true;
             if (BadSecond(workout.startSecond, workout.endSecond)) return true;
@@ -1208,9 +1208,9 @@ namespace BleConnectionManager
             return startMonth <= 0 || startMonth >= 13 || endMonth <= 0 || endMonth >= 13;
         }
 
-        bool BadDay(int startDay, int endDay)
+        bool BadDay(int year, int startMonth, int startDay, int endMonth, int endDay)
         {
-            return startDay <= 0 || startDay > 31 || endDay <= 0 || endDay > 31;
+            return startDay <= 0 || startDay > DateTime.DaysInMonth(year, startMonth) || endDay <= 0 || endDay > DateTime.DaysInMonth(year, endMonth);
         }
 
         bool BadHour(int startHour, int endHour)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
 using Android.Bluetooth;
 using SimulatedConsole;
 using SimulatedDevices;
@@ -76,6 +77,23 @@ namespace BleConnectionManager.Tests
         }
 
         [Fact]
+        public void BandWorkoutDatedADayTheMonthLacksIsReadAsBadData()
+        {
+            // A workout header of 2023 that starts and ends on April 31.
+            var file = new byte[44 + 618];
+            file[30] = 2023 >> 8;
+            file[31] = 2023 & 0xFF;
+            new byte[] { 4, 31, 8, 0, 0, 4, 31, 9, 0, 0 }.CopyTo(file, 44);
+            var band = new FileBand(file);
+
+            band.GetWorkouts();
+
+            WearableBaseData workout;
+            Assert.True(band.Received.TryTake(out workout, TimeSpan.FromSeconds(10)), string.Join("; ", band.Errors));
+            Assert.Equal(0, ((WearableWorkout)workout).startDay);
+        }
+
+        [Fact]
         public void ConsoleWriteTestReadsBackEachWrittenValue()
         {
             using (var rig = new BleRig())
@@ -121,6 +139,55 @@ namespace BleConnectionManager.Tests
                 }
             }
             throw new TimeoutException("no matching response in " + seconds + " s");
+        }
+
+        /// <summary>A band without a radio that answers every file read from one file.</summary>
+        class FileBand : BleConnectionWearable
+        {
+            readonly byte[] file;
+            public readonly BlockingCollection<WearableBaseData> Received = new BlockingCollection<WearableBaseData>();
+            public readonly ConcurrentQueue<Exception> Errors = new ConcurrentQueue<Exception>();
+
+            public FileBand(byte[] file) : base(new BleDeviceMockVue(), null, new NopeLogger())
+            {
+                this.file = file;
+                FileIndex = new MockWearableIndex();
+            }
+
+            protected override void SendToBand(MessageSizeManager manager)
+            {
+                var request = Enumerable.Range(0, manager.GetNumberOfMessages()).Select(i => manager.GetNextMessage()).ToArray();
+                int start = ByteUtils.GetIntFromBytes(request[1], 7, 4, true);
+                var reply = new byte[9 + request[1][11]];
+                new byte[] { 0x02, 0x02, 0x02, 0x06 }.CopyTo(reply, 0);
+                Array.Copy(request[1], 6, reply, 4, 5);
+                for (int i = 9; i < reply.Length; i++)
+                {
+                    reply[i] = start + i - 9 < file.Length ? file[start + i - 9] : (byte)0;
+                }
+                var packets = new MessageSizeManager();
+                packets.SetMessage(reply);
+                var answer = Enumerable.Range(0, packets.GetNumberOfMessages()).Select(i => packets.GetNextMessage()).ToArray();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        foreach (var packet in answer)
+                        {
+                            OnReceivedBytesFromDevice(packet, CHAR_TX);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Errors.Enqueue(e);
+                    }
+                }).Start();
+            }
+
+            protected override void OnDataReceived(WearableBaseData data)
+            {
+                Received.Add(data);
+            }
         }
 
         BleConnectionWearable Connect(FitProPeripheral device, Func<BleDevice, BleConnectionWearable> create = null)
