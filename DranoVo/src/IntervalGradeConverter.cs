@@ -58,14 +58,14 @@ namespace DranoVo
             Interval result;
             if (obj is Interval)
             {
-                result = (Interval)obj;
+                result = new Interval { Recovery = ((Interval)obj).Recovery, Work = ((Interval)obj).Work };
             }
             else
             {
                 throw new System.ArgumentException("Invalid Type(" + obj.GetType() + ") Requires (int or double)");
             }
 
-            // Scales the caller's Interval in place; the object passed in is modified.
+            // Scales a copy, so the caller's Interval is left as it was.
             result.Recovery *= 100;
             result.Work *= 100;
 
