@@ -56,14 +56,13 @@ namespace DranoVo
 			Interval speed;
 			if (obj is Interval)
 			{
-				speed = (Interval) obj;
+				speed = new Interval { Recovery = ((Interval) obj).Recovery, Work = ((Interval) obj).Work };
 			}
 			else
 			{
 				throw new System.ArgumentException("Invalid Type(" + obj.GetType() + ") Requires (int or double)");
 			}
-			// This scales the caller's Interval in place, so the passed object holds values 100
-			// times larger afterwards.
+			// This scales a copy, so the caller's Interval is left as it was.
 			speed.Recovery = speed.Recovery * 100.0;
 			speed.Work = speed.Work * 100.0;
 			// Only the low two bytes of the little-endian int are written, so values above 655.35
