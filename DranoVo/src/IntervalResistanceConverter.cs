@@ -59,7 +59,7 @@ namespace DranoVo
             Interval result;
             if (obj is Interval)
             {
-                result = (Interval)obj;
+                result = new Interval { Recovery = ((Interval)obj).Recovery, Work = ((Interval)obj).Work };
             }
             else
             {
@@ -68,8 +68,7 @@ namespace DranoVo
 
            
 
-            // Scales the caller's Interval in place, so the passed object is changed; reusing it
-            // multiplies again.
+            // Scales a copy, so the caller's Interval is left as it was.
             result.Recovery *= 100;
             result.Work *= 100;
 
