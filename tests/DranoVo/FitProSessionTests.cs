@@ -110,6 +110,23 @@ namespace DranoVo.Tests
             Assert.Equal(-1.5, console.Incline);
         }
 
+        [Fact]
+        public void IntervalIsSentTheSameEachTimeAndLeftAsItWas()
+        {
+            foreach (var id in new[] { BitFieldId.INTERVAL_KPH, BitFieldId.INTERVAL_GRADE, BitFieldId.INTERVAL_RESISTANCE })
+            {
+                var interval = new Interval { Recovery = 3.5, Work = 4.5 };
+
+                byte[] first = id.GetRawFromData(interval).ToArray();
+                byte[] second = id.GetRawFromData(interval).ToArray();
+
+                Assert.Equal(new byte[] { 0x5E, 0x01, 0xC2, 0x01 }, first); // 350 and 450 hundredths
+                Assert.Equal(first, second);
+                Assert.Equal(3.5, interval.Recovery);
+                Assert.Equal(4.5, interval.Work);
+            }
+        }
+
         [Theory]
         [InlineData("checksum")]
         [InlineData("length")]
