@@ -194,11 +194,15 @@ namespace DranoVo
             return false;
         }
         /// <summary>
-        /// Only periodic registrations are dropped; queued commands and their timers are left as
-        /// they are.
+        /// Only periodic registrations are dropped, their timers stopped first so they are not
+        /// sent again; queued commands are left as they are.
         /// </summary>
         public bool ClearAllCommands()
         {
+            foreach (var timerCmd in TimerCommandList.Values)
+            {
+                timerCmd.CommandTimer?.Cancel();
+            }
             TimerCommandList.Clear();
             return false;
         }
