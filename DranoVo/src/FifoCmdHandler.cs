@@ -400,13 +400,13 @@ namespace DranoVo
 
                 var sendAsync = CommunicationController.IsAsyncSupported();
                 // Exceptions are swallowed, so callers must read the status on the command to see
-                // whether it worked.
+                // whether it worked; a throw marks it COMM_FAILED.
                 SendCommand(cmd, sendAsync);
             }
 
             catch (Exception e)
             {
-
+                cmd.GetCommand().GetStatus().SetStsId(StatusId.COMM_FAILED);
             }
 
 
