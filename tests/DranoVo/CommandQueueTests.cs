@@ -47,6 +47,39 @@ namespace DranoVo.Tests
             Assert.Equal(1, comm.MostAtOnce);
         }
 
+        /// <summary>
+        /// Clearing all commands stops the periodic ones: none is sent once the clear is done.
+        /// </summary>
+        [Fact]
+        public void ClearedPeriodicCommandIsNoLongerSent()
+        {
+            var comm = new CountingComm(new FitProConsole());
+            var handler = new FifoCmdHandler(comm);
+            handler.AddFitProCmd(new FitProCmd(new InfoCmd(), null, 20), false);
+            Thread.Sleep(200);
+            Assert.True(comm.Sent > 0);
+
+            handler.ClearAllCommands();
+            Thread.Sleep(100); // a tick already under way may still send
+            int sent = comm.Sent;
+            Thread.Sleep(300);
+            Assert.Equal(sent, comm.Sent);
+        }
+
+        /// <summary>
+        /// A direct send over a link that throws reads as failed, so the console stays locked.
+        /// </summary>
+        [Fact]
+        public void UnlockOverALinkThatThrowsIsRefused()
+        {
+            var comm = new ConsoleComm(new FitProConsole());
+            var sys = FitProSetupHandler.FitProSysQuickPeek(comm);
+            comm.AlterReply = reply => { throw new IOException("link lost"); };
+
+            Assert.False(FitProSetupHandler.UnlockSystem(new MemoryStream(new byte[32]), sys, comm));
+            Assert.True(sys.IsLocked);
+        }
+
         private sealed class CountingComm : IFitProComm
         {
             private readonly FitProConsole device;
