@@ -116,7 +116,7 @@ public class WorkoutServiceClient : IWorkoutServiceClient, IReadServiceClient, I
                 _coolDownTimeout = consoleInfo.CoolDownTimeoutSeconds;
 
                 _machine.CydaTor.CleanUpWorkout ();
-                _machineInfo = PrefHelper.MachineInfo;
+                _machineInfo = new MachineInfo (consoleInfo);
                 _client.OnMachineInfoReceived (_machineInfo);
             }
         }

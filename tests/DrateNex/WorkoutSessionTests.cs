@@ -14,7 +14,7 @@ namespace Tests.DrateNex
             new WorkoutValue(3, 300, WorkoutValue.TYPE_SPEED), new WorkoutValue(20, 300, WorkoutValue.TYPE_INCLINE),
         }, null, "", WorkoutConfigType.Program);
 
-        static (RecordingConsole, ConsoleService, WatchingClient) Start(Wpl wpl)
+        static (RecordingConsole, ConsoleService, WatchingClient) Start(Wpl wpl, System.Action beforeReady = null)
         {
             Assert.True(Rig.SignIn());
             PrefHelper.IsMetric = true;
@@ -24,6 +24,7 @@ namespace Tests.DrateNex
             service.OnInitialized(console.Info);
             var client = new WatchingClient(wpl);
             service.AddClient(client);
+            beforeReady?.Invoke();
             service.OnWorkoutReady();
             return (console, service, client);
         }
@@ -56,6 +57,15 @@ namespace Tests.DrateNex
             Assert.Equal("stopped", client.Events.Last());
             Assert.Equal(150, client.Stopped.GetWorkoutValue(WorkoutValueType.Seconds).Item2);
             Assert.Null(service.WorkoutServiceClient);
+        }
+
+        [Fact]
+        public void SessionRunsOnTheConsolesOwnInfoWhenNoneIsSaved()
+        {
+            var (console, service, client) = Start(TimedWorkout(), () => PrefHelper.MachineInfo = null);
+            service.OnBasicInfoReceived(Rig.Reading(ConsoleState.Ready));
+            Assert.Contains("warmup 2", console.Commands);
+            service.RemoveClient(service.WorkoutServiceClient);
         }
 
         sealed class InfoWaiter : IMachineInfoClient
