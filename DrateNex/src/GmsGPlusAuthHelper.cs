@@ -17,7 +17,8 @@ namespace DrateNex
 {
 	/// <summary>
 	/// Google sign-in through Play Services. It connects, lets the user resolve failures, then
-	/// fetches a token off the UI thread and hands it to SetupGoogleUser.
+	/// fetches a token off the UI thread and hands it to SetupGoogleUser; a token it cannot get
+	/// is reported to ThirdPartyLoginResult as a failed Google login.
 	/// </summary>
 	public class GmsGPlusAuthHelper : Java.Lang.Object, IGPlusAuthHelper, IGoogleApiClientConnectionCallbacks, IGoogleApiClientOnConnectionFailedListener
 	{
@@ -145,6 +146,7 @@ namespace DrateNex
 					googlePlusAccessToken = GoogleAuthUtil.GetToken (_activity, new Account (PlusClass.AccountApi.GetAccountName (_googleApiClient), "com.google"), "oauth2:https://www.googleapis.com/auth/plus.login profile", appActivities);
 				} catch (IOException e) {
 					Log.Error ("GoogleLogin:IOException", e.StackTrace);
+					_activity.RunOnUiThread (delegate { _activity.ThirdPartyLoginResult (SupportActivity.GOOGLE, false, null, null); });
 					return;
 				} catch (UserRecoverableAuthException e) {
 					Log.Error ("GoogleLogin:UserRecoverableAuthException", e.StackTrace);
@@ -155,9 +157,11 @@ namespace DrateNex
 					return;
 				} catch (GoogleAuthException e) {
 					Log.Error ("GoogleLogin:GoogleAuthException", e.StackTrace);
+					_activity.RunOnUiThread (delegate { _activity.ThirdPartyLoginResult (SupportActivity.GOOGLE, false, null, null); });
 					return;
 				} catch (System.Exception e) {
 					Log.Error ("GoogleLogin:Exception", e.StackTrace);
+					_activity.RunOnUiThread (delegate { _activity.ThirdPartyLoginResult (SupportActivity.GOOGLE, false, null, null); });
 					return;
 				}
 

@@ -107,6 +107,28 @@ namespace Tests.DrateNex
             Assert.False(IfitAccountManager.IsAuthenticated());
         }
 
+        sealed class GoogleSignInScreen : SupportActivity
+        {
+            public bool? LoggedIn;
+            public override void FacebookCallback(Xamarin.Facebook.Session session) { }
+            public override void OnCompleted(Xamarin.Facebook.Model.IGraphUser user, Xamarin.Facebook.Response response) { }
+            public override void SetupGoogleUser(string accessToken) => LoggedIn = true;
+            public override void ThirdPartyLoginResult(string loginType, bool loginResult, string accessToken, Xamarin.Facebook.Session session) => LoggedIn = loginResult;
+            public override void RemoveUserData() { }
+        }
+
+        [Fact]
+        public void GoogleSignInThatGetsNoTokenEndsAsAFailedLogin()
+        {
+            Rig.Device();
+            var screen = new GoogleSignInScreen();
+            var helper = new GmsGPlusAuthHelper();
+            helper.Setup(screen);
+            helper.OnConnected(null);
+            Rig.WaitFor(() => screen.LoggedIn.HasValue);
+            Assert.False(screen.LoggedIn.Value);
+        }
+
         static WorkoutValues FinishedRun()
         {
             var values = new WorkoutValues();
