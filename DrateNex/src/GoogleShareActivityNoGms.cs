@@ -29,9 +29,6 @@ namespace DrateNex
             // The workout and log ids come from preferences and are appended unencoded.
             webview.LoadUrl(sb.ToString());
             SetContentView(webview);
-            // The activity finishes right after starting the load, so the page is not kept on
-            // screen.
-            Finish();
         }
     }
 }

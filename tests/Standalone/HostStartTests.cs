@@ -69,18 +69,19 @@ namespace Tests.Standalone
         }
 
         [Fact]
-        public void The_share_page_loads_the_logged_workouts_share_address_and_finishes()
+        public void The_share_page_loads_the_logged_workouts_share_address_and_stays_on_screen()
         {
             var server = new Server(0).Start();
             Run(server, 150, FirstConnectionTests.SignInPaid(server, "tap firstible_connect", "wait 8",
                 "tap quick_start_btn", "wait 8", "tap skipButton", "wait 31",
                 "tap toolbar_quit_workout_button", "tap quitWorkoutButton", "wait 6",
-                "start DrateNex.GoogleShareActivityNoGms"), (output, data) =>
+                "start DrateNex.GoogleShareActivityNoGms", "wait 2", "screen"), (output, data) =>
             {
                 var log = Assert.Single(server.Store.ActivityLogs);
                 string load = "# Load https://plus.google.com/share?url=http://www.workout-site.example/workout/" + log["workout_id"] + "/" + log["id"];
                 Assert.Contains(load, output);
-                Assert.Contains("# Destroy DrateNex.GoogleShareActivityNoGms", output.Substring(output.IndexOf(load)));
+                // The page is what the screen shows after the load.
+                Assert.Contains("activity DrateNex.GoogleShareActivityNoGms", output.Substring(output.IndexOf(load)));
             });
         }
     }
