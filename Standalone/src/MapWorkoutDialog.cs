@@ -119,13 +119,13 @@ namespace Standalone
 		}
 
 		/// <summary>
-		/// Sets _didSave before validation, so an empty title returns without saving yet OnDismiss
-		/// will not call the cancel callback.
+		/// Sets _didSave only after validation, so an empty title returns without saving and a
+		/// later cancel still reaches the cancel callback through OnDismiss.
 		/// </summary>
 		private void LoginButtonPressed()
 		{
-			_didSave = true;
 			if (string.IsNullOrEmpty(_mapWorkoutTitle.Text)) return;
+			_didSave = true;
 			_mapModel.Title = _mapWorkoutTitle.Text;
 			_mapModel.Description = _descriptionText.Text;
 

@@ -117,6 +117,32 @@ namespace Tests.Standalone
         }
 
         [Fact]
+        public void A_save_refused_for_an_empty_title_and_then_cancelled_lets_the_route_be_saved_again()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server,
+                    "start CreateMapActivity",
+                    "tap doneButton",
+                    "map mapFragment 33.428 -111.94",
+                    "map mapFragment 33.44 -111.95",
+                    "tap map_save_btn",
+                    "type map_workout_title",
+                    "tap map_workout_save",
+                    "tap map_workout_cancel",
+                    "tap map_save_btn",
+                    "screen");
+
+                Assert.Contains("dialog Android.App.Dialog (Standalone.MapWorkoutDialog)", output);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void A_console_below_the_minimum_firmware_gets_the_firmware_dialog_instead_of_the_workout()
         {
             string output = Run(new Server(0).Start(), "70",
