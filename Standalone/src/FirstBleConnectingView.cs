@@ -58,15 +58,14 @@ namespace Standalone
 			BlePersistentConnection p = new BlePersistentConnection ();
 			p.SetFromPairDeviceModel (device);
 			StandalonePrefHelper.BleDevice = p;
-            // Any earlier connection is dropped first, so it is never reused. Only the wearable
-            // and mock device types create a new connection here.
+            // Any earlier connection is dropped first, so it is never reused. Every scanned machine
+            // that is not a mock console gets a wearable connection, as a reconnect gives it.
             BleModel.Instance.BleConnection = null;
-            if (device.DeviceType == BleDeviceType.Wearable)
+            if (device.DeviceType != BleDeviceType.Mock_ConsoleMachine && device.DeviceType != BleDeviceType.Mock_TreadmillGps)
 			{
                 BleModel.Instance.BleConnection = new BleConnectionWearable(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}
-			else if(device.DeviceType == BleDeviceType.Mock_ConsoleMachine ||
-                device.DeviceType == BleDeviceType.Mock_TreadmillGps)
+			else
 			{
 				BleModel.Instance.BleConnection = new BleConnectionMockConsole(device.GetBleDevice(), BleModel.Instance, new ConsoleLogger("EquipmentBytes"), null);
 			}

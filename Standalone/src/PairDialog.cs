@@ -163,17 +163,17 @@ namespace Standalone
             var conn = new BlePersistentConnection();
             conn.SetFromPairDeviceModel(model);
             StandalonePrefHelper.BleDevice = conn;
-            // Cleared first, so a device type not handled below leaves the connection null and
-            // Connect would then throw.
+            // Cleared first, so the earlier connection is never reused. Every scanned machine that
+            // is not a mock console gets a wearable connection, as a reconnect gives it.
             BleModel.Instance.BleConnection = null;
-            if (model.DeviceType == BleConnectionManager.BleDeviceType.Wearable)
+            if (model.DeviceType != BleConnectionManager.BleDeviceType.Mock_ConsoleMachine && model.DeviceType != BleConnectionManager.BleDeviceType.Mock_TreadmillGps)
             {
                 BleModel.Instance.BleConnection = new BleConnectionManager.BleConnectionWearable(model.GetBleDevice()
                 , BleModel.Instance
                 , new BleConnectionManager.ConsoleLogger("EquipmentBytes")
                 , null);
             }
-            else if (model.DeviceType == BleConnectionManager.BleDeviceType.Mock_ConsoleMachine || model.DeviceType == BleConnectionManager.BleDeviceType.Mock_TreadmillGps)
+            else
             {
                 BleModel.Instance.BleConnection = new BleConnectionManager.BleConnectionMockConsole(model.GetBleDevice()
                 , BleModel.Instance

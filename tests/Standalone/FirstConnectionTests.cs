@@ -69,6 +69,27 @@ namespace Tests.Standalone
         }
 
         [Fact]
+        public void A_console_the_scan_takes_for_a_national_one_connects_here_and_from_the_pair_dialog()
+        {
+            var server = new Server(0).Start();
+            var classic = new Dictionary<string, string> { { "DEVICE_CONSOLE", "I_TL Classic Treadmill" } };
+            try
+            {
+                string first = DeviceSession.Run(server, classic, SignInPaid(server, "tap firstible_connect", "wait 8", "screen"));
+                string paired = DeviceSession.Run(server, classic, SignInPaid(server,
+                    "tap close", "tap ble_yes", "wait 3", "tap doneButton", "tap bluetooth_icon", "wait 2",
+                    "item pair_dialog_recycler_view 0", "tap pair_dialog_ok_btn", "wait 5"));
+
+                Assert.StartsWith("activity Standalone.ScheduleActivity", Screens(first).Single());
+                Assert.Contains("OnDeviceReadyToCommunicate - C0:FF:EE:00:00:01", paired);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void With_no_console_near_the_scan_ends_on_try_again_which_scans_again()
         {
             var server = new Server(0).Start();
