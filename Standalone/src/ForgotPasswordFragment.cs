@@ -93,13 +93,11 @@ namespace Standalone
 				{
 					// Cleared before the request starts, so a double tap sends only one reset.
 					_canReset = false;
-					// Checks the untrimmed text, while the button state comes from the trimmed
-					// text. Surrounding spaces can therefore enable the button and still land in
-					// the invalid branch.
-					if (RegexUtilities.IsValidEmail(_emailEditText.Text))
+					// Checks and sends the trimmed text, as the button state comes from it.
+					if (RegexUtilities.IsValidEmail(_emailEditText.Text.Trim()))
 					{
 						Activity.ShowBusyWheel();
-						var request = new IfitCoreShared.ResetPasswordRequest(_emailEditText.Text);
+						var request = new IfitCoreShared.ResetPasswordRequest(_emailEditText.Text.Trim());
 						request.Execute(response =>
 							{
 								Activity.RunOnUiThread(Activity.DismissBusyWheel);

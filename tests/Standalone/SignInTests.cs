@@ -96,6 +96,27 @@ namespace Tests.Standalone
             }
         }
 
+        [Fact]
+        public void Forgot_password_takes_an_email_with_stray_whitespace_before_it()
+        {
+            var server = new Server(0).Start();
+            try
+            {
+                string output = DeviceSession.Run(server,
+                    "tap tvForgotPassword",
+                    "type etEmail \twalker@example.com",
+                    "tap btnResetPassword",
+                    "wait 2");
+
+                Assert.Contains("toast \"We sent you an email to reset your password.\"", output);
+                Assert.Equal("walker@example.com", (string)Assert.Single(server.Store.PasswordResets)["email"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         static string[] Concat(string[] first, params string[] rest)
         {
             var all = new string[first.Length + rest.Length];
