@@ -43,6 +43,18 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
+        public void AnEventIsRemovedFromTheCalendar()
+        {
+            string token = Api.SignIn("rider", "spin-cycle-9");
+            var me = Api.Call<NewMeResponse>(cb => new NewMeRequest(token).Execute(cb));
+            var ev = Api.Call<List<NewEventsResponse>>(cb => new NewEventsRequest(token, NewEventsRequest.CalenderType.All, 30, 1, "").Execute(cb)).First();
+
+            Assert.NotNull(Api.Call<FenrevioResponse>(cb => new RemoveEventFromCalendarRequest(ev.id, token, me.id).Execute(cb)));
+            var after = Api.Call<List<NewEventsResponse>>(cb => new NewEventsRequest(token, NewEventsRequest.CalenderType.All, 30, 1, "").Execute(cb));
+            Assert.DoesNotContain(after, e => e.id == ev.id);
+        }
+
+        [Fact]
         public void AnActivityLogIsPostedAndReadBack()
         {
             string token = Api.SignIn("rider", "spin-cycle-9");

@@ -4,10 +4,9 @@ using RestSharp;
 namespace xamarinvelrenia
 {
 	/// <summary>
-	/// The class name says it removes an event, but it targets "calendar/get_calendars" with GET
-	/// parameters.
+	/// Removes an event: a DELETE on the event's own resource, as EventRemoveRequest sends it.
 	/// </summary>
-	public class RemoveEventFromCalendarRequest : FenrevioGetRequest
+	public class RemoveEventFromCalendarRequest : FenrevioDeleteRequest
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="xamarinvelrenia.RemoveEventFromCalendarRequest"/> class.
@@ -15,7 +14,7 @@ namespace xamarinvelrenia
 		/// <param name="eventId">Event identifier.</param>
 		/// <param name="accessToken">Access token.</param>
 		/// <param name="userId">User identifier.</param>
-		public RemoveEventFromCalendarRequest (string eventId, string accessToken, string userId) : base("calendar/get_calendars") 
+		public RemoveEventFromCalendarRequest (string eventId, string accessToken, string userId) : base("v1/events/" + eventId) 
 		{
 			if (eventId == null || eventId.Length == 0 || accessToken == null || accessToken.Length == 0 || userId == null || userId.Length == 0) 
 			{
