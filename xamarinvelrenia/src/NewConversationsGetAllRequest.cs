@@ -6,13 +6,12 @@ namespace xamarinvelrenia
 	public class NewConversationsGetAllRequest : NewGetRequest
 	{
 		/// <summary>
-		/// This calls the generic base Execute with one conversation type, not the list overload
-		/// below.
+		/// This calls the list overload below, so the callback gets every conversation of the reply.
 		/// </summary>
-		public static void GetAllConversations (string accessToken, Action<NewAllConversationsResponse.NewConversationResponse> callback)
+		public static void GetAllConversations (string accessToken, Action<List<NewAllConversationsResponse.NewConversationResponse>> callback)
 		{
 			NewConversationsGetAllRequest request = new NewConversationsGetAllRequest (accessToken);
-			request.Execute<NewAllConversationsResponse.NewConversationResponse> (callback);
+			request.Execute (callback);
 		}
 
 		/// <summary>
