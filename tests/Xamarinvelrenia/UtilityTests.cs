@@ -84,6 +84,18 @@ namespace Tests.Xamarinvelrenia
             Assert.True(reply.success);
         }
 
+        [Fact]
+        public void AFoodServingOfSeveralUnitsIsShownPerUnit()
+        {
+            var serving = new FoodDetailResponse.FoodWrapper.Food.ServingWrapper.Serving
+                { measurement_description = "cookie", number_of_units = "4.000", metric_serving_amount = "100.000", calories = "200", fat = "8" };
+            var food = new FoodDetailResponse.FoodWrapper.Food { servings = new FoodDetailResponse.FoodWrapper.Food.ServingWrapper
+                { serving = new List<FoodDetailResponse.FoodWrapper.Food.ServingWrapper.Serving> { serving } } };
+            var details = new FoodDetailFormatted(food).getDetailsFor("cookie", 3);
+            Assert.Equal("150", details["Calories"]);
+            Assert.Equal("6", details["Total Fat"]);
+        }
+
         class MapCache : ICache<string, CrossImage>
         {
             readonly Dictionary<string, CrossImage> map = new Dictionary<string, CrossImage>();

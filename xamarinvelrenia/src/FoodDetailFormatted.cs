@@ -142,12 +142,11 @@ namespace xamarinvelrenia
 			} catch(FormatException) {
 				serving.number_of_units = 0.0;
 			}
-			// With more than one unit, each nutrient is divided by metric_serving_amount /
-			// number_of_units. For example, 100 metric and 4 units give a factor of 25, so 200
-			// calories becomes 8. With one unit or fewer, including an unparsed 0, values stay as
-			// given.
+			// With more than one unit, each nutrient is divided by number_of_units, so values are
+			// per unit of the measurement description. For example, 4 units of 200 calories give
+			// 50 per unit. With one unit or fewer, including an unparsed 0, values stay as given.
 			if (serving.number_of_units > 1.0) {
-				unitsFactor = serving.metric_serving_amount / serving.number_of_units;
+				unitsFactor = serving.number_of_units;
 			}
 			try {
 				serving.calcium = Convert.ToDouble(details.calcium, CultureInfo.InvariantCulture) / unitsFactor;
