@@ -96,6 +96,18 @@ namespace Tests.Xamarinvelrenia
             Assert.Equal("6", details["Total Fat"]);
         }
 
+        [Fact]
+        public void NullAndBooleanNumbersInADailyActivitiesReplyReadAsZeroAndOne()
+        {
+            var reader = new JsonTextReader(new StringReader(
+                "{\"steps\":[{\"_id\":\"s1\",\"value\":true,\"startTime\":null,\"related\":{\"servingId\":null}}]}"));
+            reader.Read();
+            var item = new DailyActivitiesResponseBuilder().Build(reader).steps.Single();
+            Assert.Equal(1, item.value);
+            Assert.Equal(0L, item.startTime);
+            Assert.Equal(0, item.related.servingId);
+        }
+
         class MapCache : ICache<string, CrossImage>
         {
             readonly Dictionary<string, CrossImage> map = new Dictionary<string, CrossImage>();

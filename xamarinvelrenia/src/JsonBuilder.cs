@@ -78,7 +78,7 @@ namespace xamarinvelrenia
                 return val;
             }
             else
-                return (int)reader.Value;
+                return Convert.ToInt32(reader.Value);
         }
 
         public long AsLong(JsonTextReader reader)
@@ -94,7 +94,7 @@ namespace xamarinvelrenia
                 return val;
             }
 
-            return (long)reader.Value;
+            return Convert.ToInt64(reader.Value);
         }
 
         public double AsDouble(JsonTextReader reader)
@@ -108,7 +108,7 @@ namespace xamarinvelrenia
                 return val;
             }
 
-            return (double)reader.Value;
+            return Convert.ToDouble(reader.Value);
         }
 
         /// <summary>
