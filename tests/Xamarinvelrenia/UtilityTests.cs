@@ -108,6 +108,18 @@ namespace Tests.Xamarinvelrenia
             Assert.Equal(0, item.related.servingId);
         }
 
+        [Fact]
+        public void NumbersInATextFieldOfADailyActivitiesReplyReadAsText()
+        {
+            var reader = new JsonTextReader(new StringReader(
+                "{\"steps\":[{\"type\":[7,\"x\"],\"typeDetails\":12.5,\"userId\":\"u1\"}]}"));
+            reader.Read();
+            var item = new DailyActivitiesResponseBuilder().Build(reader).steps.Single();
+            Assert.Equal("7", item.type);
+            Assert.Equal("12.5", item.typeDetails);
+            Assert.Equal("u1", item.userId);
+        }
+
         class MapCache : ICache<string, CrossImage>
         {
             readonly Dictionary<string, CrossImage> map = new Dictionary<string, CrossImage>();

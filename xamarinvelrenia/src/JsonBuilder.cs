@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace xamarinvelrenia
@@ -127,7 +128,7 @@ namespace xamarinvelrenia
                 reader.Read();
 
                 //take the first element
-                var val = (string)reader.Value;
+                var val = AsString(reader);
 
                 //skip until we find the end of the array
                 while (reader.TokenType != JsonToken.EndArray)
@@ -136,7 +137,7 @@ namespace xamarinvelrenia
                 return val;
             }
 
-            return (string)reader.Value;
+            return (reader.Value as IConvertible)?.ToString(CultureInfo.InvariantCulture);
         }
     }
 }
