@@ -10,12 +10,12 @@ namespace xamarinvelrenia
 	/// model to handle converting serialized data into an object the application
 	/// can use.
 	/// 
-	/// The access token and the filters are sent in the body of the request.
+	/// The access token and the filters are sent in the query of the request.
 	/// </summary>
 	public class NewLeaderboardRequest : NewGetRequest
 	{
 		/// <summary>
-		/// This holds any body parameter that the server expects when making a
+		/// This holds any query parameter that the server expects when making a
 		/// request for a leaderboard.
 		/// </summary>
 		public class NewLeaderboardRequestBody
