@@ -97,24 +97,15 @@ namespace Tests.Xamarinvelrenia
         }
 
         [Fact]
-        public void NullAndBooleanNumbersInADailyActivitiesReplyReadAsZeroAndOne()
+        public void NullBooleanAndNumberValuesInADailyActivitiesReplyReadAsTheFieldsType()
         {
-            var reader = new JsonTextReader(new StringReader(
-                "{\"steps\":[{\"_id\":\"s1\",\"value\":true,\"startTime\":null,\"related\":{\"servingId\":null}}]}"));
+            var reader = new JsonTextReader(new StringReader("{\"steps\":[{\"_id\":\"s1\",\"value\":true,\"startTime\":null,"
+                + "\"related\":{\"servingId\":null},\"type\":[7,\"x\"],\"typeDetails\":12.5,\"userId\":\"u1\"}]}"));
             reader.Read();
             var item = new DailyActivitiesResponseBuilder().Build(reader).steps.Single();
             Assert.Equal(1, item.value);
             Assert.Equal(0L, item.startTime);
             Assert.Equal(0, item.related.servingId);
-        }
-
-        [Fact]
-        public void NumbersInATextFieldOfADailyActivitiesReplyReadAsText()
-        {
-            var reader = new JsonTextReader(new StringReader(
-                "{\"steps\":[{\"type\":[7,\"x\"],\"typeDetails\":12.5,\"userId\":\"u1\"}]}"));
-            reader.Read();
-            var item = new DailyActivitiesResponseBuilder().Build(reader).steps.Single();
             Assert.Equal("7", item.type);
             Assert.Equal("12.5", item.typeDetails);
             Assert.Equal("u1", item.userId);
