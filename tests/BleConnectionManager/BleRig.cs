@@ -44,8 +44,16 @@ namespace BleConnectionManager.Tests
                 // The FitPro command handlers and timers block pool threads while they wait for
                 // replies; enough of them keep one test's leftovers from starving the next.
                 ThreadPool.SetMinThreads(64, 64);
-                var main = Looper.MainLooper;
-                new Thread(() => { while (true) main.RunPending(TimeSpan.FromMilliseconds(50)); }) { IsBackground = true, Name = "MainLooperPump" }.Start();
+                // The pump thread is the main thread, so a test thread posts to it as any other thread does.
+                var ready = new ManualResetEventSlim();
+                new Thread(() =>
+                {
+                    Looper.PrepareMainLooper();
+                    var main = Looper.MainLooper;
+                    ready.Set();
+                    while (true) main.RunPending(TimeSpan.FromMilliseconds(50));
+                }) { IsBackground = true, Name = "MainLooperPump" }.Start();
+                ready.Wait();
                 // The outside hosts of the code (firmware list, device catalog) go to a local server.
                 server = new Server(0).Start();
                 HostMap.Install(server);
