@@ -372,8 +372,8 @@ namespace DranoVo
             }
             else
             {
-                // A new sender is started only after the previous one has finished. A command
-                // added just as Run leaves its loop can wait until the next add.
+                // A new sender is started only after the previous one has finished; one that found
+                // the queue empty has already cleared commandSendTask under this lock.
                 if (commandSendTask.Status == TaskStatus.RanToCompletion)
                 {
                     senderIsRunning = true;
@@ -424,8 +424,8 @@ namespace DranoVo
 
         }
         /// <summary>
-        /// Runs on the sender task until the queue is empty. Only the dequeue is locked; each send
-        /// runs outside the lock.
+        /// Runs on the sender task until the queue is empty. Only the dequeue, and the check that
+        /// ends the loop, are locked; each send runs outside the lock.
         /// </summary>
         private void Run()
         {
@@ -433,10 +433,16 @@ namespace DranoVo
             FitProCmd cmd = null;
             try
             {
-                while (CommandList.Count != 0)
+                while (true)
                 {
                     lock (this)
                     {
+                        // Found empty under the lock, so a command added after this starts a new sender.
+                        if (CommandList.Count == 0)
+                        {
+                            commandSendTask = null;
+                            break;
+                        }
                         cmd = CommandList.First.Value;
                         CommandList.RemoveFirst();
                     }

@@ -31,20 +31,35 @@ namespace DranoVo.Tests
                 {
                     adder.Join();
                 }
-                // A command added just as the sender stops waits for the next add.
                 var deadline = DateTime.UtcNow.AddSeconds(10);
                 while (handler.CommandList.Count > 0 && DateTime.UtcNow < deadline)
                 {
-                    Thread.Sleep(50);
-                    if (handler.CommandList.Count > 0)
-                    {
-                        handler.AddFitProCmd(new FitProCmd(new InfoCmd()), false);
-                    }
+                    Thread.Sleep(20);
                 }
                 Thread.Sleep(20);
             }
             Assert.True(comm.Sent >= 80);
             Assert.Equal(1, comm.MostAtOnce);
+        }
+
+        /// <summary>
+        /// A command added just as the sender finds the queue empty is still sent, with no later add.
+        /// </summary>
+        [Fact]
+        public void CommandAddedAsTheSenderStopsIsSent()
+        {
+            var comm = new CountingComm(new FitProConsole());
+            var handler = new FifoCmdHandler(comm);
+            for (int round = 0; round < 300; round++)
+            {
+                int sent = comm.Sent;
+                handler.AddFitProCmd(new FitProCmd(new InfoCmd()), false);
+                SpinWait.SpinUntil(() => comm.Sent > sent, 2000);
+                Thread.SpinWait(round * 10);
+                handler.AddFitProCmd(new FitProCmd(new InfoCmd()), false);
+                SpinWait.SpinUntil(() => comm.Sent == sent + 2, 2000);
+                Assert.Equal(sent + 2, comm.Sent);
+            }
         }
 
         /// <summary>
